@@ -1,0 +1,1673 @@
+/*
+ * Exposes a fixed set of translation terms as static string properties, grouped into nested static
+ * classes whose names mirror the middle segment of each term key. Every getter does the same one
+ * thing: it passes one hard-coded key string to ScriptLocalization.Get, with the same trailing
+ * arguments, and returns the result. Nothing is stored, so each read performs a fresh lookup. Text
+ * read after a language switch reflects the new language, while strings a caller kept from earlier
+ * reads do not. No call order is required, and any property can be read at any time in any
+ * sequence.
+ */
+namespace I2.Loc
+{
+    public static partial class ScriptLocalization
+    {
+        public static partial class Data_MapMainEvent
+        {
+            /// <summary>
+            /// Each access runs the getter, so there is no stored copy to keep in sync; the value
+            /// is whatever Get yields for the key at the moment of the call. The property name
+            /// matches the last segment of the key, but only the key string decides which text is
+            /// fetched. Renaming the property alone changes nothing players see, while editing the
+            /// key points the property at a different term.
+            /// </summary>
+            public static string Event_5105_P0
+            {
+                get
+                {
+                    // The key has three slash-separated parts: the Data prefix, the group
+                    // MapMainEvent and the term Event_5105_P0. The trailing arguments are
+                    // identical in every getter in this file, so whatever lookup behavior they
+                    // select applies uniformly to all terms. In I2 Localization these cover
+                    // right-to-left handling, line length, number handling, parameter application,
+                    // a parameters root and a language override. Passing null for the override
+                    // leaves the lookup on the active language.
+                    return ScriptLocalization.Get("Data/MapMainEvent/Event_5105_P0", true, 0, true, false, null, null);
+                }
+            }
+
+            /// <summary>
+            /// Same pattern as Event_5105_P0, with only the key changed. When adding a sibling,
+            /// copy a getter and change the property name and the term inside the key together.
+            /// Changing only one leaves a property whose name no longer says which term it reads.
+            /// </summary>
+            public static string Event_5106_P0
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapMainEvent/Event_5106_P0", true, 0, true, false, null, null);
+                }
+            }
+
+            /// <summary>
+            /// The numbers jump from 5106 to 5200 here. The getters are independent, so gaps do not
+            /// affect lookups, but callers cannot work out a property name by counting up from the
+            /// previous one; only the names that exist can be used.
+            /// </summary>
+            public static string Event_5200_P0
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapMainEvent/Event_5200_P0", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Event_5201_P0
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapMainEvent/Event_5201_P0", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Event_5202_P0
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapMainEvent/Event_5202_P0", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Event_5203_P0
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapMainEvent/Event_5203_P0", true, 0, true, false, null, null);
+                }
+            }
+
+            /// <summary>
+            /// Example trace: reading Data_MapMainEvent.Event_5204_P0 calls Get with
+            /// "Data/MapMainEvent/Event_5204_P0" and returns that result directly. There is no
+            /// trimming, formatting or null check in between, so whatever Get yields, empty text
+            /// included, reaches the caller unchanged.
+            /// </summary>
+            public static string Event_5204_P0
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapMainEvent/Event_5204_P0", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Event_5205_P0
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapMainEvent/Event_5205_P0", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Event_5206_P0
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapMainEvent/Event_5206_P0", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Event_5207_P0
+            {
+                get
+                {
+                    // Last entry of the 5200 run; the 5300 run starts with the next property.
+                    // Within each run the order is by ascending number, which here agrees with the
+                    // string order of the keys because every number in this class has four digits.
+                    return ScriptLocalization.Get("Data/MapMainEvent/Event_5207_P0", true, 0, true, false, null, null);
+                }
+            }
+
+            /// <summary>
+            /// Start of the 5300 run, which covers 5300 to 5305 with no gaps. Each entry still
+            /// carries its own full key literal, so a typo in one affects that property only.
+            /// </summary>
+            public static string Event_5300_P0
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapMainEvent/Event_5300_P0", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Event_5301_P0
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapMainEvent/Event_5301_P0", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Event_5302_P0
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapMainEvent/Event_5302_P0", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Event_5303_P0
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapMainEvent/Event_5303_P0", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Event_5304_P0
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapMainEvent/Event_5304_P0", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Event_5305_P0
+            {
+                get
+                {
+                    // Final MapMainEvent accessor in this declaration. Reading it twice performs
+                    // two lookups. Code that needs the same text many times in a loop can read it
+                    // once into a local, at the cost of not seeing a language change made in
+                    // between.
+                    return ScriptLocalization.Get("Data/MapMainEvent/Event_5305_P0", true, 0, true, false, null, null);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Not partial, so every property this class has is declared in this body. Its names take
+        /// the same Event_N_P0 form as Data_MapMainEvent, but the MapRandomEvent segment in each
+        /// key keeps the two sets apart. A property named Event_0_P0 in each class would read two
+        /// different terms.
+        /// </summary>
+        public static class Data_MapRandomEvent
+        {
+            /// <summary>
+            /// Reads key "Data/MapRandomEvent/Event_0_P0". The number 0 is an ordinary part of the
+            /// term name; nothing in the getter treats it as a default or fallback entry.
+            /// </summary>
+            public static string Event_0_P0
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapRandomEvent/Event_0_P0", true, 0, true, false, null, null);
+                }
+            }
+
+            /// <summary>
+            /// Entries are ordered as strings, not as numbers. Event_100_P0 follows Event_0_P0 and
+            /// comes before Event_1_P0 because, at the first differing character, '0' sorts below
+            /// '_'. The order has no effect on behavior and only matters when finding an entry by
+            /// eye.
+            /// </summary>
+            public static string Event_100_P0
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapRandomEvent/Event_100_P0", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Event_101_P0
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapRandomEvent/Event_101_P0", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Event_102_P0
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapRandomEvent/Event_102_P0", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Event_103_P0
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapRandomEvent/Event_103_P0", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Event_104_P0
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapRandomEvent/Event_104_P0", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Event_105_P0
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapRandomEvent/Event_105_P0", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Event_106_P0
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapRandomEvent/Event_106_P0", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Event_107_P0
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapRandomEvent/Event_107_P0", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Event_108_P0
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapRandomEvent/Event_108_P0", true, 0, true, false, null, null);
+                }
+            }
+
+            /// <summary>
+            /// Event_1_P0 comes after the whole 100 run for the same character-order reason.
+            /// Putting a new entry where that rule places it keeps the listing searchable, although
+            /// the compiler accepts any order.
+            /// </summary>
+            public static string Event_1_P0
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapRandomEvent/Event_1_P0", true, 0, true, false, null, null);
+                }
+            }
+
+            /// <summary>
+            /// Start of the 200 run. The random event names form runs 100 to 108, 200 to 208, 300
+            /// to 308 and 400 to 408, with single-digit names 0 to 7 placed among them by string
+            /// order. Each is an independent getter with its own key.
+            /// </summary>
+            public static string Event_200_P0
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapRandomEvent/Event_200_P0", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Event_201_P0
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapRandomEvent/Event_201_P0", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Event_202_P0
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapRandomEvent/Event_202_P0", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Event_203_P0
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapRandomEvent/Event_203_P0", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Event_204_P0
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapRandomEvent/Event_204_P0", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Event_205_P0
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapRandomEvent/Event_205_P0", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Event_206_P0
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapRandomEvent/Event_206_P0", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Event_207_P0
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapRandomEvent/Event_207_P0", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Event_208_P0
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapRandomEvent/Event_208_P0", true, 0, true, false, null, null);
+                }
+            }
+
+            /// <summary>
+            /// Event_2_P0 and Event_200_P0 differ only in the digits after the underscore. A caller
+            /// that mistypes one for the other still compiles and silently shows a different
+            /// existing text, so check the number against the intended event.
+            /// </summary>
+            public static string Event_2_P0
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapRandomEvent/Event_2_P0", true, 0, true, false, null, null);
+                }
+            }
+
+            /// <summary>
+            /// Every getter in this class passes the same trailing arguments as the main event
+            /// group, so both groups treat their text alike. Giving one getter different arguments
+            /// would make that single term behave differently from its neighbors.
+            /// </summary>
+            public static string Event_300_P0
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapRandomEvent/Event_300_P0", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Event_301_P0
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapRandomEvent/Event_301_P0", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Event_302_P0
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapRandomEvent/Event_302_P0", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Event_303_P0
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapRandomEvent/Event_303_P0", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Event_304_P0
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapRandomEvent/Event_304_P0", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Event_305_P0
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapRandomEvent/Event_305_P0", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Event_306_P0
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapRandomEvent/Event_306_P0", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Event_307_P0
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapRandomEvent/Event_307_P0", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Event_308_P0
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapRandomEvent/Event_308_P0", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Event_3_P0
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapRandomEvent/Event_3_P0", true, 0, true, false, null, null);
+                }
+            }
+
+            /// <summary>
+            /// First of the 400 run. Like all entries here, it is a plain static property, so it
+            /// can be read before any scene object exists; whether Get has data loaded at that
+            /// point is decided inside Get, not here.
+            /// </summary>
+            public static string Event_400_P0
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapRandomEvent/Event_400_P0", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Event_401_P0
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapRandomEvent/Event_401_P0", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Event_402_P0
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapRandomEvent/Event_402_P0", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Event_403_P0
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapRandomEvent/Event_403_P0", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Event_404_P0
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapRandomEvent/Event_404_P0", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Event_405_P0
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapRandomEvent/Event_405_P0", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Event_406_P0
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapRandomEvent/Event_406_P0", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Event_407_P0
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapRandomEvent/Event_407_P0", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Event_408_P0
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapRandomEvent/Event_408_P0", true, 0, true, false, null, null);
+                }
+            }
+
+            /// <summary>
+            /// Event_4_P0 sits after Event_408_P0 by string order. The remaining single-digit
+            /// entries 5, 6 and 7 follow it directly, because no multi-digit name in this class
+            /// starts with those digits.
+            /// </summary>
+            public static string Event_4_P0
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapRandomEvent/Event_4_P0", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Event_5_P0
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapRandomEvent/Event_5_P0", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Event_6_P0
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapRandomEvent/Event_6_P0", true, 0, true, false, null, null);
+                }
+            }
+
+            /// <summary>
+            /// Last random event accessor. Since the class is not partial, a new random event term
+            /// needs a property added inside this body.
+            /// </summary>
+            public static string Event_7_P0
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapRandomEvent/Event_7_P0", true, 0, true, false, null, null);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Not partial. Each property name is the prefix shu2_ followed by a number, copied
+        /// verbatim from the last segment of its key. This mirroring works only because each term
+        /// is a valid C# identifier; a term with a space or slash in it could not be matched by a
+        /// property of the same name.
+        /// </summary>
+        public static class Data_MapSightToItem
+        {
+            /// <summary>
+            /// Reads key "Data/MapSightToItem/shu2_0". The result is returned unmodified, so a
+            /// caller that wants to combine this text with other text, such as an item name, must
+            /// do the combining itself.
+            /// </summary>
+            public static string shu2_0
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapSightToItem/shu2_0", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string shu2_1
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapSightToItem/shu2_1", true, 0, true, false, null, null);
+                }
+            }
+
+            /// <summary>
+            /// shu2_10 comes before shu2_2 because the keys are compared character by character. At
+            /// the first differing position '1' is lower than '2', so the whole 10 to 18 block
+            /// lands between shu2_1 and shu2_2.
+            /// </summary>
+            public static string shu2_10
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapSightToItem/shu2_10", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string shu2_11
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapSightToItem/shu2_11", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string shu2_12
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapSightToItem/shu2_12", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string shu2_13
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapSightToItem/shu2_13", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string shu2_14
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapSightToItem/shu2_14", true, 0, true, false, null, null);
+                }
+            }
+
+            /// <summary>
+            /// The numbering skips 15 and 16 between shu2_14 and shu2_17, and later 19, 20 and 22.
+            /// A caller mapping a numeric index to one of these properties must handle numbers that
+            /// have no accessor.
+            /// </summary>
+            public static string shu2_17
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapSightToItem/shu2_17", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string shu2_18
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapSightToItem/shu2_18", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string shu2_2
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapSightToItem/shu2_2", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string shu2_21
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapSightToItem/shu2_21", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string shu2_23
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapSightToItem/shu2_23", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string shu2_24
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapSightToItem/shu2_24", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string shu2_25
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapSightToItem/shu2_25", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string shu2_26
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapSightToItem/shu2_26", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string shu2_27
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapSightToItem/shu2_27", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string shu2_28
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapSightToItem/shu2_28", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string shu2_29
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapSightToItem/shu2_29", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string shu2_3
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapSightToItem/shu2_3", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string shu2_4
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapSightToItem/shu2_4", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string shu2_5
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapSightToItem/shu2_5", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string shu2_6
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapSightToItem/shu2_6", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string shu2_7
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapSightToItem/shu2_7", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string shu2_8
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapSightToItem/shu2_8", true, 0, true, false, null, null);
+                }
+            }
+
+            /// <summary>
+            /// Last sight-to-item accessor. Like the others it looks the term up on every read, so
+            /// storing its result in saved data would freeze the text in whatever language was
+            /// active when it was stored.
+            /// </summary>
+            public static string shu2_9
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapSightToItem/shu2_9", true, 0, true, false, null, null);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Not partial. Names run Info_0 to Info_4 plus four-digit ids in the 1000, 2000 and 3000
+        /// ranges, all in string order. Info_1001 therefore sits between Info_1 and Info_2, and
+        /// Info_3000 between Info_3 and Info_4.
+        /// </summary>
+        public static class Data_MapSwitchInfo
+        {
+            /// <summary>
+            /// Reads key "Data/MapSwitchInfo/Info_0". The getter takes no arguments, so a message
+            /// that needs runtime values cannot receive them through this property; the text
+            /// reaches the caller exactly as Get yields it for the active language.
+            /// </summary>
+            public static string Info_0
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapSwitchInfo/Info_0", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Info_1
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapSwitchInfo/Info_1", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Info_1001
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapSwitchInfo/Info_1001", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Info_2
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapSwitchInfo/Info_2", true, 0, true, false, null, null);
+                }
+            }
+
+            /// <summary>
+            /// The 2000 entries mostly step by ten, from 2000 through 2110, with 2011 and 2111 in
+            /// between. Each is a separate term, so nothing here derives 2011 from 2010.
+            /// </summary>
+            public static string Info_2000
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapSwitchInfo/Info_2000", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Info_2010
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapSwitchInfo/Info_2010", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Info_2011
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapSwitchInfo/Info_2011", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Info_2020
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapSwitchInfo/Info_2020", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Info_2030
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapSwitchInfo/Info_2030", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Info_2040
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapSwitchInfo/Info_2040", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Info_2050
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapSwitchInfo/Info_2050", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Info_2060
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapSwitchInfo/Info_2060", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Info_2070
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapSwitchInfo/Info_2070", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Info_2080
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapSwitchInfo/Info_2080", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Info_2090
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapSwitchInfo/Info_2090", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Info_2100
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapSwitchInfo/Info_2100", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Info_2110
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapSwitchInfo/Info_2110", true, 0, true, false, null, null);
+                }
+            }
+
+            /// <summary>
+            /// Info_2111 is the last of the 2000 range. The id is fixed inside a string literal, so
+            /// the compiler cannot catch a wrong id; it shows up only as the wrong text, or
+            /// whatever Get yields for an unknown key.
+            /// </summary>
+            public static string Info_2111
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapSwitchInfo/Info_2111", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Info_3
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapSwitchInfo/Info_3", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Info_3000
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapSwitchInfo/Info_3000", true, 0, true, false, null, null);
+                }
+            }
+
+            /// <summary>
+            /// Info_4 closes the class. Nothing here maps numeric ids to these properties at run
+            /// time, so choosing a message from an id is up to the caller, for example a switch
+            /// that names each property.
+            /// </summary>
+            public static string Info_4
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/MapSwitchInfo/Info_4", true, 0, true, false, null, null);
+                }
+            }
+        }
+
+        /// <summary>
+        /// Not partial. Its names are BattleTips plus a three-digit number: 201, 204, 206, 208, and
+        /// 210 to 213. Only those eight tips have accessors in this class.
+        /// </summary>
+        public static class Data_Monster
+        {
+            /// <summary>
+            /// Reads key "Data/Monster/Monster_BattleTips201". The word Monster appears both as the
+            /// group segment and at the start of the term, and both must be kept when copying this
+            /// key to a new entry.
+            /// </summary>
+            public static string Monster_BattleTips201
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/Monster/Monster_BattleTips201", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Monster_BattleTips204
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/Monster/Monster_BattleTips204", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Monster_BattleTips206
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/Monster/Monster_BattleTips206", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Monster_BattleTips208
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/Monster/Monster_BattleTips208", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Monster_BattleTips210
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/Monster/Monster_BattleTips210", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Monster_BattleTips211
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/Monster/Monster_BattleTips211", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Monster_BattleTips212
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/Monster/Monster_BattleTips212", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Monster_BattleTips213
+            {
+                get
+                {
+                    // Last of the monster tips. Its key differs from the other seven only in the
+                    // final digits, so comparing the keys character by character is a quick way to
+                    // spot a mistyped one.
+                    return ScriptLocalization.Get("Data/Monster/Monster_BattleTips213", true, 0, true, false, null, null);
+                }
+            }
+        }
+
+        public static partial class Data_PassiveAbility
+        {
+            /// <summary>
+            /// The enclosing Data_PassiveAbility is declared partial, so it may have more
+            /// description properties in other declarations, and names must stay unique across all
+            /// of them. This getter reads "Data/PassiveAbility/Passive_desc_02". The zero-padded
+            /// number is part of the term text, so Passive_desc_2 would be a different key.
+            /// </summary>
+            public static string Passive_desc_02
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/PassiveAbility/Passive_desc_02", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Passive_desc_03
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/PassiveAbility/Passive_desc_03", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Passive_desc_04
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/PassiveAbility/Passive_desc_04", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Passive_desc_05
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/PassiveAbility/Passive_desc_05", true, 0, true, false, null, null);
+                }
+            }
+
+            /// <summary>
+            /// The sequence jumps from 05 to 08. The leading zero appears only on numbers below
+            /// ten, as Passive_desc_10 and the later entries show.
+            /// </summary>
+            public static string Passive_desc_08
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/PassiveAbility/Passive_desc_08", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Passive_desc_09
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/PassiveAbility/Passive_desc_09", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Passive_desc_10
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/PassiveAbility/Passive_desc_10", true, 0, true, false, null, null);
+                }
+            }
+
+            /// <summary>
+            /// Passive_desc_100 is placed after Passive_desc_10 and before Passive_desc_1002 by
+            /// string order. Three- and four-digit numbers mix freely in this run because
+            /// comparison stops at the first character that differs.
+            /// </summary>
+            public static string Passive_desc_100
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/PassiveAbility/Passive_desc_100", true, 0, true, false, null, null);
+                }
+            }
+
+            /// <summary>
+            /// Example of the ordering: comparing 1002 with 101 digit by digit, the third digit 0
+            /// is lower than 1. So Passive_desc_1002 sorts before Passive_desc_101 even though it
+            /// is the larger number.
+            /// </summary>
+            public static string Passive_desc_1002
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/PassiveAbility/Passive_desc_1002", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Passive_desc_1003
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/PassiveAbility/Passive_desc_1003", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Passive_desc_1004
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/PassiveAbility/Passive_desc_1004", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Passive_desc_101
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/PassiveAbility/Passive_desc_101", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Passive_desc_102
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/PassiveAbility/Passive_desc_102", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Passive_desc_103
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/PassiveAbility/Passive_desc_103", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Passive_desc_1034
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/PassiveAbility/Passive_desc_1034", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Passive_desc_1038
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/PassiveAbility/Passive_desc_1038", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Passive_desc_104
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/PassiveAbility/Passive_desc_104", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Passive_desc_105
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/PassiveAbility/Passive_desc_105", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Passive_desc_1057
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/PassiveAbility/Passive_desc_1057", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Passive_desc_106
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/PassiveAbility/Passive_desc_106", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Passive_desc_1060
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/PassiveAbility/Passive_desc_1060", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Passive_desc_1064
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/PassiveAbility/Passive_desc_1064", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Passive_desc_1069
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/PassiveAbility/Passive_desc_1069", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Passive_desc_107
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/PassiveAbility/Passive_desc_107", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Passive_desc_1074
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/PassiveAbility/Passive_desc_1074", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Passive_desc_108
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/PassiveAbility/Passive_desc_108", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Passive_desc_1088
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/PassiveAbility/Passive_desc_1088", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Passive_desc_109
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/PassiveAbility/Passive_desc_109", true, 0, true, false, null, null);
+                }
+            }
+
+            /// <summary>
+            /// Passive_desc_11 comes only after every entry starting with 10, since all of those
+            /// share that prefix. Entries placed by numeric value would still compile, but would
+            /// break the listing's consistent order.
+            /// </summary>
+            public static string Passive_desc_11
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/PassiveAbility/Passive_desc_11", true, 0, true, false, null, null);
+                }
+            }
+
+            /// <summary>
+            /// Passive_desc_110 to 115 follow Passive_desc_11 and come before Passive_desc_12,
+            /// again by character comparison. The highest three-digit number in this class is 115.
+            /// </summary>
+            public static string Passive_desc_110
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/PassiveAbility/Passive_desc_110", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Passive_desc_111
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/PassiveAbility/Passive_desc_111", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Passive_desc_112
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/PassiveAbility/Passive_desc_112", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Passive_desc_113
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/PassiveAbility/Passive_desc_113", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Passive_desc_114
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/PassiveAbility/Passive_desc_114", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Passive_desc_115
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/PassiveAbility/Passive_desc_115", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Passive_desc_12
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/PassiveAbility/Passive_desc_12", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Passive_desc_13
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/PassiveAbility/Passive_desc_13", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Passive_desc_14
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/PassiveAbility/Passive_desc_14", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Passive_desc_15
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/PassiveAbility/Passive_desc_15", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Passive_desc_16
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/PassiveAbility/Passive_desc_16", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Passive_desc_17
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/PassiveAbility/Passive_desc_17", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Passive_desc_18
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/PassiveAbility/Passive_desc_18", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Passive_desc_19
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/PassiveAbility/Passive_desc_19", true, 0, true, false, null, null);
+                }
+            }
+
+            /// <summary>
+            /// Start of the two-digit run 20 to 44. From here on every name has two digits, so
+            /// string order and numeric order agree until the class ends.
+            /// </summary>
+            public static string Passive_desc_20
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/PassiveAbility/Passive_desc_20", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Passive_desc_21
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/PassiveAbility/Passive_desc_21", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Passive_desc_22
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/PassiveAbility/Passive_desc_22", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Passive_desc_23
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/PassiveAbility/Passive_desc_23", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Passive_desc_24
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/PassiveAbility/Passive_desc_24", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Passive_desc_25
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/PassiveAbility/Passive_desc_25", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Passive_desc_26
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/PassiveAbility/Passive_desc_26", true, 0, true, false, null, null);
+                }
+            }
+
+            /// <summary>
+            /// The list goes from 26 to 28, so no property reads a Passive_desc_27 term. Any term
+            /// without a property can still be read by calling Get with its full key.
+            /// </summary>
+            public static string Passive_desc_28
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/PassiveAbility/Passive_desc_28", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Passive_desc_29
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/PassiveAbility/Passive_desc_29", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Passive_desc_30
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/PassiveAbility/Passive_desc_30", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Passive_desc_31
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/PassiveAbility/Passive_desc_31", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Passive_desc_32
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/PassiveAbility/Passive_desc_32", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Passive_desc_33
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/PassiveAbility/Passive_desc_33", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Passive_desc_34
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/PassiveAbility/Passive_desc_34", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Passive_desc_35
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/PassiveAbility/Passive_desc_35", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Passive_desc_36
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/PassiveAbility/Passive_desc_36", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Passive_desc_37
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/PassiveAbility/Passive_desc_37", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Passive_desc_38
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/PassiveAbility/Passive_desc_38", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Passive_desc_39
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/PassiveAbility/Passive_desc_39", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Passive_desc_40
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/PassiveAbility/Passive_desc_40", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Passive_desc_41
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/PassiveAbility/Passive_desc_41", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Passive_desc_42
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/PassiveAbility/Passive_desc_42", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Passive_desc_43
+            {
+                get
+                {
+                    return ScriptLocalization.Get("Data/PassiveAbility/Passive_desc_43", true, 0, true, false, null, null);
+                }
+            }
+
+            public static string Passive_desc_44
+            {
+                get
+                {
+                    // Final accessor in the file. Like every getter here it holds no state, so
+                    // removing a property affects only callers that name it; its term can still be
+                    // read through Get with the key.
+                    return ScriptLocalization.Get("Data/PassiveAbility/Passive_desc_44", true, 0, true, false, null, null);
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,52 @@
+/*
+ * Always castable after a toss. When cast, it rerolls one randomly chosen dice on the caster's own
+ * site, playing an effect on that dice before the cast animation is awaited.
+ */
+using System.Collections;
+using DG.Tweening;
+using UniRx;
+using UnityEngine;
+using RensaNix.CatRun.Battle;
+using RensaNix.CatRun.Battle.Utility;
+using RensaNix.CatRun.Role;
+using RensaNix.CatRun.Utility;
+using RensaNix.UIModule.UIEntity;
+using DiceConsumeType = RensaNix.CatRun.Dice.DiceEntity.DiceConsumeType;
+
+namespace RensaNix.CatRun.Ability.Entity
+{
+    public class RandomRetossSiteDice : BaseDiceAbility
+    {
+        public override DiceAbilityType Type { get; } = DiceAbilityType.RandomRetossSiteDice;
+        
+        /// <summary>
+        /// Replaces the chance check, so the ability is live after every toss.
+        /// </summary>
+        public override void CheckProbabilityAfterToss()
+        {
+            IsCastable = true;
+        }
+
+        protected override IEnumerator CastCoroutine(RoleEntity caster, RoleEntity receiver)
+        {
+            var animateCast = AnimateCast();
+            
+            var allCount =  caster.SiteDices.Count;
+            // The picked index is captured here and reused inside the effect callback, so the
+            // reroll hits the dice at that position when the callback runs.
+            var index = ZzRandom.Range(0, allCount);
+            var dice = caster.SiteDices[index];
+            
+            // The reroll and the site UI refresh run inside the callback passed to
+            // CastParseEffect. The cast animation is yielded only after that effect finishes.
+            var yieldInstruction = CastParseEffect(dice.UISiteDice.EffectRoot,() =>
+                {
+                    caster.RetoosDice(index);
+                    caster.UIForm.UpdateSiteUI();
+                }).ToYieldInstruction(); 
+            yield return yieldInstruction;
+            
+            yield return animateCast;
+        }
+    }
+}

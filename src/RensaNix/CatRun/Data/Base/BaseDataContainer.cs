@@ -1,0 +1,11 @@
+using System.Collections.Generic;
+using Sirenix.OdinInspector;
+using UnityEngine;
+
+namespace RensaNix.CatRun.Data.Base
+{
+    public class BaseDataContainer<T> : ScriptableObject
+    { 
+        public List<T> Contents;
+    }
+}

@@ -1,0 +1,20 @@
+using com.ootii.Messages;
+using I2.Loc;
+using UnityEngine;
+using RensaNix.CatRun.Battle;
+using RensaNix.CatRun.GameFramework.Base;
+using RensaNix.CatRun.Role;
+using RensaNix.CatRun.Utility;
+
+namespace RensaNix.CatRun.UI
+{
+    public class UITipsHp : UIBaseTips
+    {
+        protected override string[] GetTipsInfos()
+        {
+            string hpText = ScriptLocalization.CodeText_BattleTips.Hp_Desc;
+            return new[] {hpText};
+        }
+
+    }
+}

@@ -1,0 +1,20 @@
+using I2.Loc;
+using UnityEngine;
+
+namespace RensaNix.CatRun.UI
+{
+    public class UITipsTotalPoint : UIBaseTips
+    {
+        protected override UIFormBattle.PopupDir _PopupDir { get; }
+
+        #region 数据接口
+
+        protected override string[] GetTipsInfos()
+        {
+            string totalPointText = ScriptLocalization.CodeText_BattleTips.TotalPoint_Desc;
+            return new[] {totalPointText};
+        }
+
+        #endregion
+    }
+}
