@@ -20,9 +20,9 @@ public class RandomCurve {
         }
 
         float[] ts = new float[pointAmount];
-        // Steps are 1/pointAmount, so with 10 points t runs 0, 0.1 … 0.8, and the last value is
-        // then forced to exactly 1 so the path ends on End.
-        float step = 1f / pointAmount;
+        // Steps are 1/(pointAmount-1), so with 10 points t runs 0, 1/9 … 8/9, and the last value
+        // is then forced to exactly 1 so the path ends on End.
+        float step = 1f / (pointAmount - 1);
         for (var i = 0; i < ts.Length; i++) {
             ts[i] = i * step;
         }

@@ -26,7 +26,7 @@ namespace RensaNix.CatRun.Utility
         /// </summary>
         public static IEnumerator PlayAnimationCoroutine(this Animator animator, string animationName)
         {
-            yield return AnimationHelper.Instance.PlayAnimationCoroutine(animator, animationName);
+            yield return AnimationHelper.Instance.PlayAnimationCoroutine(animator, animationName, null);
         }
     }
 }

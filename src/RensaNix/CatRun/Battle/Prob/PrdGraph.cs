@@ -22,7 +22,7 @@ namespace RensaNix.CatRun.Battle.Prob
         public static float GetConstFromProb(float prob)
         {
             // Truncates rather than rounds, so 0.257 and 0.25 share one cache entry.
-            prob = (int)(prob * 100) / 100f;
+            prob = (int)((decimal)prob * 100) / 100f;
             if (_probToCDict.ContainsKey(prob))
             {
                 return _probToCDict[prob];

@@ -1,0 +1,73 @@
+/*
+ * Stand-in for I2 Localization's LocalizationManager. It reads the terms file
+ * Resources/I2Languages.txt: a tab-separated table whose first row names the languages, one
+ * column each after the term's column, and whose other rows hold one term each ("\n" in a cell is
+ * a line break). A translation is the cell of the current language; a term that is not in the
+ * file has none (null).
+ */
+using System.Collections.Generic;
+using System.Linq;
+using UnityEngine;
+
+namespace I2.Loc
+{
+    public static class LocalizationManager
+    {
+        private static List<string> _languages;
+        private static Dictionary<string, string[]> _terms;
+        private static string _currentLanguage;
+
+        private static void EnsureLoaded()
+        {
+            if (_terms != null) return;
+            _languages = new List<string>();
+            _terms = new Dictionary<string, string[]>();
+            TextAsset asset = Resources.Load<TextAsset>("I2Languages");
+            if (asset == null) return;
+            string[] lines = asset.text.Replace("\r", "").Split('\n');
+            _languages.AddRange(lines[0].Split('\t').Skip(1));
+            foreach (string line in lines.Skip(1).Where(l => l.Length > 0))
+            {
+                string[] cells = line.Split('\t');
+                _terms[cells[0]] = cells.Skip(1).Select(c => c.Replace("\\n", "\n")).ToArray();
+            }
+        }
+
+        public static string CurrentLanguage
+        {
+            get
+            {
+                EnsureLoaded();
+                return _currentLanguage ?? _languages.FirstOrDefault();
+            }
+            set
+            {
+                EnsureLoaded();
+                if (!_languages.Contains(value) || value == CurrentLanguage) return;
+                _currentLanguage = value;
+            }
+        }
+
+        public static List<string> GetAllLanguages(bool SkipDisabled = true)
+        {
+            EnsureLoaded();
+            return _languages.ToList();
+        }
+
+        public static List<string> GetTermsList(string Category = null)
+        {
+            EnsureLoaded();
+            return _terms.Keys.Where(t => Category == null || t.StartsWith(Category + "/")).ToList();
+        }
+
+        public static string GetTranslation(string Term, bool FixForRTL = true, int maxLineLengthForRTL = 0,
+            bool ignoreRTLnumbers = true, bool applyParameters = false, GameObject localParametersRoot = null,
+            string overrideLanguage = null)
+        {
+            EnsureLoaded();
+            if (Term == null || !_terms.TryGetValue(Term, out string[] cells)) return null;
+            int index = _languages.IndexOf(overrideLanguage ?? CurrentLanguage);
+            return index >= 0 && index < cells.Length ? cells[index] : null;
+        }
+    }
+}

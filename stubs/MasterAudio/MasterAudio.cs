@@ -1,0 +1,62 @@
+/*
+ * Stand-in for Dark Tonic's MasterAudio. No sound is heard here: a sound that is played is kept
+ * in the list of sounds played, unless the mixer is muted. The music and mixer volumes persist in
+ * PlayerPrefs, as the plug-in keeps them.
+ */
+using System.Collections.Generic;
+using UnityEngine;
+
+namespace DarkTonic.MasterAudio
+{
+    public class PlaySoundResult
+    {
+        public bool SoundPlayed;
+        public string SoundName;
+    }
+
+    public static class MasterAudio
+    {
+        private static readonly List<string> _playedSounds = new List<string>();
+
+        static MasterAudio() => FrameLoop.ResetHandlers += () => _playedSounds.Clear();
+
+        /// <summary>The sounds played so far, in order: what a listener would have heard.</summary>
+        public static IReadOnlyList<string> PlayedSounds => _playedSounds;
+
+        public static bool MixerMuted { get; set; }
+
+        public static bool PlaylistsMuted { get; set; }
+
+        public static PlaySoundResult PlaySound(string sType, float volumePercentage, float? pitch, float delaySoundTime,
+            string variationName, bool isChaining, bool isSingleSubscribedPlay)
+        {
+            var result = new PlaySoundResult { SoundName = sType, SoundPlayed = !MixerMuted && volumePercentage > 0f };
+            if (result.SoundPlayed) _playedSounds.Add(sType);
+            return result;
+        }
+    }
+
+    public static class PersistentAudioSettings
+    {
+        private const string MusicVolumeKey = "MasterAudio_MusicVolume";
+        private const string MixerVolumeKey = "MasterAudio_MixerVolume";
+
+        public static float? MusicVolume
+        {
+            get => PlayerPrefs.HasKey(MusicVolumeKey) ? PlayerPrefs.GetFloat(MusicVolumeKey) : (float?)null;
+            set => Store(MusicVolumeKey, value);
+        }
+
+        public static float? MixerVolume
+        {
+            get => PlayerPrefs.HasKey(MixerVolumeKey) ? PlayerPrefs.GetFloat(MixerVolumeKey) : (float?)null;
+            set => Store(MixerVolumeKey, value);
+        }
+
+        private static void Store(string key, float? value)
+        {
+            if (value.HasValue) PlayerPrefs.SetFloat(key, value.Value);
+            else PlayerPrefs.DeleteKey(key);
+        }
+    }
+}

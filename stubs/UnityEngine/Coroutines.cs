@@ -1,0 +1,95 @@
+/*
+ * Stand-in for the Unity engine's coroutine types: Coroutine, the yield instructions
+ * (WaitForSeconds, WaitForEndOfFrame, WaitUntil, WaitWhile, CustomYieldInstruction) and
+ * AsyncOperation. The FrameLoop resumes each coroutine when what it waits for has happened.
+ */
+using System;
+using System.Collections;
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    public class YieldInstruction
+    {
+    }
+
+    public sealed class Coroutine : YieldInstruction
+    {
+        internal readonly MonoBehaviour Owner;
+        internal readonly IEnumerator Root;
+        internal readonly string MethodName;
+        internal readonly Stack<IEnumerator> Stack = new Stack<IEnumerator>();
+        internal bool Done;
+        internal int ResumeFrame;
+        internal float ResumeTime;
+        internal bool WaitEndOfFrame;
+        internal Coroutine WaitFor;
+        internal AsyncOperation WaitOperation;
+
+        internal Coroutine(MonoBehaviour owner, IEnumerator root, string methodName)
+        {
+            Owner = owner;
+            Root = root;
+            MethodName = methodName;
+            Stack.Push(root);
+        }
+    }
+
+    public sealed class WaitForSeconds : YieldInstruction
+    {
+        internal readonly float Seconds;
+
+        public WaitForSeconds(float seconds) => Seconds = seconds;
+    }
+
+    public sealed class WaitForEndOfFrame : YieldInstruction
+    {
+    }
+
+    /// <summary>Runs as a nested IEnumerator: it yields a frame while keepWaiting is true.</summary>
+    public abstract class CustomYieldInstruction : IEnumerator
+    {
+        public abstract bool keepWaiting { get; }
+
+        public object Current => null;
+
+        public bool MoveNext() => keepWaiting;
+
+        public virtual void Reset() { }
+    }
+
+    public sealed class WaitUntil : CustomYieldInstruction
+    {
+        private readonly Func<bool> _predicate;
+
+        public WaitUntil(Func<bool> predicate) => _predicate = predicate;
+
+        public override bool keepWaiting => !_predicate();
+    }
+
+    public sealed class WaitWhile : CustomYieldInstruction
+    {
+        private readonly Func<bool> _predicate;
+
+        public WaitWhile(Func<bool> predicate) => _predicate = predicate;
+
+        public override bool keepWaiting => _predicate();
+    }
+
+    public class AsyncOperation : YieldInstruction
+    {
+        public bool isDone { get; internal set; }
+
+        public float progress => isDone ? 1f : 0f;
+
+        public bool allowSceneActivation { get; set; } = true;
+
+        public event Action<AsyncOperation> completed;
+
+        internal void Complete()
+        {
+            isDone = true;
+            completed?.Invoke(this);
+        }
+    }
+}
