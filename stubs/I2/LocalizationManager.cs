@@ -11,7 +11,7 @@ using UnityEngine;
 
 namespace I2.Loc
 {
-    public static class LocalizationManager
+    public static partial class LocalizationManager
     {
         private static List<string> _languages;
         private static Dictionary<string, string[]> _terms;
@@ -69,5 +69,21 @@ namespace I2.Loc
             int index = _languages.IndexOf(overrideLanguage ?? CurrentLanguage);
             return index >= 0 && index < cells.Length ? cells[index] : null;
         }
+    }
+}
+
+namespace I2.Loc
+{
+    /// <summary>A term kept in data; as a string it is the term's translation in the current language.</summary>
+    [System.Serializable]
+    public partial struct LocalizedString
+    {
+        public string mTerm;
+
+        public static implicit operator string(LocalizedString s) => s.ToString();
+
+        public static implicit operator LocalizedString(string term) => new LocalizedString { mTerm = term };
+
+        public override string ToString() => LocalizationManager.GetTranslation(mTerm);
     }
 }

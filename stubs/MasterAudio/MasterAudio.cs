@@ -8,13 +8,13 @@ using UnityEngine;
 
 namespace DarkTonic.MasterAudio
 {
-    public class PlaySoundResult
+    public partial class PlaySoundResult
     {
         public bool SoundPlayed;
         public string SoundName;
     }
 
-    public static class MasterAudio
+    public static partial class MasterAudio
     {
         private static readonly List<string> _playedSounds = new List<string>();
 
@@ -36,7 +36,7 @@ namespace DarkTonic.MasterAudio
         }
     }
 
-    public static class PersistentAudioSettings
+    public static partial class PersistentAudioSettings
     {
         private const string MusicVolumeKey = "MasterAudio_MusicVolume";
         private const string MixerVolumeKey = "MasterAudio_MixerVolume";

@@ -13,7 +13,7 @@ using RxObservable = rx::System.Reactive.Linq.Observable;
 namespace UniRx
 {
     [Serializable]
-    public struct Unit : IEquatable<Unit>
+    public partial struct Unit : IEquatable<Unit>
     {
         public static Unit Default => default;
 
@@ -27,7 +27,7 @@ namespace UniRx
     }
 
     /// <summary>The main thread's time: the FrameLoop's clock, moved on once a frame.</summary>
-    internal static class FrameScheduler
+    internal static partial class FrameScheduler
     {
         private static rx::System.Reactive.Concurrency.HistoricalScheduler _instance;
 
@@ -62,14 +62,28 @@ namespace UniRx
             new ObservableYieldInstruction<T>(source);
     }
 
-    public static class ObservableExtensions
+    /// <summary>Both a source and an observer: what it is told, its subscribers are told.</summary>
+    public partial class Subject<T> : IObservable<T>, IObserver<T>
+    {
+        private readonly rx::System.Reactive.Subjects.Subject<T> _subject = new rx::System.Reactive.Subjects.Subject<T>();
+
+        public void OnNext(T value) => _subject.OnNext(value);
+
+        public void OnError(Exception error) => _subject.OnError(error);
+
+        public void OnCompleted() => _subject.OnCompleted();
+
+        public IDisposable Subscribe(IObserver<T> observer) => _subject.Subscribe(observer);
+    }
+
+    public static partial class ObservableExtensions
     {
         public static IDisposable Subscribe<T>(this IObservable<T> source, Action<T> onNext) =>
             rx::System.ObservableExtensions.Subscribe(source, onNext, e => Debug.LogException(e));
     }
 
     /// <summary>Subscribes at once; a coroutine that yields it waits until the sequence ends.</summary>
-    public class ObservableYieldInstruction<T> : IEnumerator<T>
+    public partial class ObservableYieldInstruction<T> : IEnumerator<T>
     {
         private readonly IDisposable _subscription;
 

@@ -8,12 +8,12 @@ using System;
 namespace UnityEngine
 {
     [AttributeUsage(AttributeTargets.Field)]
-    public sealed class SerializeField : Attribute
+    public sealed partial class SerializeField : Attribute
     {
     }
 
     [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
-    public sealed class RequireComponent : Attribute
+    public sealed partial class RequireComponent : Attribute
     {
         public Type m_Type0;
         public Type m_Type1;
@@ -23,22 +23,22 @@ namespace UnityEngine
     }
 
     [AttributeUsage(AttributeTargets.Class)]
-    public sealed class ExecuteInEditMode : Attribute
+    public sealed partial class ExecuteInEditMode : Attribute
     {
     }
 
-    public class PropertyAttribute : Attribute
+    public partial class PropertyAttribute : Attribute
     {
     }
 
-    public class TooltipAttribute : PropertyAttribute
+    public partial class TooltipAttribute : PropertyAttribute
     {
         public readonly string tooltip;
 
         public TooltipAttribute(string tooltip) => this.tooltip = tooltip;
     }
 
-    public class TextAreaAttribute : PropertyAttribute
+    public partial class TextAreaAttribute : PropertyAttribute
     {
         public readonly int minLines;
         public readonly int maxLines;
@@ -50,7 +50,7 @@ namespace UnityEngine
         }
     }
 
-    public class RangeAttribute : PropertyAttribute
+    public partial class RangeAttribute : PropertyAttribute
     {
         public readonly float min;
         public readonly float max;
@@ -65,7 +65,7 @@ namespace UnityEngine
 
 namespace UnityEngine.Profiling
 {
-    public static class Profiler
+    public static partial class Profiler
     {
     }
 }

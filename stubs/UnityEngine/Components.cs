@@ -8,7 +8,7 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    public struct AnimatorStateInfo
+    public partial struct AnimatorStateInfo
     {
         internal string Name;
         internal float Start;
@@ -21,7 +21,7 @@ namespace UnityEngine
         public bool IsName(string name) => Name == name;
     }
 
-    public class Animator : Behaviour
+    public partial class Animator : Behaviour
     {
         /// <summary>Every state plays for this long, so code that waits for its end goes on.</summary>
         public const float StateLength = 0.25f;
@@ -40,13 +40,13 @@ namespace UnityEngine
             _layers.TryGetValue(layerIndex, out AnimatorStateInfo info) ? info : new AnimatorStateInfo { Name = "", Start = Time.time };
     }
 
-    public class Material : Object
+    public partial class Material : Object
     {
         public int renderQueue { get; set; } = 2000;
     }
 
     /// <summary>A Substance material: the procedural inputs are kept by name.</summary>
-    public class ProceduralMaterial : Material
+    public partial class ProceduralMaterial : Material
     {
         private readonly Dictionary<string, object> _inputs = new Dictionary<string, object>();
 
@@ -63,7 +63,7 @@ namespace UnityEngine
         public void RebuildTextures() => RebuildCount++;
     }
 
-    public abstract class Renderer : Component
+    public abstract partial class Renderer : Component
     {
         [SerializeField] private Material[] m_Materials = new Material[0];
         private bool _instanced;
@@ -97,7 +97,7 @@ namespace UnityEngine
         }
     }
 
-    public class MeshRenderer : Renderer
+    public partial class MeshRenderer : Renderer
     {
     }
 
@@ -109,11 +109,11 @@ namespace UnityEngine
         VelocityChange = 2
     }
 
-    public class Collision
+    public partial class Collision
     {
     }
 
-    public class Rigidbody : Component
+    public partial class Rigidbody : Component
     {
         public float mass = 1f;
         public bool isKinematic;
@@ -134,7 +134,7 @@ namespace UnityEngine
     }
 
     /// <summary>Moves each non-kinematic body by its velocity at each fixed step; no collision is found.</summary>
-    public static class Physics
+    public static partial class Physics
     {
         internal static void Simulate(float step)
         {
@@ -147,24 +147,24 @@ namespace UnityEngine
         }
     }
 
-    public class AudioSource : Behaviour
+    public partial class AudioSource : Behaviour
     {
     }
 
-    public static class AudioListener
+    public static partial class AudioListener
     {
         public static float volume { get; set; } = 1f;
     }
 
-    public class Texture2D : Object
+    public partial class Texture2D : Object
     {
     }
 
-    public class Sprite : Object
+    public partial class Sprite : Object
     {
     }
 
-    public class AudioClip : Object
+    public partial class AudioClip : Object
     {
     }
 }

@@ -13,7 +13,7 @@ using System.Reflection;
 
 namespace UnityEngine
 {
-    public static class FrameLoop
+    public static partial class FrameLoop
     {
         public const float Step = 0.02f;
 

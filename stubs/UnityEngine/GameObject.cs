@@ -9,7 +9,7 @@ using System.Linq;
 
 namespace UnityEngine
 {
-    public sealed class GameObject : Object
+    public sealed partial class GameObject : Object
     {
         internal readonly List<Component> Components = new List<Component>();
         private bool _activeSelf = true;
@@ -30,7 +30,7 @@ namespace UnityEngine
             foreach (Type t in components) AddComponent(t);
         }
 
-        public Transform transform { get; }
+        public Transform transform { get; private set; }
 
         public GameObject gameObject => this;
 
@@ -75,6 +75,13 @@ namespace UnityEngine
             }
             var c = (Component)Cloner.CreateInstance(componentType);
             c.gameObject = this;
+            if (c is RectTransform rect && !(transform is RectTransform))
+            {
+                transform.MoveTo(rect);
+                Components[Components.IndexOf(transform)] = rect;
+                transform = rect;
+                return rect;
+            }
             Components.Add(c);
             if (c is MonoBehaviour mb) FrameLoop.Register(mb);
             return c;

@@ -8,7 +8,7 @@ using System.Globalization;
 namespace UnityEngine
 {
     [Serializable]
-    public struct Vector2
+    public partial struct Vector2
     {
         public float x;
         public float y;
@@ -35,7 +35,7 @@ namespace UnityEngine
     }
 
     [Serializable]
-    public struct Vector2Int
+    public partial struct Vector2Int
     {
         public int x;
         public int y;
@@ -50,7 +50,7 @@ namespace UnityEngine
     }
 
     [Serializable]
-    public struct Vector3 : IEquatable<Vector3>
+    public partial struct Vector3 : IEquatable<Vector3>
     {
         public float x;
         public float y;
@@ -112,7 +112,7 @@ namespace UnityEngine
     }
 
     [Serializable]
-    public struct Quaternion
+    public partial struct Quaternion
     {
         public float x;
         public float y;
@@ -188,7 +188,7 @@ namespace UnityEngine
     }
 
     [Serializable]
-    public struct Color
+    public partial struct Color
     {
         public float r;
         public float g;
@@ -227,7 +227,7 @@ namespace UnityEngine
             string.Format(CultureInfo.InvariantCulture, "RGBA({0:F3}, {1:F3}, {2:F3}, {3:F3})", r, g, b, a);
     }
 
-    public static class Mathf
+    public static partial class Mathf
     {
         public const float PI = (float)Math.PI;
         public const float Deg2Rad = PI / 180f;
@@ -255,7 +255,7 @@ namespace UnityEngine
         public static int CeilToInt(float f) => (int)Math.Ceiling(f);
     }
 
-    public static class Random
+    public static partial class Random
     {
         private static System.Random _random = new System.Random();
 

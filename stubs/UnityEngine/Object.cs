@@ -9,7 +9,7 @@ using System.Linq;
 
 namespace UnityEngine
 {
-    public class Object
+    public partial class Object
     {
         private static int _nextId;
         private readonly int _id = ++_nextId;
@@ -28,6 +28,9 @@ namespace UnityEngine
         }
 
         public int GetInstanceID() => _id;
+
+        /// <summary>Engine state that a copy takes along besides the serialized fields.</summary>
+        internal virtual void CopyStateTo(Object copy) { }
 
         private static bool IsNull(Object o) => ReferenceEquals(o, null) || o.IsDestroyed;
 
@@ -117,7 +120,7 @@ namespace UnityEngine
     /// [SerializeField]) are copied by value, and references to objects inside the copied hierarchy
     /// are pointed at their copies.
     /// </summary>
-    internal static class Cloner
+    internal static partial class Cloner
     {
         internal static GameObject CloneHierarchy(GameObject source, Dictionary<object, object> map)
         {
@@ -137,6 +140,8 @@ namespace UnityEngine
                 clone.tag = source.tag;
                 clone.layer = source.layer;
                 map[source] = clone;
+                if (source.transform is RectTransform sourceRect)
+                    ((RectTransform)clone.AddComponentSilently(typeof(RectTransform))).sizeDelta = sourceRect.sizeDelta;
                 Transform st = source.transform, ct = clone.transform;
                 map[st] = ct;
                 ct.localPosition = st.localPosition;
@@ -167,6 +172,7 @@ namespace UnityEngine
             var copy = (Object)CreateInstance(original.GetType());
             var map = new Dictionary<object, object>(ReferenceEqualityComparer.Instance) { [original] = copy };
             CopySerializedFields(original, copy, map, 0);
+            original.CopyStateTo(copy);
             copy.name = original.name + "(Clone)";
             return copy;
         }

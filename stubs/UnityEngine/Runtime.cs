@@ -10,7 +10,7 @@ using Newtonsoft.Json;
 
 namespace UnityEngine
 {
-    public static class Time
+    public static partial class Time
     {
         public static float time { get; private set; }
         public static float deltaTime { get; private set; }
@@ -44,7 +44,7 @@ namespace UnityEngine
         Escape = 27
     }
 
-    public static class Input
+    public static partial class Input
     {
         private static readonly HashSet<KeyCode> _queued = new HashSet<KeyCode>();
         private static readonly HashSet<KeyCode> _down = new HashSet<KeyCode>();
@@ -87,7 +87,7 @@ namespace UnityEngine
         Exception
     }
 
-    public static class Debug
+    public static partial class Debug
     {
         /// <summary>Plain logs go to the error stream only when this is set; warnings and errors always do.</summary>
         public static bool Verbose;
@@ -106,7 +106,7 @@ namespace UnityEngine
         public static void LogException(Exception exception) => Write(LogType.Exception, exception.ToString());
     }
 
-    public static class Application
+    public static partial class Application
     {
         public delegate void LogCallback(string condition, string stackTrace, LogType type);
 
@@ -122,14 +122,14 @@ namespace UnityEngine
         internal static void RaiseLog(string text, LogType type) => logMessageReceived?.Invoke(text, "", type);
     }
 
-    public static class Screen
+    public static partial class Screen
     {
         public static int width => 1920;
         public static int height => 1080;
     }
 
     /// <summary>Kept in PlayerPrefs.json in the working folder, written at each change.</summary>
-    public static class PlayerPrefs
+    public static partial class PlayerPrefs
     {
         private static Dictionary<string, object> _values;
 
@@ -187,7 +187,7 @@ namespace UnityEngine
             Values.TryGetValue(key, out object v) && v is string s ? s : defaultValue;
     }
 
-    public class TextAsset : Object
+    public partial class TextAsset : Object
     {
         public TextAsset(string text) => this.text = text;
 
@@ -196,7 +196,7 @@ namespace UnityEngine
         public override string ToString() => text;
     }
 
-    public class ScriptableObject : Object
+    public partial class ScriptableObject : Object
     {
         public static T CreateInstance<T>() where T : ScriptableObject => (T)CreateInstance(typeof(T));
 
@@ -213,7 +213,7 @@ namespace UnityEngine
     /// a ScriptableObject from its JSON file, and art (sprites, textures, materials, clips) as a
     /// blank placeholder of that name.
     /// </summary>
-    public static class Resources
+    public static partial class Resources
     {
         public static string Root = Path.Combine(AppContext.BaseDirectory, "Resources");
 

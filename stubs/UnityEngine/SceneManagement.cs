@@ -8,7 +8,7 @@ using System.Collections.Generic;
 
 namespace UnityEngine.SceneManagement
 {
-    public struct Scene
+    public partial struct Scene
     {
         public string name { get; internal set; }
     }
@@ -19,7 +19,7 @@ namespace UnityEngine.SceneManagement
         Additive
     }
 
-    public static class SceneManager
+    public static partial class SceneManager
     {
         /// <summary>The host's builders, one a scene name.</summary>
         public static readonly Dictionary<string, Action> Builders = new Dictionary<string, Action>();

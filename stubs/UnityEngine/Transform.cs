@@ -14,7 +14,7 @@ namespace UnityEngine
         Self
     }
 
-    public class Transform : Component, IEnumerable
+    public partial class Transform : Component, IEnumerable
     {
         internal readonly List<Transform> Children = new List<Transform>();
         private Transform _parent;
@@ -143,6 +143,23 @@ namespace UnityEngine
             for (Transform t = this; t != null; t = t._parent)
                 if (t == p) return true;
             return false;
+        }
+
+        /// <summary>Hands this transform's place in the hierarchy and its values on to another (a RectTransform).</summary>
+        internal void MoveTo(Transform other)
+        {
+            other.localPosition = localPosition;
+            other.localRotation = localRotation;
+            other.localScale = localScale;
+            other._parent = _parent;
+            if (_parent != null) _parent.Children[_parent.Children.IndexOf(this)] = other;
+            foreach (Transform child in Children)
+            {
+                child._parent = other;
+                other.Children.Add(child);
+            }
+            Children.Clear();
+            _parent = null;
         }
 
         internal IEnumerable<Transform> SelfAndDescendants()

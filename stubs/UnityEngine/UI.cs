@@ -13,7 +13,7 @@ namespace UnityEngine.Events
 
     public delegate void UnityAction<T0>(T0 arg0);
 
-    public class UnityEvent
+    public partial class UnityEvent
     {
         [System.NonSerialized] private List<UnityAction> _listeners = new List<UnityAction>();
 
@@ -29,7 +29,7 @@ namespace UnityEngine.Events
         }
     }
 
-    public class UnityEvent<T0>
+    public partial class UnityEvent<T0>
     {
         [System.NonSerialized] private List<UnityAction<T0>> _listeners = new List<UnityAction<T0>>();
 
@@ -48,11 +48,11 @@ namespace UnityEngine.Events
 
 namespace UnityEngine.EventSystems
 {
-    public class BaseEventData
+    public partial class BaseEventData
     {
     }
 
-    public class PointerEventData : BaseEventData
+    public partial class PointerEventData : BaseEventData
     {
         public GameObject pointerPress;
     }
@@ -65,11 +65,31 @@ namespace UnityEngine.EventSystems
     {
         void OnPointerClick(PointerEventData eventData);
     }
+
+    public interface IPointerEnterHandler : IEventSystemHandler
+    {
+        void OnPointerEnter(PointerEventData eventData);
+    }
+
+    public interface IPointerExitHandler : IEventSystemHandler
+    {
+        void OnPointerExit(PointerEventData eventData);
+    }
+
+    /// <summary>What the pointer last selected; the host's click sets it.</summary>
+    public partial class EventSystem
+    {
+        public static EventSystem current { get; } = new EventSystem();
+
+        public GameObject currentSelectedGameObject { get; private set; }
+
+        public void SetSelectedGameObject(GameObject selected) => currentSelectedGameObject = selected;
+    }
 }
 
 namespace UnityEngine.UI
 {
-    public class Graphic : MonoBehaviour
+    public partial class Graphic : MonoBehaviour
     {
         [SerializeField] private Color m_Color = Color.white;
 
@@ -80,11 +100,11 @@ namespace UnityEngine.UI
         }
     }
 
-    public class Image : Graphic
+    public partial class Image : Graphic
     {
     }
 
-    public class Text : Graphic
+    public partial class Text : Graphic
     {
         [SerializeField] private string m_Text = "";
 
@@ -95,7 +115,7 @@ namespace UnityEngine.UI
         }
     }
 
-    public class Selectable : MonoBehaviour
+    public partial class Selectable : MonoBehaviour
     {
         [SerializeField] private bool m_Interactable = true;
 
@@ -108,9 +128,9 @@ namespace UnityEngine.UI
         public bool IsInteractable() => interactable && isActiveAndEnabled;
     }
 
-    public class Button : Selectable, IPointerClickHandler
+    public partial class Button : Selectable, IPointerClickHandler
     {
-        public class ButtonClickedEvent : UnityEvent
+        public partial class ButtonClickedEvent : UnityEvent
         {
         }
 
@@ -122,9 +142,9 @@ namespace UnityEngine.UI
         }
     }
 
-    public class Toggle : Selectable, IPointerClickHandler
+    public partial class Toggle : Selectable, IPointerClickHandler
     {
-        public class ToggleEvent : UnityEvent<bool>
+        public partial class ToggleEvent : UnityEvent<bool>
         {
         }
 
@@ -153,7 +173,7 @@ namespace UnityEngine.UI
 
 namespace TMPro
 {
-    public class TMP_Text : UnityEngine.UI.Graphic
+    public partial class TMP_Text : UnityEngine.UI.Graphic
     {
         [UnityEngine.SerializeField] private string m_text = "";
 
@@ -164,7 +184,7 @@ namespace TMPro
         }
     }
 
-    public class TextMeshProUGUI : TMP_Text
+    public partial class TextMeshProUGUI : TMP_Text
     {
     }
 }
