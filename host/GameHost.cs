@@ -7,6 +7,7 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
+using DigitalRubyShared;
 using TMPro;
 using UnityEngine;
 using UnityEngine.EventSystems;
@@ -63,23 +64,46 @@ namespace RensaNix.CatRun.Host
         public GameObject Find(string name) =>
             OnScreen().FirstOrDefault(go => go.name == name || PathOf(go).EndsWith("/" + name));
 
+        /// <summary>
+        /// A finger's tap: the pointer enters, the click reaches the object's click handlers (a
+        /// Button, a Toggle) and its tap recognizers, and the pointer leaves.
+        /// </summary>
         public IEnumerable<string> Click(string name)
         {
             GameObject go = Find(name);
             if (go == null) return new[] { "nothing named " + name + " on screen" };
             var data = new PointerEventData { pointerPress = go };
+            EventSystem.current.SetSelectedGameObject(go);
             IPointerClickHandler[] handlers = Handlers<IPointerClickHandler>(go);
+            TapGestureRecognizerComponentScript[] taps = Recognizers<TapGestureRecognizerComponentScript>(go);
+            if (handlers.Length == 0 && taps.Length == 0) return new[] { name + " does not take a click" };
+            foreach (IPointerEnterHandler handler in Handlers<IPointerEnterHandler>(go)) handler.OnPointerEnter(data);
             foreach (IPointerClickHandler handler in handlers) handler.OnPointerClick(data);
-            if (handlers.Length == 0) return new[] { name + " does not take a click" };
+            foreach (TapGestureRecognizerComponentScript tap in taps) tap.Raise(GestureRecognizerState.Ended);
+            foreach (IPointerExitHandler handler in Handlers<IPointerExitHandler>(go)) handler.OnPointerExit(data);
             FrameLoop.Frame();
             return Array.Empty<string>();
         }
 
+        /// <summary>
+        /// A finger held on the object for HoldSeconds: the pointer enters, its long-press
+        /// recognizers begin, the clock runs on, they end, and the pointer leaves.
+        /// </summary>
         public IEnumerable<string> Hold(string name)
         {
             GameObject go = Find(name);
             if (go == null) return new[] { "nothing named " + name + " on screen" };
-            return new[] { name + " does not take a hold" };
+            var data = new PointerEventData { pointerPress = go };
+            LongPressGestureRecognizerComponentScript[] presses = Recognizers<LongPressGestureRecognizerComponentScript>(go);
+            IPointerEnterHandler[] enters = Handlers<IPointerEnterHandler>(go);
+            if (presses.Length == 0 && enters.Length == 0) return new[] { name + " does not take a hold" };
+            foreach (IPointerEnterHandler handler in enters) handler.OnPointerEnter(data);
+            foreach (LongPressGestureRecognizerComponentScript press in presses) press.Raise(GestureRecognizerState.Began);
+            FrameLoop.Run(HoldSeconds);
+            foreach (LongPressGestureRecognizerComponentScript press in presses) press.Raise(GestureRecognizerState.Ended);
+            foreach (IPointerExitHandler handler in Handlers<IPointerExitHandler>(go)) handler.OnPointerExit(data);
+            FrameLoop.Frame();
+            return Array.Empty<string>();
         }
 
         public IEnumerable<string> Key(string name)
@@ -124,6 +148,12 @@ namespace RensaNix.CatRun.Host
 
         private static string PathOf(GameObject go) =>
             go.transform.parent == null ? go.name : PathOf(go.transform.parent.gameObject) + "/" + go.name;
+
+        /// <summary>The enabled recognizers on the object, or whose view is the object.</summary>
+        private static T[] Recognizers<T>(GameObject go) where T : GestureRecognizerComponentScriptBase =>
+            UnityEngine.Object.FindObjectsOfType<T>()
+                .Where(r => r.isActiveAndEnabled && (r.GestureView == go || (r.GestureView == null && r.gameObject == go)))
+                .ToArray();
 
         /// <summary>The handlers of the object, or of its nearest parent that has one, as the event system finds them.</summary>
         private static T[] Handlers<T>(GameObject go)
