@@ -1,19 +1,203 @@
 /*
- * The main-menu scene: the game's managers.
+ * The main-menu scene, as the scene file holds it: the managers, and under the canvas the title's
+ * background, the forms (inactive until MainMenuUIFormManager opens them) with the children the
+ * code looks up by name, their serialized fields, and buttons wired to the handlers the inspector
+ * wires. Three classes: the first two free, the third the paid role 1.
  */
+using System.Collections.Generic;
+using RensaNix.CatRun.Ability;
 using RensaNix.CatRun.Audio;
 using RensaNix.CatRun.Battle;
+using RensaNix.CatRun.Data;
+using RensaNix.CatRun.GameFramework.Localization;
+using RensaNix.CatRun.MainMenu;
+using TMPro;
 using UnityEngine;
+using UnityEngine.UI;
+using static RensaNix.CatRun.Host.SceneParts;
 
 namespace RensaNix.CatRun.Host
 {
     public static class MainMenuScene
     {
+        /// <summary>The role of each class on the class choice screen: 0 free, 1 to 3 paid.</summary>
+        private static readonly int[] ClassRoles = { 0, 0, 1 };
+
+        private const int AbilityButtonCount = 4;
+
         public static void Build()
         {
             var managers = new GameObject("GameManager");
             managers.AddComponent<AudioManager>();
             managers.AddComponent<CoroutineTaskManager>();
+            managers.AddComponent<DataManager>();
+            managers.AddComponent<AbilityManager>();
+            Set(managers.AddComponent<MainMenuManager>(), "_shouldShowWarning", true);
+            MainMenuUIFormManager formManager = managers.AddComponent<MainMenuUIFormManager>();
+
+            var canvas = new GameObject("Canvas");
+            Animator switchPage = Child(canvas, "SwitchPage").AddComponent<Animator>();
+            GameObject background = Child(canvas, "Background");
+            background.AddComponent<Animator>();
+            Text(background, "Title", "Cat Run");
+
+            var forms = new List<MainMenuUIForm>
+            {
+                MainMenuForm(canvas, background, switchPage, out Animator mainPanel),
+                SelectLanguageForm(canvas),
+                ChooseClassForm(canvas, switchPage, mainPanel),
+                ConfirmOverwriteForm(canvas),
+                Form<UIFormWaitLogin>(canvas, MainMenuConsts.UIFormName.WaitLogin, "Signing in to the store..."),
+                PlainForm(canvas, MainMenuConsts.UIFormName.SelectArchive, "Archives"),
+                PlainForm(canvas, MainMenuConsts.UIFormName.Settings, "Settings"),
+                PlainForm(canvas, MainMenuConsts.UIFormName.GameMode, "Game mode"),
+                PlainForm(canvas, MainMenuConsts.UIFormName.Statistics, "Statistics"),
+                PlainForm(canvas, MainMenuConsts.UIFormName.StartTips, "Choose a class and one of its abilities, then press Go."),
+                PlainForm(canvas, MainMenuConsts.UIFormName.Warning, "Please take a break after every hour of play."),
+                PlainForm(canvas, MainMenuConsts.UIFormName.Loading, "Loading...", closable: false)
+            };
+            Set(formManager, "_uiForms", forms);
+        }
+
+        private static UIFormMainMenu MainMenuForm(GameObject canvas, GameObject background, Animator switchPage, out Animator mainPanel)
+        {
+            GameObject go = Child(canvas, MainMenuConsts.UIFormName.MainMenu, false);
+            Animator animator = go.AddComponent<Animator>();
+            var form = go.AddComponent<UIFormMainMenu>();
+            Child(go, "Logo").AddComponent<Image>();
+            GameObject panel = Child(go, "MainPanel");
+            mainPanel = panel.AddComponent<Animator>();
+            Button(panel, "ButtonNewGame", "New Game", form.StartNewGame);
+            Button(panel, "ButtonContinue", "Continue", form.ContinueGame);
+            Button(panel, "ButtonSelectArchive", "Archives", form.OpenSelectArchiveUI);
+            Button(panel, "Buttonmode", "", form.ShowGameMode);
+            Button(panel, "ButtonStatistics", "Statistics", form.ShowStatistics);
+            Button(panel, "ButtonStartTips", "Tips", form.ShowStartTips);
+            Button(panel, "ButtonLogin", "Store", form.StartLogin);
+            Button(panel, "ButtonSettings", "Settings", form.OpenSettingsUI);
+            Button(panel, "ButtonQuit", "Quit", form.QuitGame);
+            Set(form, "_externalUIRoot", background);
+            Set(form, "_textVersion", Text(go, "TextVersion"));
+            Set(form, "_textUserName", Text(go, "TextUserName"));
+            Set(form, "_imageBlock", Block(go));
+            Set(form, "_animator", animator);
+            Set(form, "_animatorSwitchPage", switchPage);
+            Set(form, "_animatorMainPanel", mainPanel);
+            return form;
+        }
+
+        private static UIFormSelectLanguage SelectLanguageForm(GameObject canvas)
+        {
+            GameObject go = Child(canvas, MainMenuConsts.UIFormName.SelectLanguage, false);
+            var form = go.AddComponent<UIFormSelectLanguage>();
+            Text(go, "SelectLanguageText", "Language / 语言");
+            LanguageButton(go, "ButtonEnglish", "English", "English");
+            LanguageButton(go, "ButtonChinese", "中文", "Chinese");
+            GameObject toggle = Child(go, "ToggleHide");
+            toggle.AddComponent<TextMeshProUGUI>().text = "Don't show this again";
+            Set(form, "_toggleHide", toggle.AddComponent<Toggle>());
+            Button(go, "ButtonNext", "OK", form.GoNext);
+            return form;
+        }
+
+        private static void LanguageButton(GameObject parent, string name, string label, string language)
+        {
+            Button button = Button(parent, name, label);
+            var languageButton = button.gameObject.AddComponent<LanguageButton>();
+            Set(languageButton, "_language", language);
+            button.onClick.AddListener(languageButton.Select);
+        }
+
+        private static UIFormChooseClass ChooseClassForm(GameObject canvas, Animator switchPage, Animator mainPanel)
+        {
+            GameObject go = Child(canvas, MainMenuConsts.UIFormName.ChooseClass, false);
+            Animator animator = go.AddComponent<Animator>();
+            var form = go.AddComponent<UIFormChooseClass>();
+            GameObject classRoot = Child(go, "ClassRoot");
+            GameObject classButtons = Child(classRoot, "Class");
+            var widgets = new List<UIInteractChooseClass>();
+            for (int i = 0; i < ClassRoles.Length; i++)
+            {
+                widgets.Add(ClassWidget(form, classRoot, Button(classButtons, "Class" + i, ""), i));
+            }
+            Button(go, "Back", "Back");
+            Button(go, "Go", "Go");
+            Button(Child(go, "PurchaseAll_f"), "BtnPurchaseAll", "");
+            GameObject confirmPurchase = Child(go, MainMenuConsts.UIFormName.ConfirmPurchase, false);
+            var confirm = confirmPurchase.AddComponent<UIFormConfirmPurchase>();
+            Set(confirm, "_uiFormChooseClass", form);
+            Set(confirm, "_textCost", Text(confirmPurchase, "TextCost"));
+            Button(confirmPurchase, "ButtonBuy", "Buy", confirm.Purchase);
+            Button(confirmPurchase, "ButtonNotBuy", "Cancel", () => confirm.Hide());
+            Set(form, "_switchPageAnimator", switchPage);
+            Set(form, "_uiAnimator", mainPanel);
+            Set(form, "_uiInteractChooses", widgets);
+            Set(form, "_animator", animator);
+            Set(form, "_abilityTips", Text(go, "AbilityTips").gameObject);
+            Set(form, "_imageBlock", Block(go));
+            Set(form, "_uiFormConfirmPurchase", confirm);
+            return form;
+        }
+
+        /// <summary>A class's widget: its name on its class button, its abilities, highlight and lock.</summary>
+        private static UIInteractChooseClass ClassWidget(UIFormChooseClass form, GameObject classRoot, Button classButton, int index)
+        {
+            string prefix = "Class" + index;
+            GameObject info = Child(classRoot, prefix + "Info");
+            var widget = info.AddComponent<UIInteractChooseClass>();
+            var abilities = new List<Button>();
+            for (int i = 0; i < AbilityButtonCount; i++)
+            {
+                abilities.Add(Button(info, prefix + "Ability" + i, ""));
+            }
+            GameObject locked = Child(info, prefix + "Lock");
+            Text(locked, prefix + "LockText", "Locked");
+            Set(widget, "_uiFormChooseClass", form);
+            Set(widget, "_classIndex", index);
+            Set(widget, "_roleIndex", ClassRoles[index]);
+            Set(widget, "_buttonClass", classButton);
+            Set(widget, "_textName", classButton.GetComponent<TextMeshProUGUI>());
+            Set(widget, "_buttonAbilities", abilities);
+            Set(widget, "_textAbilityDesc", Text(info, prefix + "AbilityDesc"));
+            Set(widget, "_highlight", Text(info, prefix + "Chosen", "Chosen").gameObject);
+            Set(widget, "_lock", locked);
+            Set(widget, "_buttonPurchase", Button(locked, prefix + "Purchase", "Buy"));
+            return widget;
+        }
+
+        private static UIFormConfirmOverwrite ConfirmOverwriteForm(GameObject canvas)
+        {
+            var form = Form<UIFormConfirmOverwrite>(canvas, MainMenuConsts.UIFormName.ConfirmOverwrite,
+                "Start a new game? The saved game will be lost.");
+            Button(form.gameObject, "ButtonOverwrite", "Yes", form.Confirm);
+            Button(form.gameObject, "ButtonKeepSave", "No", form.Cancel);
+            return form;
+        }
+
+        private static UIFormPlain PlainForm(GameObject canvas, string name, string text, bool closable = true)
+        {
+            var form = Form<UIFormPlain>(canvas, name, text);
+            Set(form, "_formName", name);
+            if (closable)
+            {
+                Button(form.gameObject, "Close" + name, "Close", form.Close);
+            }
+            return form;
+        }
+
+        private static T Form<T>(GameObject canvas, string name, string text) where T : MainMenuUIForm
+        {
+            GameObject go = Child(canvas, name, false);
+            Text(go, name + "Text", text);
+            return go.AddComponent<T>();
+        }
+
+        /// <summary>The full-screen cover a form fades; hidden until the form shows it.</summary>
+        private static Image Block(GameObject form)
+        {
+            Image block = Child(form, "Block", false).AddComponent<Image>();
+            block.color = Color.black;
+            return block;
         }
     }
 }

@@ -229,9 +229,9 @@ namespace RensaNix.CatRun.MainMenu
                 // default save.
                 SingletonBehaviour<LoadSave>.Instance.ResetToDefault ();
                 _imageBlock.gameObject.SetActive (false);
-                // _chooseIndex is used here as a key into ClassCache, and below as a list index
-                // into _classChooseDatas.
-                ClassData classData = GameManagerEntry.GetManager<DataManager> ().ClassCache[_chooseIndex];
+                // _chooseIndex is a position in _classChooseDatas, not a class id (ClassCache is
+                // keyed by id), so the chosen class is taken from that list.
+                ClassData classData = _classChooseDatas[_chooseIndex].Data;
 
                 Debug.Log ("Load Game Ability:" + _classChooseDatas[_chooseIndex].AbilityIndex);
                 // Builds the saved role from the chosen class together with the ability index the

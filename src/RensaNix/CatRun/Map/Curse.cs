@@ -3,6 +3,10 @@ using System.Linq;
 using System.Collections.Generic;
 using UnityEngine;
 using Sirenix.OdinInspector;
+// Inside RensaNix.CatRun.Map, "GameFramework" names Map.GameFramework (the pool's namespace), so
+// the framework's GameManagerEntry is named in full and Template and LoadSave are aliased.
+using Template = RensaNix.CatRun.GameFramework.Template;
+using LoadSave = RensaNix.CatRun.GameFramework.LoadSave;
 
 namespace RensaNix.CatRun.Map
 {
@@ -31,14 +35,14 @@ namespace RensaNix.CatRun.Map
 
         private void Start()
         {
-            var boardManager = GameFramework.Base.GameManagerEntry.GetManager<BoardManager>();
+            var boardManager = RensaNix.CatRun.GameFramework.Base.GameManagerEntry.GetManager<BoardManager>();
             boardManager.OnGetAdtLevel += () => { return IsMeet(0); };
             GameDef.Get.Player.OnThrowDice += () => { return IsMeet(1); };
             GameDef.Get.Player.OnStarveChangeBefore += () => { return IsMeet(2); };
             GameDef.Get.Player.OnHpChangeBefore += () => { return IsMeet(3); };
             GameDef.Get.Player.OnStartMoveFunc += () => { return IsMeet(4); };
             GameDef.Get.Player.OnStartMoveFunc += () => { return IsMeet(5); };
-            var eventManager = GameFramework.Base.GameManagerEntry.GetManager<EventManager>();
+            var eventManager = RensaNix.CatRun.GameFramework.Base.GameManagerEntry.GetManager<EventManager>();
             eventManager.OpenShopFunc += () => { return IsMeet(6); };
             GameDef.Get.Player.OnStartMoveFunc += () => { return IsMeet(7); };
             GameDef.Get.Player.OnMoneyChangeFunc += () => { return IsMeet(8); };
@@ -46,16 +50,16 @@ namespace RensaNix.CatRun.Map
             GameDef.Get.Player.OnTimeChangeFunc += () => { return IsMeet(9); };
 
             GameDef.Get.CurseIns.IsMeet(10);
-            var buildUpUIManager = GameFramework.Base.GameManagerEntry.GetManager<BuildUpUIManager>();
+            var buildUpUIManager = RensaNix.CatRun.GameFramework.Base.GameManagerEntry.GetManager<BuildUpUIManager>();
             buildUpUIManager.OnInitChooseUI += () => { return IsMeet(11); };
-            var dragUIManager = GameFramework.Base.GameManagerEntry.GetManager<EquipBarUIManager>();
-            var packListUIManager = GameFramework.Base.GameManagerEntry.GetManager<PackListUIManager>();
+            var dragUIManager = RensaNix.CatRun.GameFramework.Base.GameManagerEntry.GetManager<EquipBarUIManager>();
+            var packListUIManager = RensaNix.CatRun.GameFramework.Base.GameManagerEntry.GetManager<PackListUIManager>();
             packListUIManager.AllDrags.ForEach(x => { x.OnSelectUIFunc += () => { return IsMeet(12); }; });
             dragUIManager.DragItems.ForEach(x => { x.OnSelectUIFunc += () => { return IsMeet(12); }; });
-            var mainEventUIManager = GameFramework.Base.GameManagerEntry.GetManager<MainEventUIManager>();
+            var mainEventUIManager = RensaNix.CatRun.GameFramework.Base.GameManagerEntry.GetManager<MainEventUIManager>();
             mainEventUIManager.OnAvoidNegativeEvents += () => { return IsMeet(13); }; ;
             boardManager.OnSetNodesType += () => { return IsMeet(14); }; 
-            var shopUIManager = GameFramework.Base.GameManagerEntry.GetManager<ShopUIManager>();
+            var shopUIManager = RensaNix.CatRun.GameFramework.Base.GameManagerEntry.GetManager<ShopUIManager>();
             shopUIManager.PushUpPrice += () => { return IsMeet(15); }; ;
             GameDef.Get.Player.OnStarveChangeBeforeSed += () => { return IsMeet(16); };
             packListUIManager.AllDrags.ForEach(x => { x.OnSelectUIFuncDrop += () => { return IsMeet(17); }; });
@@ -95,6 +99,8 @@ namespace RensaNix.CatRun.Map
             var modeName = (Mode)unlockInfo.Cmode;
             if (modeName == Mode.Common)
             {
+                // Common mode has no curses to choose, but the caller still waits for end.
+                end?.Invoke();
                 return;
             }
 
@@ -120,7 +126,7 @@ namespace RensaNix.CatRun.Map
             
             _currentCuses = currentCuses[curLevel];
 
-            var cusesSelectUI = GameFramework.Base.GameManagerEntry.GetManager<CurseSelectUI>();
+            var cusesSelectUI = RensaNix.CatRun.GameFramework.Base.GameManagerEntry.GetManager<CurseSelectUI>();
             var param = restrict.Count <= curLevel? restrict[restrict.Count - 1].CursesIds.ToList(): restrict[curLevel].CursesIds.ToList();
             cusesSelectUI.Show(
                 displayLevel,

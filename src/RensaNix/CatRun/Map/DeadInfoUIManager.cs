@@ -136,6 +136,10 @@ namespace RensaNix.CatRun.Map
                 PooledObject tmpComponent = child.GetComponent<PooledObject>();
                 tmpComponent.pool.ReturnObject(child.gameObject);
             }
+			// The blackboard flag tells the main procedure which exit was taken; the Go path
+			// writes false. It is written before the callback, which may move the procedure on.
+			// The unlocked-equipment list is kept on this path.
+			mainProcedureM.ProcedureOwner.blackboard.SetValue("HoldAfterDead",true);
             if (_cb != null)
             {
                 _cb();
@@ -144,9 +148,6 @@ namespace RensaNix.CatRun.Map
             GameManagerEntry.GetManager<EquipBarUIManager>().CleanAllCells();
             GameManagerEntry.GetManager<PackListUIManager>().CleanAllCells();
             GameManagerEntry.GetManager<EventManager>().CleanEventContinue();
-			// The blackboard flag tells the main procedure which exit was taken; the Go path
-			// writes false. The unlocked-equipment list is kept on this path.
-			mainProcedureM.ProcedureOwner.blackboard.SetValue("HoldAfterDead",true);
             this.gameObject.SetActive(false);
             loadUIM.SetWindowActive();
 
@@ -169,12 +170,12 @@ namespace RensaNix.CatRun.Map
                 PooledObject tmpComponent = child.GetComponent<PooledObject>();
                 tmpComponent.pool.ReturnObject(child.gameObject);
             }
+			mainProcedureM.ProcedureOwner.blackboard.SetValue("HoldAfterDead",false);
             if (_cb != null)
             {
                 _cb();
                 _cb = null;
             }
-			mainProcedureM.ProcedureOwner.blackboard.SetValue("HoldAfterDead",false);
             this.gameObject.SetActive(false);
         }
     }

@@ -7,7 +7,7 @@ namespace RensaNix.CatRun.Role
 {
     public class FreezeStatus : BaseStatus
     {
-        public override StatusName StatusName { get; }
+        public override StatusName StatusName { get; } = StatusName.Freeze;
         
         private const int MaxToss = 0;
         private const int DrawCard = 0;

@@ -43,7 +43,7 @@ namespace RensaNix.CatRun.Test
                 List<string> allTranslations = new List<string>();
                 foreach (var lang in allLang)
                 {
-                    var translation = LocalizationManager.GetTranslation(term, true, 0, true, lang:lang);
+                    var translation = LocalizationManager.GetTranslation(term, true, 0, true, overrideLanguage: lang);
                     // Empty results and the text "untitle", matched in any letter case, are left
                     // out of the comparison.
                     if (!string.IsNullOrEmpty(translation) && translation.ToLower() != "untitle")

@@ -66,6 +66,8 @@ namespace RensaNix.CatRun.UI
         {
             _playerEntity = roleEntity;
 
+            // 每场战斗都会绑定, 先清掉上一场的监听, 点一次只发一次 ConfirmDie
+            _buttonConfirmDie.onClick.RemoveAllListeners();
             _buttonConfirmDie.onClick.AddListener(
                 () =>
                 {

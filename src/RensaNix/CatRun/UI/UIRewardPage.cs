@@ -159,7 +159,12 @@ namespace RensaNix.CatRun.UI
 
             for (int i = 0; i < _uiRewardItems.Length; i++)
             {
-                _uiRewardItems[i].SetDescription(_rewardEntities[i].GetContentDescription(), _rewardEntities[i].Image);
+                // 奖励少于卡片时, 多出的卡片隐藏
+                _uiRewardItems[i].gameObject.SetActive(i < _rewardEntities.Count);
+                if (i < _rewardEntities.Count)
+                {
+                    _uiRewardItems[i].SetDescription(_rewardEntities[i].GetContentDescription(), _rewardEntities[i].Image);
+                }
             }
         }        
     }

@@ -4,6 +4,7 @@
  * type, and the cast animation is awaited last.
  */
 using System.Collections;
+using UniRx;
 using RensaNix.CatRun.Battle;
 using RensaNix.CatRun.Role;
 using RensaNix.CatRun.Utility;
@@ -41,8 +42,9 @@ namespace RensaNix.CatRun.Ability.Entity
             var animateCast = AnimateCast();
             yield return CastParseEffect();
 
-            // Uses DrawCardType.Ability, the same draw type that ReplenishDiceBeenDestroy passes.
-            yield return caster.ReplenishDices(_diceAmount, DrawCardType.Ability);
+            // Uses DrawCardType.Ability, the same draw type that ReplenishDiceBeenDestroy passes; the
+            // draw starts and is waited on through its yield instruction, as the other callers do.
+            yield return caster.ReplenishDices(_diceAmount, DrawCardType.Ability).ToYieldInstruction();
             
             yield return animateCast;
         }

@@ -1,0 +1,9 @@
+namespace RensaNix.CatRun.GameFramework.Analysis
+{
+    /// <summary>
+    /// 命名空间 RensaNix.CatRun.GameFramework.Analysis: MainMenu 的三个界面 引用它, 但不用其中的类型
+    /// </summary>
+    internal static class NamespaceDoc
+    {
+    }
+}

@@ -1,0 +1,91 @@
+/*
+ * The build-up between levels ("Panel" with "Info", "BuyHp", "BuyAttack" and "Exit"): the player
+ * buys more HP or attack for the run with coins. Curse 11 keeps it shut. SetAfterDead marks that
+ * the next level starts a new run, whose player is rebuilt from the save.
+ */
+using System;
+using I2.Loc;
+using TMPro;
+using UnityEngine;
+using UnityEngine.UI;
+using RensaNix.CatRun.GameFramework.Base;
+using RensaNix.CatRun.GameFramework.Christina;
+using RensaNix.CatRun.GameFramework.LoadSave;
+using RensaNix.CatRun.Role;
+
+namespace RensaNix.CatRun.Map
+{
+    public class BuildUpUIManager : GameManagerComponent
+    {
+        public const int BuildPrice = 10;
+        public const int HpUp = 5;
+        public const int AttackUp = 1;
+
+        public Func<CurseResult> OnInitChooseUI;
+
+        private GameObject _panel;
+        private TextMeshProUGUI _info;
+        private EndAction _cb;
+
+        public bool AfterDead { get; private set; }
+
+        protected override void Awake()
+        {
+            base.Awake();
+            _panel = transform.Find("Panel").gameObject;
+            _info = _panel.transform.Find("Info").GetComponent<TextMeshProUGUI>();
+            _panel.transform.Find("BuyHp").GetComponent<Button>().onClick.AddListener(() => Buy(AttributeName.Hp, HpUp));
+            _panel.transform.Find("BuyAttack").GetComponent<Button>().onClick.AddListener(() => Buy(AttributeName.Attack, AttackUp));
+            _panel.transform.Find("Exit").GetComponent<Button>().onClick.AddListener(SetWindowNative);
+        }
+
+        public void SetAfterDead(bool afterDead)
+        {
+            AfterDead = afterDead;
+        }
+
+        public void SetWindowActive(EndAction func)
+        {
+            if (CurseResult.Of(OnInitChooseUI).Result)
+            {
+                GameManagerEntry.GetManager<DialogUIManager>().SetWindowActive(func, new[] { ScriptLocalization.Map_Curses_BuildUp.CantBuildUp });
+                return;
+            }
+            _cb = func;
+            _info.text = string.Format(ScriptLocalization.Data_MapInScript_BuildUpUIManager.BuildBuy, BuildPrice);
+            _panel.SetActive(true);
+        }
+
+        /// <summary>Raises the role's attribute for good (the saved role too), for BuildPrice coins.</summary>
+        private void Buy(AttributeName name, int amount)
+        {
+            Player player = GameDef.Get.Player;
+            if (player.Money < BuildPrice)
+            {
+                _info.text = ScriptLocalization.Data_MapInScript_BuildUpUIManager.BuildNotEnough;
+                return;
+            }
+            player.Money -= BuildPrice;
+            RoleAttribute attribute = GameManagerEntry.GetManager<ChristinaManager>().Player.GetAttribute(name);
+            attribute.BaseValue += amount;
+            if (name == AttributeName.Hp)
+            {
+                attribute.CurrentValue += amount;
+                LoadSave.Instance.PlayerInfo.BaseHp += amount;
+            }
+            else
+            {
+                LoadSave.Instance.PlayerInfo.BaseAttack += amount;
+            }
+            _info.text = string.Format(ScriptLocalization.Data_MapInScript_BuildUpUIManager.BuildBuy, BuildPrice);
+        }
+
+        private void SetWindowNative()
+        {
+            _panel.SetActive(false);
+            EndAction cb = _cb;
+            _cb = null;
+            cb?.Invoke();
+        }
+    }
+}

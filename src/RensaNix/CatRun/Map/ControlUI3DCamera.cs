@@ -1,0 +1,23 @@
+using DG.Tweening;
+using RensaNix.CatRun.GameFramework.Base;
+
+namespace RensaNix.CatRun.Map
+{
+    /// <summary>
+    /// The map camera's brightness: 0 is full light, -100 dark. A level opens by lighting up
+    /// from dark and closes by going dark.
+    /// </summary>
+    public class ControlUI3DCamera : GameManagerComponent
+    {
+        public const float LerpSeconds = 0.5f;
+
+        public float Brightness = -100f;
+
+        /// <summary>Moves the brightness by amount (kept in -100..0) over LerpSeconds, then calls back.</summary>
+        public void StartLerpBrightNess(EndAction onDone, float amount)
+        {
+            float target = UnityEngine.Mathf.Clamp(Brightness + amount, -100f, 0f);
+            DOTween.To(() => Brightness, v => Brightness = v, target, LerpSeconds).OnComplete(() => onDone?.Invoke());
+        }
+    }
+}

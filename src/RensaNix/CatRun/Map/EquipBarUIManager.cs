@@ -1,0 +1,57 @@
+using System.Collections.Generic;
+using System.Linq;
+using RensaNix.CatRun.Data;
+using RensaNix.CatRun.GameFramework.Base;
+using RensaNix.CatRun.Item.Equipment;
+
+namespace RensaNix.CatRun.Map
+{
+    /// <summary>
+    /// The equipment bar: its cells (DragItems, set in the scene), the active ones and the passive
+    /// ones; equipment takes the first free cell of its kind.
+    /// </summary>
+    public class EquipBarUIManager : GameManagerComponent
+    {
+        public List<DragItem> DragItems = new List<DragItem>();
+
+        public int NumOfItems => DragItems.Count;
+
+        public List<EquipmentEntity> Equips => DragItems.Where(d => d.Info.EquipInfo != null).Select(d => d.Info.EquipInfo).ToList();
+
+        public void LoadEquip(int slot, int equipId)
+        {
+            DragItems[slot].SetEquip(EquipmentEntity.Create(equipId));
+        }
+
+        public void CleanAllCells()
+        {
+            DragItems.ForEach(d => d.CleanInfo());
+        }
+
+        public DragItem GetFirstEquipNullItem(bool isPassive)
+        {
+            return DragItems.FirstOrDefault(d => d.IsPassive == isPassive && d.Info.IsEmpty);
+        }
+
+        public DragItem EquipExist(int equipId)
+        {
+            return DragItems.FirstOrDefault(d => d.Info.EquipInfo?.Id == equipId);
+        }
+
+        /// <summary>Equips what the player got in a free cell of its kind, and records it; false when none is free.</summary>
+        public bool AddEquip(EquipmentEntity equip)
+        {
+            DragItem cell = GetFirstEquipNullItem(GameManagerEntry.GetManager<DataManager>().IsPassiveEquip(equip.Id));
+            if (cell == null) return false;
+            cell.SetEquip(equip);
+            GameDef.Get.Player.RecordEquip(equip);
+            return true;
+        }
+
+        /// <summary>A move lost an equipment (curse 7): the last filled cell is emptied.</summary>
+        public void DropLastEquip()
+        {
+            DragItems.LastOrDefault(d => !d.Info.IsEmpty)?.CleanInfo();
+        }
+    }
+}
