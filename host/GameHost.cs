@@ -116,7 +116,10 @@ namespace RensaNix.CatRun.Host
             return Array.Empty<string>();
         }
 
-        /// <summary>Each active text with its object's name, and each active button with whether it can be clicked.</summary>
+        /// <summary>
+        /// Each active text with its object's name, each active button with whether it can be
+        /// clicked, and each object that takes a tap or a hold.
+        /// </summary>
         public IEnumerable<string> Screen()
         {
             var lines = new List<string> { "-- " + SceneManager.GetActiveScene().name + " --" };
@@ -134,6 +137,8 @@ namespace RensaNix.CatRun.Host
                         case Toggle t when t.enabled: lines.Add("[" + (t.isOn ? "x" : " ") + "] " + go.name); break;
                     }
                 }
+                if (Recognizers<TapGestureRecognizerComponentScript>(go).Length > 0) lines.Add("[" + go.name + "] (tap)");
+                if (Recognizers<LongPressGestureRecognizerComponentScript>(go).Length > 0) lines.Add("[" + go.name + "] (hold)");
             }
             return lines;
         }
