@@ -77,17 +77,18 @@ namespace RensaNix.CatRun.Host
             IPointerClickHandler[] handlers = Handlers<IPointerClickHandler>(go);
             TapGestureRecognizerComponentScript[] taps = Recognizers<TapGestureRecognizerComponentScript>(go);
             if (handlers.Length == 0 && taps.Length == 0) return new[] { name + " does not take a click" };
-            foreach (IPointerEnterHandler handler in Handlers<IPointerEnterHandler>(go)) handler.OnPointerEnter(data);
-            foreach (IPointerClickHandler handler in handlers) handler.OnPointerClick(data);
-            foreach (TapGestureRecognizerComponentScript tap in taps) tap.Raise(GestureRecognizerState.Ended);
-            foreach (IPointerExitHandler handler in Handlers<IPointerExitHandler>(go)) handler.OnPointerExit(data);
+            foreach (IPointerEnterHandler handler in Handlers<IPointerEnterHandler>(go)) Send(() => handler.OnPointerEnter(data));
+            foreach (IPointerClickHandler handler in handlers) Send(() => handler.OnPointerClick(data));
+            foreach (TapGestureRecognizerComponentScript tap in taps) Send(() => tap.Raise(GestureRecognizerState.Ended));
+            foreach (IPointerExitHandler handler in Handlers<IPointerExitHandler>(go)) Send(() => handler.OnPointerExit(data));
             FrameLoop.Frame();
             return Array.Empty<string>();
         }
 
         /// <summary>
         /// A finger held on the object for HoldSeconds: the pointer enters, its long-press
-        /// recognizers begin, the clock runs on, they end, and the pointer leaves.
+        /// recognizers begin, the clock runs on, they end, and the pointer leaves. Returns what
+        /// showed on screen while the finger was down (a tip), since it is gone once it lifts.
         /// </summary>
         public IEnumerable<string> Hold(string name)
         {
@@ -97,13 +98,15 @@ namespace RensaNix.CatRun.Host
             LongPressGestureRecognizerComponentScript[] presses = Recognizers<LongPressGestureRecognizerComponentScript>(go);
             IPointerEnterHandler[] enters = Handlers<IPointerEnterHandler>(go);
             if (presses.Length == 0 && enters.Length == 0) return new[] { name + " does not take a hold" };
-            foreach (IPointerEnterHandler handler in enters) handler.OnPointerEnter(data);
-            foreach (LongPressGestureRecognizerComponentScript press in presses) press.Raise(GestureRecognizerState.Began);
+            var before = new HashSet<string>(Screen());
+            foreach (IPointerEnterHandler handler in enters) Send(() => handler.OnPointerEnter(data));
+            foreach (LongPressGestureRecognizerComponentScript press in presses) Send(() => press.Raise(GestureRecognizerState.Began));
             FrameLoop.Run(HoldSeconds);
-            foreach (LongPressGestureRecognizerComponentScript press in presses) press.Raise(GestureRecognizerState.Ended);
-            foreach (IPointerExitHandler handler in Handlers<IPointerExitHandler>(go)) handler.OnPointerExit(data);
+            List<string> shown = Screen().Where(line => !before.Contains(line)).ToList();
+            foreach (LongPressGestureRecognizerComponentScript press in presses) Send(() => press.Raise(GestureRecognizerState.Ended));
+            foreach (IPointerExitHandler handler in Handlers<IPointerExitHandler>(go)) Send(() => handler.OnPointerExit(data));
             FrameLoop.Frame();
-            return Array.Empty<string>();
+            return shown;
         }
 
         public IEnumerable<string> Key(string name)
@@ -153,6 +156,19 @@ namespace RensaNix.CatRun.Host
 
         private static string PathOf(GameObject go) =>
             go.transform.parent == null ? go.name : PathOf(go.transform.parent.gameObject) + "/" + go.name;
+
+        /// <summary>Sends one input event; an exception in the game's handler is logged and the run goes on, as the event system does.</summary>
+        private static void Send(Action send)
+        {
+            try
+            {
+                send();
+            }
+            catch (Exception e)
+            {
+                Debug.LogException(e);
+            }
+        }
 
         /// <summary>The enabled recognizers on the object, or whose view is the object.</summary>
         private static T[] Recognizers<T>(GameObject go) where T : GestureRecognizerComponentScriptBase =>

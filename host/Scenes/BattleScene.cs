@@ -357,6 +357,8 @@ namespace RensaNix.CatRun.Host
             GameObject confirmDieButton = Child(confirmDie, "ButtonConfirmDie");
             Set(controller, "_buttonConfirmDie", confirmDieButton.AddComponent<Button>());
             Text(confirmDieButton, "ConfirmDieText", "You died");
+            // The death prompt waits hidden until a battle is lost.
+            confirmDie.SetActive(false);
 
             GameObject playerState = Child(panel, "PlayerStateTips");
             Tips<UITipsPlayerState>(playerState);

@@ -11,6 +11,7 @@ using RensaNix.CatRun.Battle;
 using RensaNix.CatRun.Data;
 using RensaNix.CatRun.GameFramework.Localization;
 using RensaNix.CatRun.MainMenu;
+using RensaNix.CatRun.Map;
 using TMPro;
 using UnityEngine;
 using UnityEngine.UI;
@@ -50,7 +51,7 @@ namespace RensaNix.CatRun.Host
                 Form<UIFormWaitLogin>(canvas, MainMenuConsts.UIFormName.WaitLogin, "Signing in to the store..."),
                 PlainForm(canvas, MainMenuConsts.UIFormName.SelectArchive, "Archives"),
                 PlainForm(canvas, MainMenuConsts.UIFormName.Settings, "Settings"),
-                PlainForm(canvas, MainMenuConsts.UIFormName.GameMode, "Game mode"),
+                GameModeForm(canvas),
                 PlainForm(canvas, MainMenuConsts.UIFormName.Statistics, "Statistics"),
                 PlainForm(canvas, MainMenuConsts.UIFormName.StartTips, "Choose a class and one of its abilities, then press Go."),
                 PlainForm(canvas, MainMenuConsts.UIFormName.Warning, "Please take a break after every hour of play."),
@@ -171,6 +172,17 @@ namespace RensaNix.CatRun.Host
                 "Start a new game? The saved game will be lost.");
             Button(form.gameObject, "ButtonOverwrite", "Yes", form.Confirm);
             Button(form.gameObject, "ButtonKeepSave", "No", form.Cancel);
+            return form;
+        }
+
+        /// <summary>The mode choice: each button passes its Mode value, as the inspector wires an int.</summary>
+        private static UIFormGameMode GameModeForm(GameObject canvas)
+        {
+            var form = Form<UIFormGameMode>(canvas, MainMenuConsts.UIFormName.GameMode, "Game mode");
+            Button(form.gameObject, "ModeEasy", "Easy", () => form.ChooseMode((int)Mode.Simple));
+            Button(form.gameObject, "ModeHard", "Hard", () => form.ChooseMode((int)Mode.Hard));
+            Button(form.gameObject, "ModeEndless", "Endless", () => form.ChooseMode((int)Mode.Endless));
+            Button(form.gameObject, "CloseGameMode", "Close", form.Close);
             return form;
         }
 

@@ -8,7 +8,6 @@ using RensaNix.CatRun.Ability.Active;
 using RensaNix.CatRun.Ability.Entity;
 using RensaNix.CatRun.Ability.Passive;
 using RensaNix.CatRun.Data;
-using RensaNix.CatRun.Data.Base;
 using RensaNix.CatRun.Dice;
 using RensaNix.CatRun.GameFramework.Base;
 using RensaNix.CatRun.GameFramework.Christina;
@@ -27,21 +26,31 @@ namespace RensaNix.CatRun.Tests
 
         private AbilityManager Abilities => GameManagerEntry.GetManager<AbilityManager>();
 
-        /// <summary>A new die with that dice ability in the role's hand, its card shown.</summary>
+        /// <summary>
+        /// A battle of that class and active ability whose own dice are plain, so that only the ability
+        /// under test changes dice and damage.
+        /// </summary>
+        private void StartWithPlainDice(string classAbility = "Class0Ability0") =>
+            StartBattle(classAbility, () => GameManagerEntry.GetManager<ChristinaManager>().Player.DiceAbilities.Clear());
+
+        /// <summary>A new die with that dice ability (0: a plain die) in the role's hand, its card shown.</summary>
         private DiceEntity Give(RoleEntity role, int id, params float[] parameters)
         {
-            var dice = new DiceEntity(role, 6, DiceLoaderType.First, DiceAbility.Create(DiceAbility.AttachType.Equip, id, parameters, 1));
+            DiceAbility ability = id == 0 ? DiceAbility.CreateNormal() : DiceAbility.Create(DiceAbility.AttachType.Equip, id, parameters, 1);
+            var dice = new DiceEntity(role, 6, DiceLoaderType.First, ability);
             role.AddHandDice(dice);
             role.UpdateHandDicesUI();
             Host.Wait(1);
             return dice;
         }
 
+        /// <summary>That die played; its point is 0 when its ability casts, so a cast that sets or rerolls it shows.</summary>
         private DiceEntity Play(RoleEntity role, int id, params float[] parameters)
         {
             DiceEntity dice = Give(role, id, parameters);
             role.SelectDiceByProgram(dice);
             role.UpdateUIAfterSelectDice(true);
+            dice.SetBasePoint(0);
             Host.Wait(2);
             return dice;
         }
@@ -57,16 +66,9 @@ namespace RensaNix.CatRun.Tests
             return dice;
         }
 
-        private BasePassiveAbility Passive(int id, params float[] parameters)
-        {
-            var ability = BasePassiveAbility.Create(new PassiveAbilityValueData { Id = id, Parameters = parameters }, parameters,
-                BasePassiveAbility.PassiveAbilityAttachType.Attach);
-            Player.RoleState.InstallPassiveAbility(ability);
-            var icons = Player.UIForm.UIPassiveAbilityIcons;
-            if (Player.RoleState.PassiveAbilities.Count <= icons.Count) ability.BindUI(icons[Player.RoleState.PassiveAbilities.Count - 1]);
-            ability.EnterBattle(Player);
-            return ability;
-        }
+        /// <summary>The flat attack the role gained for the round.</summary>
+        private static float RoundAttack(RoleEntity role) =>
+            role.RoleState.GetAttribute(AttributeName.Attack).GetAttributeModifiers(ModifierType.Round).Sum(modifier => modifier.Value);
 
         private void Run(IEnumerator routine, float seconds = 2)
         {
@@ -103,7 +105,7 @@ namespace RensaNix.CatRun.Tests
         [Fact]
         public void Factory_MakesEachTypesClass_WithItsIdAndAttachType()
         {
-            StartBattle();
+            StartWithPlainDice();
             Assert.IsType<TakeAttack>(Abilities.CreateDiceAbility(DiceAbilityType.TakeAttack, 1));
             Assert.IsType<RetossMinDice>(Abilities.CreateDiceAbility(DiceAbilityType.RetossSelfMinDice, 13));
             Assert.Equal(35, Abilities.CreateDiceAbility(DiceAbilityType.BackToHand, 35).Id);
@@ -119,7 +121,7 @@ namespace RensaNix.CatRun.Tests
         [Fact]
         public void ConsumeHpReplenishDice_PaysHpAndDraws()
         {
-            StartBattle("Class0Ability0");
+            StartWithPlainDice("Class0Ability0");
             ClickHand(Player.HandDices[0]);
             int hand = Player.HandDices.Count;
             CastActive();
@@ -130,7 +132,7 @@ namespace RensaNix.CatRun.Tests
         [Fact]
         public void DestroyBothDice_DestroysAHandDieAndAnEnemySiteDie()
         {
-            StartBattle("Class0Ability1");
+            StartWithPlainDice("Class0Ability1");
             SiteDice(Enemy, 3);
             int hand = Player.HandDices.Count;
             Assert.InRange(Destroyed(CastActive), 2, 3);
@@ -141,7 +143,7 @@ namespace RensaNix.CatRun.Tests
         [Fact]
         public void BurnOnesBoats_PlaysDice_RaisesDamageDealtAndTaken_OncePerTurn()
         {
-            StartBattle("Class0Ability2");
+            StartWithPlainDice("Class0Ability2");
             CastActive();
             Assert.Equal(2, Player.SiteDices.Count);
             Assert.Equal(1.5f, Player.RoleState.GetAttribute(AttributeName.PhysicalDamage).CurrentValue, 3);
@@ -152,7 +154,7 @@ namespace RensaNix.CatRun.Tests
         [Fact]
         public void ModifySDamageAllDamageTaken_PlaysDice_RaisesAttack_AndStrikesWhenFarBehind()
         {
-            StartBattle("Class0Ability3");
+            StartWithPlainDice("Class1Ability3");
             CastActive();
             Assert.Equal(2, Player.SiteDices.Count);
             Assert.Contains(Player.RoleState.GetAttribute(AttributeName.Attack).GetAttributeModifiers(ModifierType.Round),
@@ -164,35 +166,33 @@ namespace RensaNix.CatRun.Tests
         }
 
         [Fact]
-        public void DamageByTossDice_SkipsTheNextRound_AndEachDiePlayedHitsTheEnemy()
+        public void DamageByTossDice_EachDiePlayedHitsTheEnemy_AndTheNextRoundIsSkipped()
         {
-            StartBattle("Class1Ability0");
+            StartWithPlainDice("Class1Ability0");
             CastActive();
-            Assert.Equal(1, Player.SkipRound);
-            ClickHand(Player.HandDices[0]);
+            ClickHand(Give(Player, 0));
             Assert.Equal(12 - 1, Enemy.RoleState.Hp);
-            Run(Player.OnRoundStart(2));
+            Host.Execute("click ButtonConfirm");
+            WaitForTurn();
+            Assert.Equal(2, Battle.RoundCount);
             Assert.False(Player.CanTossDice());
         }
 
         [Fact]
         public void DamageByRemoveArmor_EndsTheTurn_AndDealsTheArmorAsDamage()
         {
-            StartBattle("Class1Ability1");
-            RoleAttribute armor = Player.RoleState.GetAttribute(AttributeName.Armor);
-            armor.BaseValue = 5;
-            armor.CurrentValue = 5;
+            StartWithPlainDice("Class0Ability3");
             Host.Execute("click ActiveAbility");
             Host.Wait(0.1f);
             Assert.NotEqual("BattlePlayerTurn", State);
             Host.Wait(2);
-            Assert.Equal(12 - 5, Enemy.RoleState.Hp);
+            Assert.Equal(12 - (int)(2 * ActiveParameter(0)), Enemy.RoleState.Hp);
         }
 
         [Fact]
         public void Active8_ChangesHp_ThenBothSidesDrawAndPlay()
         {
-            StartBattle("Class1Ability2");
+            StartWithPlainDice("Class1Ability2");
             Player.RoleState.InitState(10);
             Enemy.RemoveHandDice(Enemy.HandDices[0], DiceEntity.DiceConsumeType.Toss);
             Enemy.CardDeck.Reset(new[] { new DiceEntity(Enemy, 6, DiceLoaderType.First, DiceAbility.CreateNormal()) }.ToList());
@@ -208,7 +208,7 @@ namespace RensaNix.CatRun.Tests
         [Fact]
         public void TakeAttack_HitsTheEnemyAtTurnEndOnTheSite()
         {
-            StartBattle();
+            StartWithPlainDice();
             Play(Player, 1, Sure, -3);
             Run(Player.OnTurnEnd());
             Assert.Equal(12 - 3, Enemy.RoleState.Hp);
@@ -217,7 +217,7 @@ namespace RensaNix.CatRun.Tests
         [Fact]
         public void AttackUp_RaisesAttackForTheRound()
         {
-            StartBattle();
+            StartWithPlainDice();
             int attack = Player.RoleState.Attack;
             Play(Player, 3, Sure, 2);
             Assert.Equal(attack + 2, Player.RoleState.Attack);
@@ -228,17 +228,14 @@ namespace RensaNix.CatRun.Tests
         [Fact]
         public void RandomRetossSiteDice_CastsAfterEveryToss_RerollingASiteDie()
         {
-            StartBattle();
-            DiceEntity dice = Play(Player, 5);
-            Assert.True(dice.DiceAbility.RuntimeAbility.IsCastable);
-            Assert.True(dice.UISiteDice.Animator.GetCurrentAnimatorStateInfo(0).IsName("Cast"));
-            Assert.InRange(dice.Point, 1, 6);
+            StartWithPlainDice();
+            Assert.InRange(Play(Player, 5).Point, 1, 6);
         }
 
         [Fact]
         public void RandomDestroySiteDice_DestroysEnemySiteDice()
         {
-            StartBattle();
+            StartWithPlainDice();
             SiteDice(Enemy, 3);
             Assert.Equal(1, Destroyed(() => Play(Player, 7, Sure, 2)));
             Assert.Empty(Enemy.SiteDices);
@@ -247,7 +244,7 @@ namespace RensaNix.CatRun.Tests
         [Fact]
         public void ReplenishHandDice_Draws()
         {
-            StartBattle();
+            StartWithPlainDice();
             ClickHand(Player.HandDices[0]);
             int hand = Player.HandDices.Count;
             Play(Player, 8, Sure, 2);
@@ -257,7 +254,7 @@ namespace RensaNix.CatRun.Tests
         [Fact]
         public void ToMaxPointWhenLess_TurnsItsDieToTheHighestPoint()
         {
-            StartBattle();
+            StartWithPlainDice();
             DiceEntity dice = Play(Player, 9, 100);
             Assert.Equal(dice.MaxPoint, dice.Point);
         }
@@ -265,7 +262,7 @@ namespace RensaNix.CatRun.Tests
         [Fact]
         public void RetossMinDice_RerollsTheOwnLowestDie_AndRetossMaxDiceTheEnemysHighest()
         {
-            StartBattle();
+            StartWithPlainDice();
             DiceEntity low = SiteDice(Player, 0);
             Play(Player, 13, Sure);
             Assert.InRange(low.Point, 1, 6);
@@ -277,7 +274,7 @@ namespace RensaNix.CatRun.Tests
         [Fact]
         public void ReduceEnemyTotalPoint_LowersTheEnemysTotalForTheRound()
         {
-            StartBattle();
+            StartWithPlainDice();
             SiteDice(Enemy, 10);
             Play(Player, 16, Sure, -3);
             Assert.Equal(7, Enemy.TotalPoint);
@@ -288,7 +285,7 @@ namespace RensaNix.CatRun.Tests
         [Fact]
         public void RepatriateSiteDice_SendsAnEnemySiteDieBackToItsHand()
         {
-            StartBattle();
+            StartWithPlainDice();
             Enemy.RemoveHandDice(Enemy.HandDices[0], DiceEntity.DiceConsumeType.Toss);
             DiceEntity dice = SiteDice(Enemy, 3);
             Play(Player, 17, Sure, (float)dice.LoaderType);
@@ -299,7 +296,7 @@ namespace RensaNix.CatRun.Tests
         [Fact]
         public void ToMinPoint_TurnsItsDieToTheLowestPoint()
         {
-            StartBattle();
+            StartWithPlainDice();
             DiceEntity dice = Play(Player, 23, Sure);
             Assert.Equal(dice.MinPoint, dice.Point);
         }
@@ -307,7 +304,7 @@ namespace RensaNix.CatRun.Tests
         [Fact]
         public void ReplenishDiceBeenDestroy_DrawsWhenItsDieIsDestroyed_NotWhenUsedUp()
         {
-            StartBattle();
+            StartWithPlainDice();
             ClickHand(Player.HandDices[0]);
             int hand = Player.HandDices.Count;
             DiceEntity dice = Play(Player, 31, 2);
@@ -323,7 +320,7 @@ namespace RensaNix.CatRun.Tests
         [Fact]
         public void BackToHand_ReturnsItsDieToTheHand_AndDropsItsDamageBonus()
         {
-            StartBattle();
+            StartWithPlainDice();
             DiceEntity dice = Play(Player, 35, Sure, 1);
             Host.Wait(1);
             Assert.Contains(dice, Player.HandDices);
@@ -331,13 +328,34 @@ namespace RensaNix.CatRun.Tests
             Assert.Equal(1f, Player.RoleState.GetAttribute(AttributeName.PhysicalDamage).CurrentValue);
         }
 
-        // ---------------------------------------------------------------- passive abilities
+        // ---------------------------------------------------------------- passive abilities, as the classes and the Slime carry them
 
         [Fact]
-        public void DamageBack_HitsTheEnemyAtRoundEndWhenFarBehind()
+        public void AttackUpHandMore_TheKnightsFullHandGainsAttackAtTurnEnd_UnlessItsIconSwitchedItOff()
         {
-            StartBattle();
-            Passive(1, 3);
+            StartWithPlainDice();
+            Host.Execute("click PlayerPassive1");
+            Run(Player.OnTurnEnd());
+            Assert.Equal(0, RoundAttack(Player));
+            Host.Execute("click PlayerPassive1");
+            Run(Player.OnTurnEnd());
+            Assert.Equal(2, RoundAttack(Player));
+        }
+
+        [Fact]
+        public void AttackUpTakeAttack_TheKnightWinsTheCompare_GainsAttackAndLosesHp()
+        {
+            StartWithPlainDice();
+            SiteDice(Player, 6);
+            Run(Player.AfterComparePoint());
+            Assert.Equal(2, RoundAttack(Player));
+            Assert.Equal(29, Player.RoleState.Hp);
+        }
+
+        [Fact]
+        public void DamageBack_TheMageFarBehindAtRoundEnd_HitsTheEnemy()
+        {
+            StartWithPlainDice("Class1Ability0");
             SiteDice(Player, 1);
             SiteDice(Player, 1);
             Enemy.RoleState.GetAttribute(AttributeName.TotalPointPlusMinus).AddModifier(ModifierType.Round, new AttributeModifier(10));
@@ -346,76 +364,46 @@ namespace RensaNix.CatRun.Tests
         }
 
         [Fact]
-        public void AttackUpHandMore_AttackUpActionEnd_AttackUpDiceCount_RaiseAttackAtTurnEnd()
+        public void AttackUpDiceCount_TheMageGainsAttackForEachDieAtTurnEnd()
         {
-            StartBattle();
-            Player.RoleState.PassiveAbilities[0].IsEffective = false;
-            Passive(2, 3, 2);
-            Passive(6, 3);
-            Passive(7, 1);
-            int attack = Player.RoleState.Attack;
-            int dice = Player.TotalDice;
+            StartWithPlainDice("Class1Ability0");
             Run(Player.OnTurnEnd());
-            Assert.Equal(attack + 2 + 3 + dice, Player.RoleState.Attack);
+            Assert.Equal(Player.TotalDice, RoundAttack(Player));
         }
 
         [Fact]
-        public void AttributeUpEnemyHandLess_RaisesAttackAndCritWhenTheEnemyHoldsFewDice()
+        public void AttackDownPointUp_LowersTheMagesAttackWhileOn_AndNewDiceGetAPoint()
         {
-            StartBattle();
-            Player.RoleState.PassiveAbilities[0].IsEffective = false;
-            Passive(3, (float)AbilityTarget.Enemy, 10, 2, 0.1f);
-            int attack = Player.RoleState.Attack;
-            float crit = Player.RoleState.Crit;
-            Run(Player.OnTurnEnd());
-            Assert.Equal(attack + 2, Player.RoleState.Attack);
-            Assert.Equal(crit + 0.1f, Player.RoleState.Crit, 3);
+            StartWithPlainDice("Class1Ability0");
+            RoleAttribute attack = Player.RoleState.GetAttribute(AttributeName.Attack);
+            Assert.Equal(3 * 0.8f, attack.CurrentValue, 3);
+            Assert.True(Player.RoleState.CreateDices(Player).All(dice => dice.Point == 1));
+            Host.Execute("click PlayerPassive3");
+            Assert.Equal(3, attack.CurrentValue, 3);
         }
 
         [Fact]
-        public void AttackUpTakeAttack_AfterAWonCompare_RaisesAttackAndCostsHp()
+        public void AttackUpActionEnd_AndAttributeUpEnemyHandLess_TheSlimeGainsAtItsTurnEnd_MoreWhenThePlayerHoldsFewDice()
         {
-            StartBattle();
-            Passive(4, 2, 1);
-            SiteDice(Player, 6);
-            int attack = Player.RoleState.Attack;
-            Run(Player.AfterComparePoint());
-            Assert.Equal(attack + 2, Player.RoleState.Attack);
-            Assert.Equal(29, Player.RoleState.Hp);
+            StartWithPlainDice();
+            float crit = Enemy.RoleState.Crit;
+            Run(Enemy.OnTurnEnd());
+            Assert.Equal(1, RoundAttack(Enemy));
+            while (Player.HandDices.Count > 1) Player.RemoveHandDice(Player.HandDices[0], DiceEntity.DiceConsumeType.Toss);
+            Run(Enemy.OnTurnEnd());
+            Assert.Equal(1 + 1 + 2, RoundAttack(Enemy));
+            Assert.Equal(crit + 0.1f, Enemy.RoleState.Crit, 3);
         }
 
         [Fact]
-        public void AttackDownPointUp_LowersAttackWhileOn_AndNewDiceGetPoints()
+        public void DamageByDiceBeDestroy_ADestroyedSlimeDieHitsThePlayer_ADestroyedPlayerDieDoesNot()
         {
-            StartBattle();
-            float attack = Player.RoleState.GetAttribute(AttributeName.Attack).CurrentValue;
-            BasePassiveAbility ability = Passive(5, -0.5f, 2);
-            Assert.Equal(attack / 2, Player.RoleState.GetAttribute(AttributeName.Attack).CurrentValue, 3);
-            Assert.True(Player.RoleState.CreateDices(Player).All(dice => dice.Point == 2));
-            ability.ToggleActivate();
-            Assert.Equal(attack, Player.RoleState.GetAttribute(AttributeName.Attack).CurrentValue, 3);
-        }
-
-        [Fact]
-        public void DamageByDiceBeDestroy_HitsWhenADieIsDestroyed()
-        {
-            StartBattle();
-            Passive(8, (float)AbilityTarget.Enemy, 2, -2);
-            DiceEntity dice = SiteDice(Enemy, 3);
-            Enemy.RemoveSiteDice(dice, DiceEntity.DiceConsumeType.Destroy);
+            StartWithPlainDice();
+            int hpAndArmor = Player.RoleState.Hp + Player.RoleState.Armor;
+            Player.RemoveHandDice(Player.HandDices[0], DiceEntity.DiceConsumeType.Destroy);
+            Enemy.RemoveSiteDice(SiteDice(Enemy, 3), DiceEntity.DiceConsumeType.Destroy);
             Host.Wait(1);
-            Assert.Equal(12 - 2, Enemy.RoleState.Hp);
-        }
-
-        [Fact]
-        public void PassiveIcon_TapSwitchesTheAbilityOff_InThePlayersTurn()
-        {
-            StartBattle();
-            int attack = Player.RoleState.Attack;
-            Host.Execute("click PlayerPassive1");
-            Assert.False(Player.RoleState.PassiveAbilities[0].IsEffective);
-            Run(Player.OnTurnEnd());
-            Assert.Equal(attack, Player.RoleState.Attack);
+            Assert.Equal(hpAndArmor - 2, Player.RoleState.Hp + Player.RoleState.Armor);
         }
 
         // ---------------------------------------------------------------- texts and shared rules
@@ -423,7 +411,7 @@ namespace RensaNix.CatRun.Tests
         [Fact]
         public void Texts_ComeFromTheDataTerms_WithValuesAndKeywords()
         {
-            StartBattle();
+            StartWithPlainDice();
             DiceEntity dice = Give(Player, 1, 0.5f, -3);
             string[] lines = dice.DiceAbility.RuntimeAbility.GetFullDescriptions();
             Assert.Equal(string.Format(ScriptLocalization.Get("Data/DiceAbility/DiceAbility_desc_1"), "50%", 3), lines[0]);
@@ -436,7 +424,7 @@ namespace RensaNix.CatRun.Tests
         [Fact]
         public void Chance_AFailedRollCastsNothing()
         {
-            StartBattle();
+            StartWithPlainDice();
             int attack = Player.RoleState.Attack;
             DiceEntity dice = Play(Player, 3, 0, 2);
             Assert.False(dice.DiceAbility.RuntimeAbility.IsCastable);
@@ -446,7 +434,7 @@ namespace RensaNix.CatRun.Tests
         [Fact]
         public void OncePerTurn_TheAbilityComesBackAtTheNextTurn()
         {
-            StartBattle("Class0Ability2");
+            StartWithPlainDice("Class0Ability2");
             BaseActiveAbility ability = Player.RoleState.ActiveAbilities[0];
             CastActive();
             Assert.False(ability.CanActivate);
@@ -459,7 +447,7 @@ namespace RensaNix.CatRun.Tests
         [Fact]
         public void Level_RaisesTheValues()
         {
-            StartBattle("Class0Ability0");
+            StartWithPlainDice("Class0Ability0");
             Player.RoleState.ActiveAbilities[0].CurrentLevel = 3;
             ClickHand(Player.HandDices[0]);
             CastActive();

@@ -3,7 +3,6 @@ using System.Linq;
 using com.ootii.Messages;
 using NodeCanvas.StateMachines;
 using RensaNix.CatRun.Battle;
-using RensaNix.CatRun.Data;
 using RensaNix.CatRun.Dice;
 using RensaNix.CatRun.GameFramework.Base;
 using RensaNix.CatRun.Host;
@@ -196,18 +195,6 @@ namespace RensaNix.CatRun.Tests
             Battle.StartCoroutine(Player.OnRoundStart(2));
             Host.Wait(1);
             Assert.Equal(30 - 1 - 2, Player.RoleState.Hp);
-        }
-
-        [Fact]
-        public void RunAway_ShowsWithTheEscapeItem_AndSpendsIt()
-        {
-            var pack = GameManagerEntry.GetManager<PackListUIManager>;
-            StartBattle("Class0Ability0", () => pack().AddItem(GameManagerEntry.GetManager<DataManager>().ItemCache[11]), 1);
-            Host.Execute("click ButtonRunaway");
-            Host.Wait(1);
-            Assert.False(State.StartsWith("Battle"));
-            Assert.False(pack().HasItems(11, 1));
-            Assert.False(Battle.IsInBattle);
         }
     }
 }

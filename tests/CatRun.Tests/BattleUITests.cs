@@ -7,6 +7,7 @@ using RensaNix.CatRun.Data;
 using RensaNix.CatRun.Data.Base;
 using RensaNix.CatRun.Dice;
 using RensaNix.CatRun.GameFramework.Base;
+using RensaNix.CatRun.GameFramework.Christina;
 using RensaNix.CatRun.Map;
 using RensaNix.CatRun.Map.GameFramework.Pool;
 using RensaNix.CatRun.Role;
@@ -102,17 +103,26 @@ namespace RensaNix.CatRun.Tests
         }
 
         [Fact]
-        public void Dice_ShowTheirLoaderSlot_InHandAndOnTheSite()
+        public void Dice_ShowTheirLoaderSlot_ByColor_AndInTheTextOfAnAbilityThatNamesIt()
         {
-            StartWithItems(1);
+            // Every die carries ability 17, which sends a die of the second slot back: its text names the slot.
+            StartWithItems(1, () =>
+            {
+                RoleState role = GameManagerEntry.GetManager<ChristinaManager>().Player;
+                role.DiceAbilities.Clear();
+                role.AddDiceAbility(DiceAbility.Create(DiceAbility.AttachType.Equip, 17, new[] { 1f, 1f }, 20));
+            });
             var colors = GameManagerEntry.GetManager<BattleConfig>().CardParticleColors;
             Color LightOf(Transform dice) => dice.RecursiveFind("dianshu_light/main").GetComponent<ParticleSystem>().main.startColor.color;
             foreach (DiceEntity hand in Player.HandDices)
                 Assert.Equal(colors[(int)hand.LoaderType], LightOf(hand.UIHandDice.Root));
+            string slot = ScriptLocalization.Get("Data/DiceLoader/DiceLoaderType_1");
             DiceEntity dice = Player.HandDices[0];
+            Assert.Contains(slot, HoldTip(dice.UIHandDice.Root.name));
+
             ClickHand(dice);
             Assert.Equal(colors[(int)dice.LoaderType], LightOf(Host.Find("UIFormPlayer/SiteDiceBar/SiteDice1").transform));
-            Assert.Equal(ScriptLocalization.Get("Data/DiceLoader/DiceLoaderType_" + (int)dice.LoaderType), DiceLoaderDesc.GetDesc(dice.LoaderType));
+            Assert.Contains(slot, HoldTip("UIFormPlayer/SiteDiceBar/SiteDice1"));
         }
 
         [Fact]
@@ -166,13 +176,13 @@ namespace RensaNix.CatRun.Tests
         }
 
         [Fact]
-        public void EscapeItem_RunningAwaySpendsOneOfThem()
+        public void EscapeItem_RunningAwaySpendsOneOfThem_AndLeavesTheBattle()
         {
             StartWithItems(1, 11, 11);
-            Assert.True(Pack.HasItems(11, 2));
             Host.Execute("click ButtonRunaway");
             Host.Wait(1);
             Assert.False(State.StartsWith("Battle"));
+            Assert.False(Battle.IsInBattle);
             Assert.True(Pack.HasItems(11, 1));
             Assert.False(Pack.HasItems(11, 2));
         }

@@ -34,6 +34,15 @@ namespace RensaNix.CatRun.Tests
         }
 
         [Fact]
+        public void HardMode_ACurseChosenAtTheLevelsStart_ActsOnTheBoardLaidAfter()
+        {
+            GameHost host = NewRun(mode: 1, hardLevel: 3);
+            GameDef.Get.CurseIns.Curses[14].Params = new[] { 100 };
+            Run(host, "click Curses/Curse4", "click Curses/Curse4", "click Curses/Curse4", "wait 1");
+            Assert.Contains(Manager<BoardManager>().LevelData.Pathmap[0].Nodes[1].nodeEvent.otherParams[0], new[] { 2, 6 });
+        }
+
+        [Fact]
         public void MoveCurses_AllAct_AndEachHookChangesItsResult()
         {
             GameHost host = NewRun();

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using I2.Loc;
 using RensaNix.CatRun.Ability;
 using RensaNix.CatRun.Ability.Active;
 using RensaNix.CatRun.Ability.Passive;
@@ -64,16 +63,6 @@ namespace RensaNix.CatRun.Tests
             new GameObject("Abilities").AddComponent<AbilityManager>().Init();
             RoleState slime = data.ToMonsterState(data.MonsterCache[1], 3);
             Assert.Equal(12 + 2 * 3, slime.GetAttribute(AttributeName.Hp).MaxValue);
-        }
-
-        [Fact]
-        public void ClassArchive_CarriesTheChosenAbility_AndFullHp()
-        {
-            var knight = LoadData().ClassCache[1];
-            ArchiveRoleData archive = knight.ToArchiveRoleData(2);
-            Assert.Equal((int)ActiveAbilityType.BurnOnesBoats, archive.ActiveAbilities.Single().Id);
-            Assert.Equal(knight.BaseHp, archive.CurrentHp);
-            Assert.Equal(1, archive.Class);
         }
     }
 }

@@ -73,7 +73,7 @@ namespace RensaNix.CatRun.Tests
         // ---------------------------------------------------------------- issue 4
 
         [Fact]
-        public void NewGame_BuildsTheChosenClassWithTheSavedHp_AndTheBarFollowsIt()
+        public void NewGame_BuildsTheChosenClassWithTheSavedHpAndRewards_AndTheBarFollowsIt()
         {
             GameHost host = NewRun();
             Assert.Equal("Main", UnityEngine.SceneManagement.SceneManager.GetActiveScene().name);
@@ -81,6 +81,9 @@ namespace RensaNix.CatRun.Tests
             Assert.Equal(Save.PlayerInfo.CurrentHp, ThePlayer.Hp);
             Hp.CurrentValue -= 3;
             Assert.Equal(ThePlayer.Hp.ToString(), TextOf(host, "Moving/Hp"));
+            Manager<BoardManager>().LevelData.Pathmap[0].Nodes[1].nodeEvent.type = NodeEvent.Shop;
+            ThePlayer.Money = 100;
+            Run(host, "click Moving/Go", "click RewardContainer/ShopCell0/Buy", "click ShopUI/Panel/Close");
             Save.SaveNextLevel();
 
             FrameLoop.Reset();
@@ -88,11 +91,12 @@ namespace RensaNix.CatRun.Tests
             host = StartMenu();
             Run(host, "click ButtonContinue", "wait 2.5");
             Assert.Equal(Save.PlayerInfo.BaseHp - 3, ThePlayer.Hp);
+            Assert.Single(Manager<ChristinaManager>().Player.RewardEntities);
             Assert.Equal("Idle", Fsm.currentStateName);
         }
 
         [Fact]
-        public void FirstLevel_PlaysAnEvent_OpensAChest_AndAMonsterStartsABattle()
+        public void FirstLevel_PlaysAnEvent_OpensAChestWhoseEquipmentIsWorn_AndAMonsterStartsABattle()
         {
             GameHost host = NewRun();
             GameDef.Get.TreasureMonster = 0;
@@ -103,9 +107,12 @@ namespace RensaNix.CatRun.Tests
 
             Run(host, "click DialogUI/Panel/Next", "click Moving/Go");
             Assert.Equal("Wooden Sword", TextOf(host, "ShowItemUI/Panel/Items"));
+            RoleAttribute attack = Manager<ChristinaManager>().Player.GetAttribute(AttributeName.Attack);
+            float unarmed = attack.CurrentValue;
             Run(host, "click Take");
             Assert.True(ThePlayer.Money >= 15 + GameDef.Get.TreasureCoins[0]);
             Assert.NotNull(Manager<EquipBarUIManager>().EquipExist(1001));
+            Assert.True(attack.CurrentValue > unarmed);
 
             Run(host, "click Moving/Go");
             Assert.Equal(new List<int> { 1 }, GameDef.Get.ContinueMonsters);
@@ -169,15 +176,18 @@ namespace RensaNix.CatRun.Tests
         }
 
         [Fact]
-        public void LastLevel_PassesTheGame_ShowsItsRecord_AndStartsANewRun()
+        public void LastLevel_PassesTheGame_ShowsItsRecord_AndStartsANewRunOnTheNextHardLevel()
         {
-            GameHost host = NewRun();
+            GameHost host = NewRun(mode: 1);
             ThePlayer.Level = GameDef.Get.MaxLevel - 1;
             Goto(host, "NextLevel");
             Run(host, "click MainEventUI/Panel/Next");
             Assert.Equal("Mage", TextOf(host, "BgContent/Name"));
             Assert.Single(Save.Unlcok.PassInfoList);
             Run(host, "click PassInfoUI/Panel/Go/Button", "wait 1");
+            Assert.Equal(1, Save.Unlcok.HardLevel);
+            Assert.Equal("Hard 1: choose 1 more curses.", TextOf(host, "CurseSelectUI/Panel/Title"));
+            Run(host, "click Curses/Curse0", "wait 1");
             Assert.Equal(0, ThePlayer.Level);
             Assert.Equal(Save.PlayerInfo.BaseHp, ThePlayer.Hp);
             Assert.Equal("Idle", Fsm.currentStateName);

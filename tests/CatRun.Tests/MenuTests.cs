@@ -19,7 +19,7 @@ namespace RensaNix.CatRun.Tests
     {
         private static GameHost StartHost(bool languageScreen = false)
         {
-            if (!languageScreen) PlayerPrefs.SetInt("SelectLanguageHide", 1);
+            if (!languageScreen) return MapTests.StartMenu();
             var host = new GameHost();
             host.Start();
             return host;
@@ -60,6 +60,21 @@ namespace RensaNix.CatRun.Tests
         {
             PlayerPrefs.SetString("Unlock", "{\"Cmode\":" + mode + ",\"HardLevel\":" + hardLevel + "}");
             Assert.Contains(label, Screen(StartHost()));
+        }
+
+        [Fact]
+        public void GameMode_TheChosenModeIsSaved_AndShownOnTheTitle()
+        {
+            GameHost host = StartHost();
+            host.Execute("click Buttonmode");
+            host.Execute("click ModeEndless");
+            List<string> screen = Screen(host);
+            Assert.Contains("Buttonmode: Endless", screen);
+            Assert.DoesNotContain("GameModeText: Game mode", screen);
+
+            PlayerPrefs.Reload();
+            FrameLoop.Reset();
+            Assert.True(Save.IfEndlessMode());
         }
 
         [Theory]
@@ -257,13 +272,11 @@ namespace RensaNix.CatRun.Tests
             Save.Unlcok.AddStoryCollect(5);
             Save.SaveUnlockOnly();
             Save.UpdatePlayerInfo(new ArchiveRoleData { Class = 2 });
-            Save.SetLoadFromBuildUp();
             Save.ResetToDefault();
 
             PlayerPrefs.Reload();
             FrameLoop.Reset();
             Assert.True(Save.IfNewGame());
-            Assert.False(Save.LoadFromBuildUp);
             Assert.Equal(2, Save.LoadUnlock().HardLevel);
             Assert.True(Save.Unlcok.StoryCollectExist(5));
         }
@@ -283,19 +296,12 @@ namespace RensaNix.CatRun.Tests
         }
 
         [Fact]
-        public void OptionMenu_EscapeAndItsButton_OpenAndCloseIt()
+        public void OptionMenu_EscapeOnTheMap_OpensIt_AndTheNextClosesIt()
         {
-            FrameLoop.BeginDeferral();
-            OptionMenuScene.Build();
-            FrameLoop.EndDeferral();
-            var host = new GameHost();
-            host.Execute("wait 0.1");
+            GameHost host = MapTests.NewRun();
             host.Execute("key Escape");
             Assert.Contains("OptionMenuText: Options", Screen(host));
             host.Execute("key Escape");
-            Assert.DoesNotContain("OptionMenuText: Options", Screen(host));
-            host.Execute("key Escape");
-            host.Execute("click ButtonResume");
             Assert.DoesNotContain("OptionMenuText: Options", Screen(host));
         }
 

@@ -48,6 +48,8 @@ namespace RensaNix.CatRun.Tests
             GameDef.Get.ContinueMonsters.Clear();
             GameDef.Get.ContinueMonsters.Add(1);
             Procedure.behaviour.Start(Procedure.behaviour.GetState("BattleStart"));
+            Host.Wait(0.1f);
+            Assert.Contains("TextRound: ", Screen()); // the next battle opens without the last one's round
             WaitForTurn();
             string tips = HoldTip("PlayerStateTips");
             Assert.Equal("TipsBoard: " + Player.RoleState.GetMergeRewardTips(), tips);

@@ -48,10 +48,10 @@ namespace RensaNix.CatRun.Map
             return _current.LevelData.Pathmap[_current._path].Nodes[_current._index];
         }
 
-        /// <summary>Lays the board of a level (the tutorial at -1; endless mode has its own) at its first node.</summary>
+        /// <summary>Lays the board of a level (endless mode has its own) at its first node.</summary>
         public void InitBoard(int level, bool endless)
         {
-            string path = endless ? DataPath.MapEndlessL : level < 0 ? DataPath.MapLearnL : LevelPaths[level];
+            string path = endless ? DataPath.MapEndlessL : LevelPaths[level];
             LevelData = Resources.Load<MapLevelData>(path);
             _path = 0;
             _index = 0;

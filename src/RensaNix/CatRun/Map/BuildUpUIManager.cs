@@ -1,7 +1,7 @@
 /*
  * The build-up between levels ("Panel" with "Info", "BuyHp", "BuyAttack" and "Exit"): the player
- * buys more HP or attack for the run with coins. Curse 11 keeps it shut. SetAfterDead marks that
- * the next level starts a new run, whose player is rebuilt from the save.
+ * buys more HP or attack with coins, for good (the saved role keeps it). Curse 11 keeps it shut.
+ * SetAfterDead marks that the next level starts a new run, whose player starts with full HP.
  */
 using System;
 using I2.Loc;

@@ -11,13 +11,13 @@ namespace RensaNix.CatRun.Map
     {
         public const float LerpSeconds = 0.5f;
 
-        public float Brightness = -100f;
+        private float _brightness = -100f;
 
         /// <summary>Moves the brightness by amount (kept in -100..0) over LerpSeconds, then calls back.</summary>
         public void StartLerpBrightNess(EndAction onDone, float amount)
         {
-            float target = UnityEngine.Mathf.Clamp(Brightness + amount, -100f, 0f);
-            DOTween.To(() => Brightness, v => Brightness = v, target, LerpSeconds).OnComplete(() => onDone?.Invoke());
+            float target = UnityEngine.Mathf.Clamp(_brightness + amount, -100f, 0f);
+            DOTween.To(() => _brightness, v => _brightness = v, target, LerpSeconds).OnComplete(() => onDone?.Invoke());
         }
     }
 }

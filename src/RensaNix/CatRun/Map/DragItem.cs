@@ -1,7 +1,7 @@
 /*
- * A cell of the pack or of the equipment bar. It shows what it holds (Image, "Name") and offers
- * "Sell" and, in the pack, "Drop"; curse 12 forbids selling and curse 17 dropping, each through
- * the cell's hook.
+ * A cell of the pack or of the equipment bar. It shows what it holds (Image, "Name"), wears the
+ * equipment it holds, and offers "Sell" and, in the pack, "Drop"; curse 12 forbids selling and
+ * curse 17 dropping, each through the cell's hook.
  */
 using System;
 using I2.Loc;
@@ -10,6 +10,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using RensaNix.CatRun.Data.Item;
 using RensaNix.CatRun.GameFramework.Base;
+using RensaNix.CatRun.GameFramework.Christina;
 using RensaNix.CatRun.Item;
 using RensaNix.CatRun.Item.Equipment;
 
@@ -48,26 +49,29 @@ namespace RensaNix.CatRun.Map
             Refresh();
         }
 
+        /// <summary>Equipment put in the cell is worn: its stats go to the role until the cell is emptied.</summary>
         public void SetEquip(EquipmentEntity equip)
         {
             Info.EquipInfo = equip;
+            equip.Install(GameManagerEntry.GetManager<ChristinaManager>().Player);
             Refresh();
         }
 
         public void CleanInfo()
         {
+            Info.EquipInfo?.Uninstall();
             Info.Clean();
             Refresh();
         }
 
-        public void Sell()
+        private void Sell()
         {
             if (Refused(OnSelectUIFunc, ScriptLocalization.Map_Curses.CantSold)) return;
             GameDef.Get.Player.ChangeMoney(Info.SellPrice);
             CleanInfo();
         }
 
-        public void Drop()
+        private void Drop()
         {
             if (Refused(OnSelectUIFuncDrop, ScriptLocalization.Map_Curses.CantDropItem)) return;
             CleanInfo();

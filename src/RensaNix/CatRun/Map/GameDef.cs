@@ -44,7 +44,7 @@ namespace RensaNix.CatRun.Map
         public Vector3 ShopItemTipPos;
 
         /// <summary>Coins an ended endless round leaves to the next one (InitHeritageIns).</summary>
-        public int HeritageMoney { get; private set; }
+        private int _heritageMoney;
 
         private void Awake()
         {
@@ -60,14 +60,14 @@ namespace RensaNix.CatRun.Map
         /// <summary>Keeps the player's coins for the next round (true), or clears what was kept (false).</summary>
         public void InitHeritageIns(bool keep)
         {
-            HeritageMoney = keep ? Player.Money : 0;
+            _heritageMoney = keep ? Player.Money : 0;
         }
 
         /// <summary>Gives the kept coins to the player once, and tells how many they were.</summary>
         public int TakeHeritage()
         {
-            int money = HeritageMoney;
-            HeritageMoney = 0;
+            int money = _heritageMoney;
+            _heritageMoney = 0;
             Player.ChangeMoney(money);
             return money;
         }

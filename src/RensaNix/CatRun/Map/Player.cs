@@ -1,10 +1,11 @@
 /*
  * The player on the map: the level, coins and food of the run (kept in the save's MapArchive as
- * they change) and its HP (the role's Hp attribute, written back to the saved role). The curses
+ * they change) and its HP and rewards (the role's, written back to the saved role). The curses
  * subscribe to its hooks; each change asks its hook first and lets an active curse alter it.
  */
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using UnityEngine;
 using RensaNix.CatRun.Data;
 using RensaNix.CatRun.GameFramework.Base;
@@ -58,8 +59,9 @@ namespace RensaNix.CatRun.Map
 
         private static MapArchive Archive => Save.MapArchive;
 
-        private static RoleAttribute HpAttribute =>
-            GameManagerEntry.GetManager<ChristinaManager>().Player.GetAttribute(AttributeName.Hp);
+        private static RoleState Role => GameManagerEntry.GetManager<ChristinaManager>().Player;
+
+        private static RoleAttribute HpAttribute => Role.GetAttribute(AttributeName.Hp);
 
         public int Level
         {
@@ -192,6 +194,13 @@ namespace RensaNix.CatRun.Map
                 food = food * (100 - curse.Params[0]) / 100;
             }
             ChangeStarve(food);
+        }
+
+        /// <summary>Keeps the role's rewards in the saved role, so the next save has them.</summary>
+        public void KeepRewards()
+        {
+            Save.PlayerInfo.Rewards = Role.RewardEntities
+                .Select(r => new ArchiveRoleData.ArchiveReward { Id = r.Id, Seeds = r.Seeds.ToList() }).ToList();
         }
 
         /// <summary>Keeps the role's HP in the saved role, so the next save has it.</summary>

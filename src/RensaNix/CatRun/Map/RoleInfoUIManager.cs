@@ -41,7 +41,7 @@ namespace RensaNix.CatRun.Map
             else SetWindowActive();
         }
 
-        public void SetWindowActive()
+        private void SetWindowActive()
         {
             RoleState role = GameManagerEntry.GetManager<ChristinaManager>().Player;
             _panel.transform.Find("Stats").GetComponent<TextMeshProUGUI>().text = string.Join("  ",

@@ -132,6 +132,7 @@ namespace RensaNix.CatRun.Map
             List<RewardData> rewards = dataM.RewardDataCache.Values.ToList();
             RewardEntity reward = RewardEntity.ToEntity(rewards[Utility.ZzRandom.Range(0, rewards.Count)]);
             GameManagerEntry.GetManager<ChristinaManager>().Player.AddReward(reward, true);
+            GameDef.Get.Player.KeepRewards();
             _rewardSold = true;
         }
 

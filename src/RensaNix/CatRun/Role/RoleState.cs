@@ -244,7 +244,6 @@ namespace RensaNix.CatRun.Role
         public void InstallActiveAbility(BaseActiveAbility ability)
         {
             ActiveAbilities.Add(ability);
-            ability.Install(this);
         }
 
         /// <summary>

@@ -49,8 +49,13 @@ namespace RensaNix.CatRun.UI
         public UIFormPlayerController UIFormPlayerController => _uiFormPlayerController;
         public UIRewardPage UIRewardPage => _uiRewardPage;
 
+        /// <summary>
+        /// 打开时不留上一场战斗的回合与阶段文字
+        /// </summary>
         public void OnOpen()
         {
+            _textRound.text = "";
+            _textStage.text = "";
             HideAllTips();
         }
 

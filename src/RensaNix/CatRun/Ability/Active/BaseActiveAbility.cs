@@ -1,6 +1,6 @@
 /*
  * Base of the active abilities, cast by the player's button. RoleState.InstallActiveAbility
- * installs one; in a battle the owner enters it (OnBattleStart) and calls its turn and round
+ * keeps one; in a battle the owner enters it (OnBattleStart) and calls its turn and round
  * hooks. After every hook of the owner's turn the ability checks again whether it can be cast
  * (CanUse: in battle, in its owner's turn) and tells its button through CanActivateEventListener
  * and UsageEventListener. The level raises its values; the texts come from the ability's data.
@@ -40,8 +40,6 @@ namespace RensaNix.CatRun.Ability.Active
         public EventHandler<BaseActiveAbility> CanActivateEventListener { get; set; }
 
         public EventHandler<BaseActiveAbility> UsageEventListener { get; set; }
-
-        public RoleState RoleState { get; private set; }
 
         public override RoleEntity Owner => _owner;
 
@@ -133,11 +131,6 @@ namespace RensaNix.CatRun.Ability.Active
         #endregion
 
         #region 由角色调用
-
-        public void Install(RoleState roleState)
-        {
-            RoleState = roleState;
-        }
 
         public void EnterBattle(RoleEntity owner)
         {

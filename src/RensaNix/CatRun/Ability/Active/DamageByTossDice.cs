@@ -98,7 +98,9 @@ namespace RensaNix.CatRun.Ability.Active {
             var items = _PoolManager.GetSpawnedItems("ActiveAbility_5_c");
             if (items.Count == 0) return;
             foreach (var item in items) {
-                var anim = item.GetComponentInChildren<Animator>();
+                // A die played this turn took its charge effect along under its hidden hand card,
+                // so inactive objects are searched too.
+                var anim = item.GetComponentInChildren<Animator>(true);
                 anim.Play("Disappear");
             }
             // The 4 s delay gives the Disappear animation time to play before every charge effect

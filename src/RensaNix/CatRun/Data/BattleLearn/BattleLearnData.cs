@@ -1,15 +1,12 @@
 using System;
-using I2.Loc;
 
 namespace RensaNix.CatRun.Data.BattleLearn
 {
     /// <summary>
-    /// 战斗教学: 第 Id 场教学战斗依次显示的提示
+    /// 战斗教学的一项, BattleLearnDataContainer 的内容; 代码里没有读取它的字段, 也没有加载这个容器
     /// </summary>
     [Serializable]
     public class BattleLearnData
     {
-        public int Id;
-        public LocalizedString[] Tips;
     }
 }

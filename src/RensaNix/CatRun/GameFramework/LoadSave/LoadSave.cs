@@ -33,9 +33,6 @@ namespace RensaNix.CatRun.GameFramework.LoadSave
         /// <summary>地图的本局状态 (关卡, 金钱, 饥饿, 诅咒), 由地图随时更新</summary>
         public MapArchive MapArchive => Archive.MapArchive;
 
-        /// <summary>下次进入 "Main" 时从整备界面开始 (过关或死亡之后)</summary>
-        public bool LoadFromBuildUp => Archive.LoadFromBuildUp;
-
         public bool KilledByMonster
         {
             get => Archive.KilledByMonster;
@@ -88,6 +85,7 @@ namespace RensaNix.CatRun.GameFramework.LoadSave
             return (Mode) Unlcok.Cmode == Mode.Endless;
         }
 
+        /// <summary>记下下次进入 "Main" 时从整备界面开始 (过关或死亡之后)</summary>
         public void SetLoadFromBuildUp()
         {
             Archive.LoadFromBuildUp = true;

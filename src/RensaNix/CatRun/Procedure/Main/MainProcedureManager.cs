@@ -72,7 +72,7 @@ namespace RensaNix.CatRun.Procedure.Main
             FSMState evt = fsm.AddState("Event").AddAction(new RoleEventStartShow());
             FSMState chest = fsm.AddState("Chest").AddAction(new ShowItemStartShow());
             FSMState monster = fsm.AddState("Monster").AddAction(new ProcedureStep(PrepareBattle));
-            FSMState won = fsm.AddState("BattleWon").AddAction(new ProcedureStep(CountKill));
+            FSMState won = fsm.AddState("BattleWon").AddAction(new ProcedureStep(Won));
             FSMState nodeDone = fsm.AddState("NodeDone");
             FSMState dead = fsm.AddState("Dead").AddAction(new ProcedureStep(ShowDeath));
             FSMState rebirth = fsm.AddState("Rebirth").AddAction(new ProcedureStep(Rebirth));
@@ -105,28 +105,26 @@ namespace RensaNix.CatRun.Procedure.Main
 
         private static int NodeType => BoardManager.GetCurrentNode().nodeEvent.type;
 
-        /// <summary>The player from the save: the role, the run's curses, and in endless mode the faith levels.</summary>
+        /// <summary>The player and the run's curses from the save.</summary>
         private void LoadRun(EndAction end)
         {
             christina.LoadArchive(Save.PlayerInfo);
             GameDef.Get.CurseIns.Load(Save.MapArchive.Curses ?? new CurseSave());
-            GameDef.Get.CurseIns.LoadCursesOnly();
             end();
         }
 
         /// <summary>
-        /// A level begins: a new run is rebuilt from the save, the board is laid, the curses are
-        /// chosen, after the first level the build-up opens, kept coins are given, and the map lights up.
+        /// A level begins: a new run starts with full HP, the curses are chosen (the saved ones
+        /// stay), the board is laid under them, after the first level the build-up opens, kept
+        /// coins are given, and the map lights up.
         /// </summary>
         private void StartLevel(EndAction end)
         {
             if (buildUIM.AfterDead)
             {
-                christina.RecoverCurrentHp(Save.PlayerInfo);
+                christina.RecoverMaxHp();
                 buildUIM.SetAfterDead(false);
             }
-            boardM.InitBoard(playerM.Level, Save.IfEndlessMode());
-            movingUIM.Refresh();
             Save.MapArchive.Curses = GameDef.Get.CurseIns.Save();
             EndAction light = () => cameraM.StartLerpBrightNess(end, 100f);
             EndAction heritage = () =>
@@ -143,6 +141,8 @@ namespace RensaNix.CatRun.Procedure.Main
             };
             GameDef.Get.CurseIns.InitCursesWithSelectUI(() =>
             {
+                boardM.InitBoard(playerM.Level, Save.IfEndlessMode());
+                movingUIM.Refresh();
                 if (playerM.Level > 0) buildUIM.SetWindowActive(heritage);
                 else heritage();
             });
@@ -169,9 +169,10 @@ namespace RensaNix.CatRun.Procedure.Main
             end();
         }
 
-        /// <summary>An endless run counts the monsters it beat.</summary>
-        private void CountKill(EndAction end)
+        /// <summary>A battle won: the rewards chosen go to the save; an endless run counts the monster.</summary>
+        private void Won(EndAction end)
         {
+            playerM.KeepRewards();
             if (Save.IfEndlessMode())
             {
                 Save.Unlcok.EndlessUpNewIns.KilledMonsterNow++;
@@ -201,12 +202,14 @@ namespace RensaNix.CatRun.Procedure.Main
         }
 
         /// <summary>
-        /// The game is passed: the clear record is kept, then the records show (endless mode: the
-        /// faith panel of the next round) and a new run is saved to start.
+        /// The game is passed: the clear record is kept, a passed hard level opens the next one,
+        /// then the records show (endless mode: the faith panel of the next round) and a new run
+        /// is saved to start.
         /// </summary>
         private void PassGame(EndAction end)
         {
             Save.Unlcok.PassInfoList.Add(PassInfo.Of(Save, equipUIM.Equips));
+            if (Save.Unlcok.Cmode == (int)Mode.Hard) Save.Unlcok.HardLevel++;
             Save.SaveUnlockOnly();
             EndAction next = () =>
             {
