@@ -73,7 +73,7 @@ namespace RensaNix.CatRun.Tests
         // ---------------------------------------------------------------- issue 4
 
         [Fact]
-        public void NewGame_BuildsTheChosenClassWithTheSavedHpAndRewards_AndTheBarFollowsIt()
+        public void NewGame_BuildsTheChosenClassWithTheSavedHpRewardsAndCells_AndTheBarFollowsIt()
         {
             GameHost host = NewRun();
             Assert.Equal("Main", UnityEngine.SceneManagement.SceneManager.GetActiveScene().name);
@@ -84,6 +84,8 @@ namespace RensaNix.CatRun.Tests
             Manager<BoardManager>().LevelData.Pathmap[0].Nodes[1].nodeEvent.type = NodeEvent.Shop;
             ThePlayer.Money = 100;
             Run(host, "click Moving/Go", "click RewardContainer/ShopCell0/Buy", "click ShopUI/Panel/Close");
+            Manager<EquipBarUIManager>().AddEquip(EquipmentEntity.Create(1001));
+            Manager<PackListUIManager>().AddItem(Manager<RensaNix.CatRun.Data.DataManager>().ItemCache[11]);
             Save.SaveNextLevel();
 
             FrameLoop.Reset();
@@ -92,6 +94,8 @@ namespace RensaNix.CatRun.Tests
             Run(host, "click ButtonContinue", "wait 2.5");
             Assert.Equal(Save.PlayerInfo.BaseHp - 3, ThePlayer.Hp);
             Assert.Single(Manager<ChristinaManager>().Player.RewardEntities);
+            Assert.NotNull(Manager<EquipBarUIManager>().EquipExist(1001));
+            Assert.True(Manager<PackListUIManager>().HasItems(11, 1));
             Assert.Equal("Idle", Fsm.currentStateName);
         }
 

@@ -32,6 +32,9 @@ namespace RensaNix.CatRun.Map
 
         public CellInfo Info { get; } = new CellInfo();
 
+        /// <summary>What the cell holds has changed.</summary>
+        public event Action Changed;
+
         private void Awake()
         {
             _image = GetComponent<Image>();
@@ -91,6 +94,7 @@ namespace RensaNix.CatRun.Map
             _name.gameObject.SetActive(!Info.IsEmpty);
             _sell.SetActive(!Info.IsEmpty);
             _drop?.SetActive(!Info.IsEmpty);
+            Changed?.Invoke();
         }
     }
 }

@@ -2,13 +2,15 @@ using System.Collections.Generic;
 using System.Linq;
 using RensaNix.CatRun.Data;
 using RensaNix.CatRun.GameFramework.Base;
+using RensaNix.CatRun.GameFramework.LoadSave;
+using RensaNix.CatRun.GameFramework.Template;
 using RensaNix.CatRun.Item.Equipment;
 
 namespace RensaNix.CatRun.Map
 {
     /// <summary>
     /// The equipment bar: its cells (DragItems, set in the scene), the active ones and the passive
-    /// ones; equipment takes the first free cell of its kind.
+    /// ones; equipment takes the first free cell of its kind. The save keeps what the cells hold.
     /// </summary>
     public class EquipBarUIManager : GameManagerComponent
     {
@@ -17,6 +19,21 @@ namespace RensaNix.CatRun.Map
         public int NumOfItems => DragItems.Count;
 
         public List<EquipmentEntity> Equips => DragItems.Where(d => d.Info.EquipInfo != null).Select(d => d.Info.EquipInfo).ToList();
+
+        private void Start()
+        {
+            DragItems.ForEach(d => d.Changed += () =>
+                SingletonBehaviour<LoadSave>.Instance.MapArchive.Equipments = DragItems.Select(c => c.Info.EquipInfo?.Id ?? 0).ToList());
+        }
+
+        /// <summary>Wears again the equipment that the save kept in each cell.</summary>
+        public void LoadCells(List<int> equipIds)
+        {
+            for (int i = 0; i < equipIds.Count && i < DragItems.Count; i++)
+            {
+                if (equipIds[i] != 0) LoadEquip(i, equipIds[i]);
+            }
+        }
 
         public void LoadEquip(int slot, int equipId)
         {

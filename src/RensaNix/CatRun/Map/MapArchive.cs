@@ -1,11 +1,13 @@
 using System;
+using System.Collections.Generic;
 using RensaNix.CatRun.Data;
 
 namespace RensaNix.CatRun.Map
 {
     /// <summary>
-    /// The run on the map as the save keeps it (LoadSave.MapArchive): the level, coins, food and
-    /// the chosen curses. Player writes into it as the run changes.
+    /// The run on the map as the save keeps it (LoadSave.MapArchive): the level, coins, food, the
+    /// chosen curses and what the equipment bar's and the pack's cells hold (ids, 0 for empty).
+    /// Player and the bars write into it as the run changes.
     /// </summary>
     [Serializable]
     public class MapArchive
@@ -18,6 +20,8 @@ namespace RensaNix.CatRun.Map
         public int Starve = StartStarve;
         public int MaxStarve = StartStarve;
         public CurseSave Curses;
+        public List<int> Equipments = new List<int>();
+        public List<int> Items = new List<int>();
 
         /// <summary>After a death the run starts over: the first level, full HP and food, the start coins.</summary>
         public void StartOver(ArchiveRoleData role)

@@ -1,14 +1,36 @@
 using System.Collections.Generic;
 using System.Linq;
 using RensaNix.CatRun.Data.Item;
+using RensaNix.CatRun.Data;
 using RensaNix.CatRun.GameFramework.Base;
+using RensaNix.CatRun.GameFramework.LoadSave;
+using RensaNix.CatRun.GameFramework.Template;
 
 namespace RensaNix.CatRun.Map
 {
-    /// <summary>The pack: its cells (AllDrags, set in the scene), one item each; battle items go in the battle cells.</summary>
+    /// <summary>
+    /// The pack: its cells (AllDrags, set in the scene), one item each; battle items go in the
+    /// battle cells. The save keeps what the cells hold.
+    /// </summary>
     public class PackListUIManager : GameManagerComponent
     {
         public List<DragItem> AllDrags = new List<DragItem>();
+
+        private void Start()
+        {
+            AllDrags.ForEach(d => d.Changed += () =>
+                SingletonBehaviour<LoadSave>.Instance.MapArchive.Items = AllDrags.Select(c => c.Info.ItemInfo?.Id ?? 0).ToList());
+        }
+
+        /// <summary>Puts back the items that the save kept in each cell.</summary>
+        public void LoadCells(List<int> itemIds)
+        {
+            var items = GameManagerEntry.GetManager<DataManager>().ItemCache;
+            for (int i = 0; i < itemIds.Count && i < AllDrags.Count; i++)
+            {
+                if (itemIds[i] != 0) AllDrags[i].SetItem(items[itemIds[i]]);
+            }
+        }
 
         public List<DragItem> GetAllBattleItems()
         {

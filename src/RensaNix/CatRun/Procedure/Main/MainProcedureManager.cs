@@ -105,10 +105,12 @@ namespace RensaNix.CatRun.Procedure.Main
 
         private static int NodeType => BoardManager.GetCurrentNode().nodeEvent.type;
 
-        /// <summary>The player and the run's curses from the save.</summary>
+        /// <summary>The player, the bars' cells and the run's curses from the save.</summary>
         private void LoadRun(EndAction end)
         {
             christina.LoadArchive(Save.PlayerInfo);
+            equipUIM.LoadCells(Save.MapArchive.Equipments);
+            GameManagerEntry.GetManager<PackListUIManager>().LoadCells(Save.MapArchive.Items);
             GameDef.Get.CurseIns.Load(Save.MapArchive.Curses ?? new CurseSave());
             end();
         }
