@@ -72,7 +72,7 @@ namespace RensaNix.CatRun.Host
         {
             GameObject go = Find(name);
             if (go == null) return new[] { "nothing named " + name + " on screen" };
-            var data = new PointerEventData { pointerPress = go };
+            var data = new PointerEventData();
             EventSystem.current.SetSelectedGameObject(go);
             IPointerClickHandler[] handlers = Handlers<IPointerClickHandler>(go);
             TapGestureRecognizerComponentScript[] taps = Recognizers<TapGestureRecognizerComponentScript>(go);
@@ -94,7 +94,7 @@ namespace RensaNix.CatRun.Host
         {
             GameObject go = Find(name);
             if (go == null) return new[] { "nothing named " + name + " on screen" };
-            var data = new PointerEventData { pointerPress = go };
+            var data = new PointerEventData();
             LongPressGestureRecognizerComponentScript[] presses = Recognizers<LongPressGestureRecognizerComponentScript>(go);
             IPointerEnterHandler[] enters = Handlers<IPointerEnterHandler>(go);
             if (presses.Length == 0 && enters.Length == 0) return new[] { name + " does not take a hold" };

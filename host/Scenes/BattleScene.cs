@@ -464,13 +464,6 @@ namespace RensaNix.CatRun.Host
             return tips;
         }
 
-        private static T Recognizer<T>(GameObject view) where T : GestureRecognizerComponentScriptBase
-        {
-            T recognizer = view.GetComponent<T>() ?? view.AddComponent<T>();
-            recognizer.GestureView = view;
-            return recognizer;
-        }
-
         private static void Listen(GestureRecognizerComponentScriptBase recognizer, Component target, string method) =>
             Listen(recognizer, nameof(GestureRecognizerComponentScriptBase.GestureStateUpdated), target, method);
 

@@ -197,13 +197,6 @@ namespace RensaNix.CatRun.Host
             return form;
         }
 
-        private static T Form<T>(GameObject canvas, string name, string text) where T : MainMenuUIForm
-        {
-            GameObject go = Child(canvas, name, false);
-            Text(go, name + "Text", text);
-            return go.AddComponent<T>();
-        }
-
         /// <summary>The full-screen cover a form fades; hidden until the form shows it.</summary>
         private static Image Block(GameObject form)
         {

@@ -119,12 +119,14 @@ namespace RensaNix.CatRun.Host
         {
             GameObject bar = Child(canvas, "Moving");
             foreach (string name in new[] { "Hp", "Starve", "Level", "Round" }) Text(bar, name);
-            LongPress(Text(bar, "Money").gameObject).AddComponent<MovingUITip>();
+            GameObject money = Text(bar, "Money").gameObject;
+            Recognizer<LongPressGestureRecognizerComponentScript>(money);
+            money.AddComponent<MovingUITip>();
             foreach (string name in new[] { "Rewards", "Curses", "BarImage" })
             {
                 GameObject tip = Child(bar, name);
                 tip.AddComponent<Image>();
-                LongPress(tip);
+                Recognizer<LongPressGestureRecognizerComponentScript>(tip);
                 tip.AddComponent<MovingUITip>();
             }
             Button(bar, "Go", "Go");
@@ -133,7 +135,7 @@ namespace RensaNix.CatRun.Host
             {
                 GameObject marker = Child(bar, "EventContinue" + i, false);
                 marker.AddComponent<Image>();
-                LongPress(marker);
+                Recognizer<LongPressGestureRecognizerComponentScript>(marker);
                 marker.AddComponent<EventContinueTip>();
                 markers.Add(marker);
             }
@@ -246,7 +248,7 @@ namespace RensaNix.CatRun.Host
                 Text(cell, "Name");
                 Text(cell, "Price");
                 GameObject buy = Button(cell, "Buy", "Buy").gameObject;
-                LongPress(buy);
+                Recognizer<LongPressGestureRecognizerComponentScript>(buy);
                 buy.AddComponent<ShopUITip>();
             }
         }
@@ -269,7 +271,7 @@ namespace RensaNix.CatRun.Host
             {
                 GameObject slot = Slot(passives, i + "Passive", passiveLights);
                 dropdowns.Add(slot.GetComponent<Dropdown>());
-                LongPress(slot);
+                Recognizer<LongPressGestureRecognizerComponentScript>(slot);
                 Enter(slot, slot.AddComponent<RoleInfoUITipP>().OnPointerEnter);
             }
             RoleInfoUIManager role = window.AddComponent<RoleInfoUIManager>();
@@ -362,7 +364,7 @@ namespace RensaNix.CatRun.Host
             {
                 GameObject slot = Child(equips, "Slot" + i);
                 slot.AddComponent<Image>();
-                LongPress(slot);
+                Recognizer<LongPressGestureRecognizerComponentScript>(slot);
                 slot.AddComponent<PassInfoUITip>();
             }
             PassInfoUIManager pass = window.AddComponent<PassInfoUIManager>();
@@ -391,7 +393,7 @@ namespace RensaNix.CatRun.Host
                 GameObject bg = Child(row, "Bg" + i);
                 GameObject abIcon = Child(bg, "AbIcon");
                 Child(abIcon, "Image").AddComponent<Image>();
-                LongPress(abIcon);
+                Recognizer<LongPressGestureRecognizerComponentScript>(abIcon);
                 abIcon.AddComponent<FaithTip>();
                 Text(bg, "Level");
                 Text(Child(row, "SuccessRatio"), "TextMeshPro Text");
@@ -423,12 +425,6 @@ namespace RensaNix.CatRun.Host
         }
 
         // ---------------------------------------------------------------- helpers
-
-        private static GameObject LongPress(GameObject go)
-        {
-            go.AddComponent<LongPressGestureRecognizerComponentScript>();
-            return go;
-        }
 
         private static T Manager<T>() where T : GameFramework.Base.GameManagerComponent =>
             GameFramework.Base.GameManagerEntry.GetManager<T>();

@@ -18,11 +18,9 @@ namespace RensaNix.CatRun.Host
             var root = new GameObject("OptionMenu");
             var manager = root.AddComponent<OptionMenuManager>();
             var formManager = root.AddComponent<OptionMenuUIFormManager>();
-            GameObject go = Child(root, OptionMenuConsts.OptionMenuUIFormName.OptionMenu, false);
-            var form = go.AddComponent<OptionMenuUIForm>();
+            var form = Form<OptionMenuUIForm>(root, OptionMenuConsts.OptionMenuUIFormName.OptionMenu, "Options");
             Set(form, "_formName", OptionMenuConsts.OptionMenuUIFormName.OptionMenu);
-            Text(go, "OptionMenuText", "Options");
-            Button(go, "ButtonResume", "Resume", manager.ToggleOptions);
+            Button(form.gameObject, "ButtonResume", "Resume", manager.ToggleOptions);
             Set(formManager, "_uiForms", new List<OptionMenuUIForm> { form });
         }
     }

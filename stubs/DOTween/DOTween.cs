@@ -190,10 +190,8 @@ namespace DG.Tweening
 
     public static partial class ShortcutExtensions
     {
-        private static Vector3 Lerp(Vector3 a, Vector3 b, float t) => a + (b - a) * t;
-
         public static Tweener DOMove(this Transform target, Vector3 endValue, float duration) =>
-            DOTween.Start(() => target.position, v => target.position = v, endValue, duration, Lerp, target);
+            DOTween.Start(() => target.position, v => target.position = v, endValue, duration, Vector3.LerpUnclamped, target);
 
         public static Tweener DOMoveX(this Transform target, float endValue, float duration) =>
             DOTween.Start(() => target.position.x,
@@ -214,7 +212,7 @@ namespace DG.Tweening
             {
                 float scaled = eased * (points.Count - 1);
                 int i = Mathf.Clamp((int)scaled, 0, points.Count - 2);
-                target.position = Lerp(points[i], points[i + 1], scaled - i);
+                target.position = Vector3.LerpUnclamped(points[i], points[i + 1], scaled - i);
             })
             {
                 Duration = duration,

@@ -11,7 +11,6 @@ namespace DarkTonic.MasterAudio
     public partial class PlaySoundResult
     {
         public bool SoundPlayed;
-        public string SoundName;
     }
 
     public static partial class MasterAudio
@@ -30,7 +29,7 @@ namespace DarkTonic.MasterAudio
         public static PlaySoundResult PlaySound(string sType, float volumePercentage, float? pitch, float delaySoundTime,
             string variationName, bool isChaining, bool isSingleSubscribedPlay)
         {
-            var result = new PlaySoundResult { SoundName = sType, SoundPlayed = !MixerMuted && volumePercentage > 0f };
+            var result = new PlaySoundResult { SoundPlayed = !MixerMuted && volumePercentage > 0f };
             if (result.SoundPlayed) _playedSounds.Add(sType);
             return result;
         }

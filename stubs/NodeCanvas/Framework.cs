@@ -237,6 +237,5 @@ namespace ParadoxNotion.Design
     [AttributeUsage(AttributeTargets.Class)]
     public partial class CategoryAttribute : Attribute
     {
-        public CategoryAttribute(string category) { }
     }
 }

@@ -7,9 +7,9 @@ using System.Collections.Generic;
 
 namespace Sirenix.OdinInspector
 {
-    public enum ObjectFieldAlignment { Left, Center, Right }
+    public enum ObjectFieldAlignment { Center }
 
-    public enum TitleAlignments { Left, Centered, Right, Split }
+    public enum TitleAlignments { Left, Centered }
 
     [AttributeUsage(AttributeTargets.All, AllowMultiple = true)]
     public abstract partial class InspectorAttribute : Attribute

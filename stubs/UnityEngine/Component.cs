@@ -13,19 +13,7 @@ namespace UnityEngine
 
         public Transform transform => gameObject.transform;
 
-        public string tag
-        {
-            get => gameObject.tag;
-            set => gameObject.tag = value;
-        }
-
-        public bool CompareTag(string value) => gameObject.CompareTag(value);
-
         public T GetComponent<T>() => gameObject.GetComponent<T>();
-
-        public Component GetComponent(System.Type type) => gameObject.GetComponent(type);
-
-        public bool TryGetComponent<T>(out T component) => gameObject.TryGetComponent(out component);
 
         public T[] GetComponents<T>() => gameObject.GetComponents<T>();
 
@@ -36,12 +24,6 @@ namespace UnityEngine
         public T[] GetComponentsInChildren<T>() => gameObject.GetComponentsInChildren<T>();
 
         public T[] GetComponentsInChildren<T>(bool includeInactive) => gameObject.GetComponentsInChildren<T>(includeInactive);
-
-        public T GetComponentInParent<T>() => gameObject.GetComponentInParent<T>();
-
-        public T[] GetComponentsInParent<T>(bool includeInactive = false) => gameObject.GetComponentsInParent<T>(includeInactive);
-
-        public void SendMessage(string methodName) => gameObject.SendMessage(methodName);
 
         public void SendMessage(string methodName, object value) => gameObject.SendMessage(methodName, value);
     }
@@ -70,30 +52,15 @@ namespace UnityEngine
         internal bool StartCalled;
         internal bool EnableCalled;
 
-        public Coroutine StartCoroutine(IEnumerator routine) => FrameLoop.StartCoroutine(this, routine, null);
-
-        public Coroutine StartCoroutine(string methodName) =>
-            FrameLoop.StartCoroutine(this, (IEnumerator)FrameLoop.CallMessage(this, methodName, null), methodName);
+        public Coroutine StartCoroutine(IEnumerator routine) => FrameLoop.StartCoroutine(this, routine);
 
         public void StopCoroutine(Coroutine routine) => FrameLoop.StopCoroutine(this, c => c == routine);
-
-        public void StopCoroutine(IEnumerator routine) => FrameLoop.StopCoroutine(this, c => c.Root == routine);
-
-        public void StopCoroutine(string methodName) => FrameLoop.StopCoroutine(this, c => c.MethodName == methodName);
-
-        public void StopAllCoroutines() => FrameLoop.StopCoroutine(this, c => true);
 
         public void Invoke(string methodName, float time) => FrameLoop.Invoke(this, methodName, time, -1f);
 
         public void InvokeRepeating(string methodName, float time, float repeatRate) =>
             FrameLoop.Invoke(this, methodName, time, repeatRate);
 
-        public void CancelInvoke() => FrameLoop.CancelInvoke(this, null);
-
         public void CancelInvoke(string methodName) => FrameLoop.CancelInvoke(this, methodName);
-
-        public bool IsInvoking(string methodName) => FrameLoop.IsInvoking(this, methodName);
-
-        public static void print(object message) => Debug.Log(message);
     }
 }

@@ -1,6 +1,6 @@
 /*
  * Stand-in for the Unity engine's built-in components that the game touches: Animator (a state
- * plays for a short fixed length), renderers and materials (values kept, nothing drawn), Rigidbody
+ * plays for a short fixed length and applies at once, so no transition is ever running), renderers and materials (values kept, nothing drawn), Rigidbody
  * (forces change the velocity and a fixed step moves the body), audio components and art assets
  * (blank placeholders).
  */
@@ -21,6 +21,13 @@ namespace UnityEngine
         public bool IsName(string name) => Name == name;
     }
 
+    public enum AnimatorUpdateMode
+    {
+        Normal,
+        AnimatePhysics,
+        UnscaledTime
+    }
+
     public partial class Animator : Behaviour
     {
         /// <summary>Every state plays for this long, so code that waits for its end goes on.</summary>
@@ -38,6 +45,17 @@ namespace UnityEngine
 
         public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex) =>
             _layers.TryGetValue(layerIndex, out AnimatorStateInfo info) ? info : new AnimatorStateInfo { Name = "", Start = Time.time };
+
+        public AnimatorUpdateMode updateMode { get; set; }
+
+        public void CrossFadeInFixedTime(string stateName, float fixedTransitionDuration) => Play(stateName);
+
+        public bool IsInTransition(int layerIndex) => false;
+
+        /// <summary>Evaluates the animator now; the states here already apply when played.</summary>
+        public void Update(float deltaTime)
+        {
+        }
     }
 
     public partial class Material : Object
@@ -57,8 +75,6 @@ namespace UnityEngine
         public void SetProceduralColor(string inputName, Color value) => _inputs[inputName] = value;
 
         public float GetProceduralFloat(string inputName) => _inputs.TryGetValue(inputName, out object v) ? (float)v : 0f;
-
-        public Color GetProceduralColor(string inputName) => _inputs.TryGetValue(inputName, out object v) ? (Color)v : default;
 
         public void RebuildTextures() => RebuildCount++;
     }

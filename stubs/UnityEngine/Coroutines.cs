@@ -1,6 +1,6 @@
 /*
  * Stand-in for the Unity engine's coroutine types: Coroutine, the yield instructions
- * (WaitForSeconds, WaitForEndOfFrame, WaitUntil, WaitWhile, CustomYieldInstruction) and
+ * (WaitForSeconds, WaitForEndOfFrame, WaitForFixedUpdate, CustomYieldInstruction) and
  * AsyncOperation. The FrameLoop resumes each coroutine when what it waits for has happened.
  */
 using System;
@@ -16,8 +16,6 @@ namespace UnityEngine
     public sealed partial class Coroutine : YieldInstruction
     {
         internal readonly MonoBehaviour Owner;
-        internal readonly IEnumerator Root;
-        internal readonly string MethodName;
         internal readonly Stack<IEnumerator> Stack = new Stack<IEnumerator>();
         internal bool Done;
         internal int ResumeFrame;
@@ -26,11 +24,9 @@ namespace UnityEngine
         internal Coroutine WaitFor;
         internal AsyncOperation WaitOperation;
 
-        internal Coroutine(MonoBehaviour owner, IEnumerator root, string methodName)
+        internal Coroutine(MonoBehaviour owner, IEnumerator root)
         {
             Owner = owner;
-            Root = root;
-            MethodName = methodName;
             Stack.Push(root);
         }
     }
@@ -46,6 +42,11 @@ namespace UnityEngine
     {
     }
 
+    /// <summary>Resumes the coroutine at the next frame's fixed step.</summary>
+    public sealed partial class WaitForFixedUpdate : YieldInstruction
+    {
+    }
+
     /// <summary>Runs as a nested IEnumerator: it yields a frame while keepWaiting is true.</summary>
     public abstract partial class CustomYieldInstruction : IEnumerator
     {
@@ -58,31 +59,9 @@ namespace UnityEngine
         public virtual void Reset() { }
     }
 
-    public sealed partial class WaitUntil : CustomYieldInstruction
-    {
-        private readonly Func<bool> _predicate;
-
-        public WaitUntil(Func<bool> predicate) => _predicate = predicate;
-
-        public override bool keepWaiting => !_predicate();
-    }
-
-    public sealed partial class WaitWhile : CustomYieldInstruction
-    {
-        private readonly Func<bool> _predicate;
-
-        public WaitWhile(Func<bool> predicate) => _predicate = predicate;
-
-        public override bool keepWaiting => _predicate();
-    }
-
     public partial class AsyncOperation : YieldInstruction
     {
         public bool isDone { get; internal set; }
-
-        public float progress => isDone ? 1f : 0f;
-
-        public bool allowSceneActivation { get; set; } = true;
 
         public event Action<AsyncOperation> completed;
 

@@ -196,7 +196,7 @@ namespace UnityEngine
                 {
                     if (mb.IsDestroyed || !mb.EnableCalled || mb.StartCalled) continue;
                     mb.StartCalled = true;
-                    if (CallMessage(mb, "Start", null) is IEnumerator routine) StartCoroutine(mb, routine, null);
+                    if (CallMessage(mb, "Start", null) is IEnumerator routine) StartCoroutine(mb, routine);
                 }
             }
         }
@@ -208,9 +208,6 @@ namespace UnityEngine
 
         internal static void CancelInvoke(MonoBehaviour mb, string method) =>
             _invocations.RemoveAll(i => i.Target == mb && (method == null || i.Method == method));
-
-        internal static bool IsInvoking(MonoBehaviour mb, string method) =>
-            _invocations.Any(i => i.Target == mb && i.Method == method);
 
         private static void RunInvokes()
         {
@@ -230,7 +227,7 @@ namespace UnityEngine
 
         // ---------------------------------------------------------------- coroutines
 
-        internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine, string methodName)
+        internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine)
         {
             if (routine == null) return null;
             if (!owner.gameObject.activeInHierarchy)
@@ -238,7 +235,7 @@ namespace UnityEngine
                 Debug.LogError("Coroutine couldn't be started because the the game object '" + owner.name + "' is inactive!");
                 return null;
             }
-            var co = new Coroutine(owner, routine, methodName);
+            var co = new Coroutine(owner, routine);
             _coroutines.Add(co);
             Advance(co);
             return co;

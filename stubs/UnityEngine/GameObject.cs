@@ -15,8 +15,6 @@ namespace UnityEngine
         private bool _activeSelf = true;
         internal bool IsPersistent;
 
-        public GameObject() : this("New Game Object") { }
-
         public GameObject(string name)
         {
             _name = name;
@@ -34,16 +32,10 @@ namespace UnityEngine
 
         public GameObject gameObject => this;
 
-        public string tag { get; set; } = "Untagged";
-
-        public int layer { get; set; }
-
         public bool activeSelf => _activeSelf;
 
         public bool activeInHierarchy => _activeSelf && !IsDestroyed &&
                                          (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
-
-        public bool CompareTag(string value) => tag == value;
 
         public void SetActive(bool value)
         {
@@ -92,12 +84,6 @@ namespace UnityEngine
         public Component GetComponent(Type type) =>
             Components.FirstOrDefault(c => !c.IsDestroyed && type.IsInstanceOfType(c));
 
-        public bool TryGetComponent<T>(out T component)
-        {
-            component = GetComponent<T>();
-            return component != null;
-        }
-
         public T[] GetComponents<T>() => Components.Where(c => !c.IsDestroyed).OfType<T>().ToArray();
 
         public T GetComponentInChildren<T>() => GetComponentInChildren<T>(false);
@@ -110,29 +96,6 @@ namespace UnityEngine
             transform.SelfAndDescendants()
                 .Where(t => includeInactive || t.gameObject.activeInHierarchy)
                 .SelectMany(t => t.gameObject.GetComponents<T>()).ToArray();
-
-        public T GetComponentInParent<T>()
-        {
-            for (Transform t = transform; t != null; t = t.parent)
-            {
-                if (!t.gameObject.activeInHierarchy) continue;
-                T c = t.gameObject.GetComponent<T>();
-                if (c != null) return c;
-            }
-            return default;
-        }
-
-        public T[] GetComponentsInParent<T>(bool includeInactive = false)
-        {
-            var result = new List<T>();
-            for (Transform t = transform; t != null; t = t.parent)
-            {
-                if (includeInactive || t.gameObject.activeInHierarchy) result.AddRange(t.gameObject.GetComponents<T>());
-            }
-            return result.ToArray();
-        }
-
-        public void SendMessage(string methodName) => SendMessage(methodName, null);
 
         public void SendMessage(string methodName, object value)
         {

@@ -27,8 +27,6 @@ namespace UnityEngine
             }
         }
 
-        public int GetInstanceID() => _id;
-
         /// <summary>Engine state that a copy takes along besides the serialized fields.</summary>
         internal virtual void CopyStateTo(Object copy) { }
 
@@ -59,19 +57,11 @@ namespace UnityEngine
             FrameLoop.ScheduleDestroy(obj, t);
         }
 
-        public static void DestroyImmediate(Object obj)
-        {
-            if (IsNull(obj)) return;
-            FrameLoop.DestroyNow(obj);
-        }
-
         public static void DontDestroyOnLoad(Object target)
         {
             GameObject go = target as GameObject ?? (target as Component)?.gameObject;
             if (go != null) go.transform.root.gameObject.IsPersistent = true;
         }
-
-        public static T FindObjectOfType<T>() where T : Object => FindObjectsOfType<T>().FirstOrDefault();
 
         public static T[] FindObjectsOfType<T>() where T : Object =>
             FrameLoop.AllGameObjects().Where(g => g.activeInHierarchy)
@@ -92,9 +82,6 @@ namespace UnityEngine
             FrameLoop.RefreshActivation(clone);
             return original is GameObject ? (T)(Object)clone : (T)map[original];
         }
-
-        public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object =>
-            Instantiate(original, position, rotation, null);
 
         public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation, Transform parent) where T : Object
         {
@@ -137,8 +124,6 @@ namespace UnityEngine
             {
                 var clone = new GameObject(source.name);
                 clone.SetActiveSilently(source.activeSelf);
-                clone.tag = source.tag;
-                clone.layer = source.layer;
                 map[source] = clone;
                 if (source.transform is RectTransform sourceRect)
                     ((RectTransform)clone.AddComponentSilently(typeof(RectTransform))).sizeDelta = sourceRect.sizeDelta;

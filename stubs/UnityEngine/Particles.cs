@@ -87,16 +87,12 @@ namespace UnityEngine
 
         public EmissionModule emission => new EmissionModule { System = this };
 
-        public int particleCount => _particles.Count;
-
         private void OnEnable()
         {
             if (PlayOnAwake) Play();
         }
 
         public void Play() => isPlaying = true;
-
-        public void Stop() => isPlaying = false;
 
         public void Emit(int count)
         {

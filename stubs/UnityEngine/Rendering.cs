@@ -1,7 +1,7 @@
 /*
  * Stand-in for the Unity engine's rendering types that the game sets: shader values on materials
- * and property blocks, sprite renderers, rect transforms (their corners from their size), cameras
- * and lights. Values are kept, nothing is drawn. Also the attributes and namespaces for assets.
+ * and property blocks, sprite renderers, rect transforms (their corners from their size), cameras,
+ * lights and the canvas (a tip's position is worked out from it). Values are kept, nothing is drawn. Also the attributes and namespaces for assets.
  */
 using System;
 using System.Collections.Generic;
@@ -38,8 +38,6 @@ namespace UnityEngine
 
         public void SetTexture(string name, Texture2D value) => _values[name] = value;
 
-        public Texture2D GetTexture(string name) => _values.TryGetValue(name, out object v) ? v as Texture2D : null;
-
         internal void CopyTo(ShaderValues other)
         {
             foreach (var pair in _values) other._values[pair.Key] = pair.Value;
@@ -59,8 +57,6 @@ namespace UnityEngine
         public float GetFloat(string name) => _shaderValues.GetFloat(name);
 
         public void SetTexture(string name, Texture2D value) => _shaderValues.SetTexture(name, value);
-
-        public Texture2D GetTexture(string name) => _shaderValues.GetTexture(name);
 
         internal override void CopyStateTo(Object copy) => _shaderValues.CopyTo(((Material)copy)._shaderValues);
     }
@@ -106,6 +102,10 @@ namespace UnityEngine
     {
     }
 
+    public partial class Canvas : Behaviour
+    {
+    }
+
     public partial class Light : Behaviour
     {
         public float range = 10f;
@@ -138,7 +138,6 @@ namespace UnityEngine.Serialization
     [AttributeUsage(AttributeTargets.Field, AllowMultiple = true)]
     public partial class FormerlySerializedAsAttribute : Attribute
     {
-        public FormerlySerializedAsAttribute(string oldName) { }
     }
 }
 

@@ -15,7 +15,6 @@ namespace UnityEngine
         public static float time { get; private set; }
         public static float deltaTime { get; private set; }
         public static float unscaledTime { get; private set; }
-        public static float unscaledDeltaTime { get; private set; }
         public static float fixedDeltaTime { get; set; } = FrameLoop.Step;
         public static float timeScale { get; set; } = 1f;
         public static int frameCount { get; private set; }
@@ -23,7 +22,6 @@ namespace UnityEngine
 
         internal static void Advance(float step)
         {
-            unscaledDeltaTime = step;
             unscaledTime += step;
             deltaTime = step * timeScale;
             time += deltaTime;
@@ -32,7 +30,7 @@ namespace UnityEngine
 
         internal static void Reset()
         {
-            time = deltaTime = unscaledTime = unscaledDeltaTime = 0f;
+            time = deltaTime = unscaledTime = 0f;
             timeScale = 1f;
             frameCount = 0;
         }
@@ -47,7 +45,6 @@ namespace UnityEngine
     public static partial class Input
     {
         private static readonly HashSet<KeyCode> _queued = new HashSet<KeyCode>();
-        private static readonly HashSet<KeyCode> _down = new HashSet<KeyCode>();
         private static readonly HashSet<KeyCode> _held = new HashSet<KeyCode>();
         private static readonly HashSet<KeyCode> _up = new HashSet<KeyCode>();
 
@@ -59,8 +56,6 @@ namespace UnityEngine
             _up.Clear();
             _up.UnionWith(_held);
             _held.Clear();
-            _down.Clear();
-            _down.UnionWith(_queued);
             _held.UnionWith(_queued);
             _queued.Clear();
         }
@@ -68,20 +63,16 @@ namespace UnityEngine
         internal static void Reset()
         {
             _queued.Clear();
-            _down.Clear();
             _held.Clear();
             _up.Clear();
         }
 
-        public static bool GetKeyDown(KeyCode key) => _down.Contains(key);
-        public static bool GetKey(KeyCode key) => _held.Contains(key);
         public static bool GetKeyUp(KeyCode key) => _up.Contains(key);
     }
 
     public enum LogType
     {
         Error,
-        Assert,
         Warning,
         Log,
         Exception
@@ -99,10 +90,8 @@ namespace UnityEngine
         }
 
         public static void Log(object message) => Write(LogType.Log, message?.ToString());
-        public static void LogFormat(string format, params object[] args) => Write(LogType.Log, string.Format(format, args));
         public static void LogWarning(object message) => Write(LogType.Warning, message?.ToString());
         public static void LogError(object message) => Write(LogType.Error, message?.ToString());
-        public static void LogErrorFormat(string format, params object[] args) => Write(LogType.Error, string.Format(format, args));
         public static void LogException(Exception exception) => Write(LogType.Exception, exception.ToString());
     }
 
@@ -198,8 +187,6 @@ namespace UnityEngine
 
     public partial class ScriptableObject : Object
     {
-        public static T CreateInstance<T>() where T : ScriptableObject => (T)CreateInstance(typeof(T));
-
         public static ScriptableObject CreateInstance(Type type)
         {
             var so = (ScriptableObject)Cloner.CreateInstance(type);

@@ -1,7 +1,11 @@
 /*
  * Stand-in for Unity's UI (UnityEngine.UI, UnityEngine.Events, UnityEngine.EventSystems) and
  * TextMeshPro: the values are kept and the events are raised, nothing is drawn. A click reaches a
- * Button or Toggle through the pointer handlers, as the engine's event system sends it.
+ * Button or Toggle through the pointer handlers, as the engine's event system sends it; an
+ * EventTrigger passes a pointer entering or leaving to the methods the inspector wired. Buttons
+ * that tint extra graphics (UIMultipleImageButton) get the selection states, the transition
+ * settings and a graphic's colour cross-fade (done at once here); the state transitions are not
+ * raised.
  */
 using System.Collections.Generic;
 using UnityEngine.EventSystems;
@@ -19,8 +23,6 @@ namespace UnityEngine.Events
 
         public void AddListener(UnityAction call) => _listeners.Add(call);
 
-        public void RemoveListener(UnityAction call) => _listeners.Remove(call);
-
         public void RemoveAllListeners() => _listeners.Clear();
 
         public void Invoke()
@@ -34,10 +36,6 @@ namespace UnityEngine.Events
         [System.NonSerialized] private List<UnityAction<T0>> _listeners = new List<UnityAction<T0>>();
 
         public void AddListener(UnityAction<T0> call) => _listeners.Add(call);
-
-        public void RemoveListener(UnityAction<T0> call) => _listeners.Remove(call);
-
-        public void RemoveAllListeners() => _listeners.Clear();
 
         public void Invoke(T0 arg0)
         {
@@ -54,7 +52,6 @@ namespace UnityEngine.EventSystems
 
     public partial class PointerEventData : BaseEventData
     {
-        public GameObject pointerPress;
     }
 
     public interface IEventSystemHandler
@@ -85,6 +82,37 @@ namespace UnityEngine.EventSystems
 
         public void SetSelectedGameObject(GameObject selected) => currentSelectedGameObject = selected;
     }
+
+    public enum EventTriggerType
+    {
+        PointerEnter = 0,
+        PointerExit = 1
+    }
+
+    public partial class EventTrigger : MonoBehaviour, IPointerEnterHandler, IPointerExitHandler
+    {
+        public partial class TriggerEvent : UnityEvent<BaseEventData>
+        {
+        }
+
+        public partial class Entry
+        {
+            public EventTriggerType eventID = EventTriggerType.PointerEnter;
+            public TriggerEvent callback = new TriggerEvent();
+        }
+
+        public List<Entry> triggers = new List<Entry>();
+
+        private void Execute(EventTriggerType id, BaseEventData data)
+        {
+            foreach (Entry entry in triggers.ToArray())
+                if (entry.eventID == id) entry.callback.Invoke(data);
+        }
+
+        public void OnPointerEnter(PointerEventData eventData) => Execute(EventTriggerType.PointerEnter, eventData);
+
+        public void OnPointerExit(PointerEventData eventData) => Execute(EventTriggerType.PointerExit, eventData);
+    }
 }
 
 namespace UnityEngine.UI
@@ -98,10 +126,20 @@ namespace UnityEngine.UI
             get => m_Color;
             set => m_Color = value;
         }
+
+        public virtual void CrossFadeColor(Color targetColor, float duration, bool ignoreTimeScale, bool useAlpha) =>
+            color = useAlpha ? targetColor : new Color(targetColor.r, targetColor.g, targetColor.b, color.a);
     }
 
     public partial class Image : Graphic
     {
+        [SerializeField] private Sprite m_Sprite;
+
+        public Sprite sprite
+        {
+            get => m_Sprite;
+            set => m_Sprite = value;
+        }
     }
 
     public partial class Text : Graphic
@@ -115,8 +153,46 @@ namespace UnityEngine.UI
         }
     }
 
+    public partial struct ColorBlock
+    {
+        public Color normalColor;
+        public Color highlightedColor;
+        public Color pressedColor;
+        public Color disabledColor;
+        public float colorMultiplier;
+        public float fadeDuration;
+    }
+
+    public partial struct SpriteState
+    {
+        public Sprite highlightedSprite;
+        public Sprite pressedSprite;
+        public Sprite disabledSprite;
+    }
+
+    public partial class AnimationTriggers
+    {
+        public string normalTrigger = "Normal";
+        public string highlightedTrigger = "Highlighted";
+        public string pressedTrigger = "Pressed";
+        public string disabledTrigger = "Disabled";
+    }
+
     public partial class Selectable : MonoBehaviour
     {
+        public enum Transition
+        {
+            ColorTint
+        }
+
+        protected enum SelectionState
+        {
+            Normal,
+            Highlighted,
+            Pressed,
+            Disabled
+        }
+
         [SerializeField] private bool m_Interactable = true;
 
         public bool interactable
@@ -126,6 +202,37 @@ namespace UnityEngine.UI
         }
 
         public bool IsInteractable() => interactable && isActiveAndEnabled;
+
+        public ColorBlock colors { get; set; } = new ColorBlock
+        {
+            normalColor = Color.white,
+            highlightedColor = Color.white,
+            pressedColor = Color.white,
+            disabledColor = Color.gray,
+            colorMultiplier = 1f,
+            fadeDuration = 0.1f
+        };
+
+        public SpriteState spriteState { get; set; }
+
+        public AnimationTriggers animationTriggers { get; set; } = new AnimationTriggers();
+
+        public Transition transition { get; set; } = Transition.ColorTint;
+
+        protected virtual void DoStateTransition(SelectionState state, bool instant)
+        {
+        }
+    }
+
+    public partial class Dropdown : Selectable
+    {
+        [SerializeField] private int m_Value;
+
+        public int value
+        {
+            get => m_Value;
+            set => m_Value = value;
+        }
     }
 
     public partial class Button : Selectable, IPointerClickHandler

@@ -12,8 +12,6 @@ namespace com.ootii.Messages
     {
         string Type { get; }
         object Sender { get; }
-        object Data { get; }
-        float Delay { get; }
     }
 
     public delegate void MessageHandler(IMessage rMessage);
@@ -22,8 +20,6 @@ namespace com.ootii.Messages
     {
         public string Type { get; set; }
         public object Sender { get; set; }
-        public object Data { get; set; }
-        public float Delay { get; set; }
     }
 
     public static partial class MessageDispatcher
@@ -68,7 +64,7 @@ namespace com.ootii.Messages
 
         public static void SendMessage(object rSender, string rType, object rData, float rDelay)
         {
-            var message = new Message { Type = rType, Sender = rSender, Data = rData, Delay = rDelay };
+            var message = new Message { Type = rType, Sender = rSender };
             if (rDelay <= 0f) Dispatch(message);
             else _delayed.Add((Time.time + rDelay, message));
         }
