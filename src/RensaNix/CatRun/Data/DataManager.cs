@@ -58,9 +58,7 @@ namespace RensaNix.CatRun.Data
             RewardPoolCache = Load<BaseDataContainer<ItemWeightPoolData>>("Reward/RewardPoolContainer").Contents.ToDictionary(d => d.Id);
             EquipmentCache = Load<EquipmentDataContainer>("Equipment/EquipmentDataContainer").Contents.ToDictionary(d => d.Id);
             ItemCache = Resources.Load<ItemList>(DataPath.ItemListL).Datas.ToDictionary(d => d.Id);
-            // The story table belongs to the map; the menu scene may run without it.
-            MainEventCache = Resources.Load<MainEventList>(DataPath.MainEventListL)?.Datas?.ToDictionary(d => d.Id)
-                             ?? new Dictionary<int, MainEvent>();
+            MainEventCache = Resources.Load<MainEventList>(DataPath.MainEventListL).Datas.ToDictionary(d => d.Id);
         }
 
         private static T Load<T>(string path) where T : ScriptableObject

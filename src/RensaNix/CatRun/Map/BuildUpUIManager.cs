@@ -6,7 +6,6 @@
 using System;
 using I2.Loc;
 using TMPro;
-using UnityEngine;
 using UnityEngine.UI;
 using RensaNix.CatRun.GameFramework.Base;
 using RensaNix.CatRun.GameFramework.Christina;
@@ -15,7 +14,7 @@ using RensaNix.CatRun.Role;
 
 namespace RensaNix.CatRun.Map
 {
-    public class BuildUpUIManager : GameManagerComponent
+    public class BuildUpUIManager : MapWindow
     {
         public const int BuildPrice = 10;
         public const int HpUp = 5;
@@ -23,20 +22,17 @@ namespace RensaNix.CatRun.Map
 
         public Func<CurseResult> OnInitChooseUI;
 
-        private GameObject _panel;
         private TextMeshProUGUI _info;
-        private EndAction _cb;
 
         public bool AfterDead { get; private set; }
 
         protected override void Awake()
         {
             base.Awake();
-            _panel = transform.Find("Panel").gameObject;
             _info = _panel.transform.Find("Info").GetComponent<TextMeshProUGUI>();
             _panel.transform.Find("BuyHp").GetComponent<Button>().onClick.AddListener(() => Buy(AttributeName.Hp, HpUp));
             _panel.transform.Find("BuyAttack").GetComponent<Button>().onClick.AddListener(() => Buy(AttributeName.Attack, AttackUp));
-            _panel.transform.Find("Exit").GetComponent<Button>().onClick.AddListener(SetWindowNative);
+            _panel.transform.Find("Exit").GetComponent<Button>().onClick.AddListener(Close);
         }
 
         public void SetAfterDead(bool afterDead)
@@ -51,9 +47,8 @@ namespace RensaNix.CatRun.Map
                 GameManagerEntry.GetManager<DialogUIManager>().SetWindowActive(func, new[] { ScriptLocalization.Map_Curses_BuildUp.CantBuildUp });
                 return;
             }
-            _cb = func;
             _info.text = string.Format(ScriptLocalization.Data_MapInScript_BuildUpUIManager.BuildBuy, BuildPrice);
-            _panel.SetActive(true);
+            Open(func);
         }
 
         /// <summary>Raises the role's attribute for good (the saved role too), for BuildPrice coins.</summary>
@@ -78,14 +73,6 @@ namespace RensaNix.CatRun.Map
                 LoadSave.Instance.PlayerInfo.BaseAttack += amount;
             }
             _info.text = string.Format(ScriptLocalization.Data_MapInScript_BuildUpUIManager.BuildBuy, BuildPrice);
-        }
-
-        private void SetWindowNative()
-        {
-            _panel.SetActive(false);
-            EndAction cb = _cb;
-            _cb = null;
-            cb?.Invoke();
         }
     }
 }

@@ -9,27 +9,23 @@ using I2.Loc;
 using TMPro;
 using UnityEngine;
 using UnityEngine.UI;
-using RensaNix.CatRun.GameFramework.Base;
 using RensaNix.CatRun.GameFramework.LoadSave;
 
 namespace RensaNix.CatRun.Map
 {
-    public class CurseSelectUI : GameManagerComponent
+    public class CurseSelectUI : MapWindow
     {
-        private GameObject _panel;
         private TextMeshProUGUI _title;
         private readonly List<Button> _buttons = new List<Button>();
 
         private AnArray _target;
         private List<int> _allowedIds;
-        private Action _end;
         private int _displayLevel;
         private int _left;
 
         protected override void Awake()
         {
             base.Awake();
-            _panel = transform.Find("Panel").gameObject;
             _title = _panel.transform.Find("Title").GetComponent<TextMeshProUGUI>();
             Transform curses = _panel.transform.Find("Curses");
             for (int i = 0; i < curses.childCount; i++)
@@ -51,7 +47,6 @@ namespace RensaNix.CatRun.Map
             }
             _target = target;
             _allowedIds = allowedIds;
-            _end = end;
             _displayLevel = displayLevel;
             _left = displayLevel;
             List<CurseSingle> curses = GameDef.Get.CurseIns.Curses;
@@ -67,7 +62,7 @@ namespace RensaNix.CatRun.Map
                 }
             }
             UpdateTitle();
-            _panel.SetActive(true);
+            Open(() => end?.Invoke());
         }
 
         private void Choose(int index)
@@ -79,8 +74,7 @@ namespace RensaNix.CatRun.Map
                 UpdateTitle();
                 return;
             }
-            _panel.SetActive(false);
-            _end?.Invoke();
+            Close();
         }
 
         private void UpdateTitle()

@@ -1,7 +1,5 @@
 using TMPro;
-using UnityEngine;
 using UnityEngine.UI;
-using RensaNix.CatRun.GameFramework.Base;
 
 namespace RensaNix.CatRun.Map
 {
@@ -9,29 +7,25 @@ namespace RensaNix.CatRun.Map
     /// A box of sentences on the map ("Panel" with "Text" and "Next"): Next shows the next
     /// sentence, and after the last it closes and calls back.
     /// </summary>
-    public class DialogUIManager : GameManagerComponent
+    public class DialogUIManager : MapWindow
     {
-        private GameObject _panel;
         private TextMeshProUGUI _text;
         private string[] _sentences;
         private int _index;
-        private EndAction _cb;
 
         protected override void Awake()
         {
             base.Awake();
-            _panel = transform.Find("Panel").gameObject;
             _text = _panel.transform.Find("Text").GetComponent<TextMeshProUGUI>();
             _panel.transform.Find("Next").GetComponent<Button>().onClick.AddListener(Next);
         }
 
         public void SetWindowActive(EndAction func, string[] sentences)
         {
-            _cb = func;
             _sentences = sentences;
             _index = 0;
             _text.text = sentences[0];
-            _panel.SetActive(true);
+            Open(func);
         }
 
         private void Next()
@@ -41,11 +35,7 @@ namespace RensaNix.CatRun.Map
                 _text.text = _sentences[_index];
                 return;
             }
-            _panel.SetActive(false);
-            // Cleared first, so the callback may open the next dialog.
-            EndAction cb = _cb;
-            _cb = null;
-            cb?.Invoke();
+            Close();
         }
     }
 }

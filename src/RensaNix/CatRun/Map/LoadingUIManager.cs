@@ -1,13 +1,11 @@
 using I2.Loc;
 using TMPro;
-using UnityEngine;
-using RensaNix.CatRun.GameFramework.Base;
 using RensaNix.CatRun.Utility;
 
 namespace RensaNix.CatRun.Map
 {
     /// <summary>The loading screen ("Panel" with "Text", a random hint): it shows for ShowSeconds, then hides.</summary>
-    public class LoadingUIManager : GameManagerComponent
+    public class LoadingUIManager : MapWindow
     {
         public const float ShowSeconds = 1f;
 
@@ -16,13 +14,11 @@ namespace RensaNix.CatRun.Map
             "LoadingStart_0", "LoadingStart_1", "LoadingStart_2", "LoadingStart_3", "LoadingStart_4"
         };
 
-        private GameObject _panel;
         private TextMeshProUGUI _text;
 
         protected override void Awake()
         {
             base.Awake();
-            _panel = transform.Find("Panel").gameObject;
             _text = _panel.transform.Find("Text").GetComponent<TextMeshProUGUI>();
         }
 

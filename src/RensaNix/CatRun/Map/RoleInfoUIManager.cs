@@ -16,20 +16,12 @@ using RensaNix.CatRun.Role;
 
 namespace RensaNix.CatRun.Map
 {
-    public class RoleInfoUIManager : GameManagerComponent
+    public class RoleInfoUIManager : MapWindow
     {
         public List<GameObject> LightList = new List<GameObject>();
         public List<GameObject> LightPList = new List<GameObject>();
         public List<Dropdown> PassiveDropDowns = new List<Dropdown>();
         public Sprite NullImage;
-
-        private GameObject _panel;
-
-        protected override void Awake()
-        {
-            base.Awake();
-            _panel = transform.Find("Panel").gameObject;
-        }
 
         public EquipmentEntity GetEquip(int index) => Worn(false).ElementAtOrDefault(index);
 

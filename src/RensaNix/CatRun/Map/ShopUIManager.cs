@@ -20,7 +20,7 @@ using RensaNix.CatRun.Map.Battle.Item;
 
 namespace RensaNix.CatRun.Map
 {
-    public class ShopUIManager : GameManagerComponent
+    public class ShopUIManager : MapWindow
     {
         public List<int> EquipIds = new List<int>();
         public List<int> PropIds = new List<int>();
@@ -34,8 +34,6 @@ namespace RensaNix.CatRun.Map
         private readonly List<ItemData> _runes = new List<ItemData>();
         private bool _rewardSold;
 
-        private GameObject _panel;
-        private EndAction _cb;
         private DataManager dataM;
         private EquipBarUIManager equipUIM;
         private PackListUIManager packUIM;
@@ -45,8 +43,7 @@ namespace RensaNix.CatRun.Map
         protected override void Awake()
         {
             base.Awake();
-            _panel = transform.Find("Panel").gameObject;
-            _panel.transform.Find("Close").GetComponent<Button>().onClick.AddListener(SetWindowNative);
+            _panel.transform.Find("Close").GetComponent<Button>().onClick.AddListener(Close);
             WireGrid("EquipGridContainer", BuyEquip);
             WireGrid("PropGridContainer", i => BuyItem(_props, i));
             WireGrid("RuneGridContainer", i => BuyItem(_runes, i));
@@ -75,7 +72,6 @@ namespace RensaNix.CatRun.Map
 
         public void SetWindowActive(EndAction func)
         {
-            _cb = func;
             _equips.Clear();
             _equips.AddRange(EquipIds.Select(EquipmentEntity.Create));
             _props.Clear();
@@ -84,16 +80,8 @@ namespace RensaNix.CatRun.Map
             _runes.AddRange(RuneIds.Select(id => dataM.ItemCache[id]));
             _rewardSold = false;
             GameDef.Get.Player.ShowCellAction?.Invoke();
-            _panel.SetActive(true);
+            Open(func);
             Refresh();
-        }
-
-        public void SetWindowNative()
-        {
-            _panel.SetActive(false);
-            EndAction cb = _cb;
-            _cb = null;
-            cb?.Invoke();
         }
 
         private void WireGrid(string grid, Action<int> buy)

@@ -7,28 +7,24 @@ using System.Collections.Generic;
 using System.Linq;
 using I2.Loc;
 using TMPro;
-using UnityEngine;
 using UnityEngine.UI;
 using RensaNix.CatRun.GameFramework.Base;
 using RensaNix.CatRun.Item.Equipment;
 
 namespace RensaNix.CatRun.Map
 {
-    public class ShowItemUIManager : GameManagerComponent
+    public class ShowItemUIManager : MapWindow
     {
-        private GameObject _panel;
         private TextMeshProUGUI _title;
         private TextMeshProUGUI _coinsText;
         private TextMeshProUGUI _itemsText;
 
         private readonly List<EquipmentEntity> _equips = new List<EquipmentEntity>();
         private int _coins;
-        private EndAction _cb;
 
         protected override void Awake()
         {
             base.Awake();
-            _panel = transform.Find("Panel").gameObject;
             _title = _panel.transform.Find("Title").GetComponent<TextMeshProUGUI>();
             _coinsText = _panel.transform.Find("Coins").GetComponent<TextMeshProUGUI>();
             _itemsText = _panel.transform.Find("Items").GetComponent<TextMeshProUGUI>();
@@ -56,9 +52,8 @@ namespace RensaNix.CatRun.Map
 
         public void SetWindowActive(EndAction func)
         {
-            _cb = func;
             GameDef.Get.Player.ShowCellAction?.Invoke();
-            _panel.SetActive(true);
+            Open(func);
         }
 
         private void Take()
@@ -69,10 +64,7 @@ namespace RensaNix.CatRun.Map
             foreach (EquipmentEntity equip in _equips) equipBar.AddEquip(equip);
             _equips.Clear();
             _coins = 0;
-            _panel.SetActive(false);
-            EndAction cb = _cb;
-            _cb = null;
-            cb?.Invoke();
+            Close();
         }
     }
 }
