@@ -237,7 +237,7 @@ namespace RensaNix.CatRun.Role
             }
             foreach (BasePassiveAbility ability in _roleState.PassiveAbilities.ToList())
             {
-                yield return Run(ability.TurnEnd());
+                yield return ability.TurnEnd();
             }
             IsInTurn = false;
             _roleState.ActiveAbilities.ForEach(ability => ability.TurnEnd());
@@ -247,7 +247,7 @@ namespace RensaNix.CatRun.Role
         {
             foreach (BasePassiveAbility ability in _roleState.PassiveAbilities.ToList())
             {
-                yield return Run(ability.ComparePoint());
+                yield return ability.ComparePoint();
             }
         }
 
@@ -259,7 +259,7 @@ namespace RensaNix.CatRun.Role
             }
             foreach (BasePassiveAbility ability in _roleState.PassiveAbilities.ToList())
             {
-                yield return Run(ability.RoundEnd());
+                yield return ability.RoundEnd();
             }
             foreach (BaseActiveAbility ability in _roleState.ActiveAbilities.ToList())
             {
@@ -322,14 +322,6 @@ namespace RensaNix.CatRun.Role
         {
             _statuses.ForEach(status => status.Uninstall());
             _statuses.Clear();
-        }
-
-        private static IEnumerator Run(IEnumerator routine)
-        {
-            if (routine != null)
-            {
-                yield return routine;
-            }
         }
 
         #endregion
@@ -548,9 +540,7 @@ namespace RensaNix.CatRun.Role
                 _selectAgain = false;
                 bool updatePosition = _selectUpdatePosition;
                 _selectUpdatePosition = false;
-                Coroutine hand = UpdateHandDicesUI(false, updatePosition);
-                yield return UIForm.UpdateSiteUI();
-                yield return hand;
+                yield return UpdateAllUICoroutine(false, updatePosition);
                 while (_pendingCasts.Count > 0)
                 {
                     DiceEntity dice = _pendingCasts[0];

@@ -145,12 +145,7 @@ namespace RensaNix.CatRun.Role
         /// </summary>
         public int EvaluatePhysicalEffect(int effect)
         {
-            if (effect >= 0)
-            {
-                return effect;
-            }
-            return (int)Math.Round(effect * GetAttribute(AttributeName.PhysicalDamageTaken).CurrentValue,
-                MidpointRounding.AwayFromZero);
+            return ScaleDamage(effect, AttributeName.PhysicalDamageTaken);
         }
 
         /// <summary>
@@ -158,12 +153,19 @@ namespace RensaNix.CatRun.Role
         /// </summary>
         public int EvaluateCastEffect(int effect)
         {
+            return ScaleDamage(effect, AttributeName.PhysicalDamage);
+        }
+
+        /// <summary>
+        /// 伤害(负数)乘以比例属性 factor, 四舍五入; 恢复不变
+        /// </summary>
+        private int ScaleDamage(int effect, AttributeName factor)
+        {
             if (effect >= 0)
             {
                 return effect;
             }
-            return (int)Math.Round(effect * GetAttribute(AttributeName.PhysicalDamage).CurrentValue,
-                MidpointRounding.AwayFromZero);
+            return (int)Math.Round(effect * GetAttribute(factor).CurrentValue, MidpointRounding.AwayFromZero);
         }
 
         /// <summary>

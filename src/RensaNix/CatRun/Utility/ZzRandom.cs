@@ -7,7 +7,7 @@ namespace RensaNix.CatRun.Utility
     /// </summary>
     public static class ZzRandom
     {
-        private static readonly Random _random = new Random();
+        private static Random _random = new Random();
 
         /// <summary>
         /// [0, 1] 之间的随机值
@@ -31,6 +31,23 @@ namespace RensaNix.CatRun.Utility
         public static float Range(float min, float max)
         {
             return min + (float)_random.NextDouble() * (max - min);
+        }
+
+        /// <summary>
+        /// 以 seed 起始的随机数运行 roll(同一种子掷出同样的值), 之后换回共用的随机数
+        /// </summary>
+        public static void WithSeed(int seed, Action roll)
+        {
+            Random shared = _random;
+            _random = new Random(seed);
+            try
+            {
+                roll();
+            }
+            finally
+            {
+                _random = shared;
+            }
         }
     }
 }

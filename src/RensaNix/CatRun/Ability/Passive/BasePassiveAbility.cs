@@ -156,17 +156,26 @@ namespace RensaNix.CatRun.Ability.Passive
 
         public IEnumerator TurnEnd()
         {
-            return IsEffective ? OnTurnEnd() : null;
+            if (IsEffective)
+            {
+                yield return OnTurnEnd();
+            }
         }
 
         public IEnumerator ComparePoint()
         {
-            return IsEffective ? AfterComparePoint() : null;
+            if (IsEffective)
+            {
+                yield return AfterComparePoint();
+            }
         }
 
         public IEnumerator RoundEnd()
         {
-            return IsEffective ? OnRoundEnd() : null;
+            if (IsEffective)
+            {
+                yield return OnRoundEnd();
+            }
         }
 
         public void DiceCreate(DiceEntity diceEntity)

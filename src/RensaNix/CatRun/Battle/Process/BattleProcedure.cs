@@ -131,11 +131,11 @@ namespace RensaNix.CatRun.Battle.Process
 
             public bool PlayerDone { get; private set; }
             public bool EnemyDone { get; private set; }
-            public bool HasNextMonster { get; private set; }
 
             public bool PlayerFirst => _player.IsRoleFirstHand();
             public bool PlayerDead => _player.RoleState.IsDead;
             public bool EnemyDead => _enemy.RoleState.IsDead;
+            public bool HasNextMonster => _battleManager.BattleMonsters.Count > 0;
 
             private static IEnumerator WaitForTasks()
             {
@@ -282,7 +282,6 @@ namespace RensaNix.CatRun.Battle.Process
                 yield return WaitForTasks();
                 yield return _enemy.UIHud.PlayDieAnimation(null);
                 _battleManager.BattleMonsters.RemoveAt(0);
-                HasNextMonster = _battleManager.BattleMonsters.Count > 0;
                 if (HasNextMonster)
                 {
                     LeaveBattle();

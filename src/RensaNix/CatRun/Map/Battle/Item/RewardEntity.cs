@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.Linq;
 using I2.Loc;
@@ -150,24 +149,18 @@ namespace RensaNix.CatRun.Map.Battle.Item
         }
 
         /// <summary>
-        /// 由种子掷出各增益这一次的数值, 加到已有数值上(整数范围取整数, 否则保留两位小数, 同 RangeFloat)
+        /// 由种子掷出各增益这一次的数值(BaseRangeData.CreateValueData), 加到已有数值上
         /// </summary>
         private void AddSeed(int seed)
         {
             Seeds.Add(seed);
-            var random = new System.Random(seed);
-            for (int i = 0; i < _buffs.Count; i++)
+            ZzRandom.WithSeed(seed, () =>
             {
-                RangeFloat[] ranges = _data.Buffs[i].Parameters;
-                for (int j = 0; j < ranges.Length; j++)
+                for (int i = 0; i < _buffs.Count; i++)
                 {
-                    float min = Mathf.Min(ranges[j].Start, ranges[j].End);
-                    float max = Mathf.Max(ranges[j].Start, ranges[j].End);
-                    _buffs[i].Parameters[j] += min % 1 == 0 && max % 1 == 0
-                        ? random.Next((int)min, (int)max + 1)
-                        : (float)Math.Round(min + random.NextDouble() * (max - min), 2);
+                    _buffs[i].Merge(_data.Buffs[i].CreateValueData());
                 }
-            }
+            });
         }
 
         /// <summary>
