@@ -64,8 +64,9 @@ namespace RensaNix.CatRun.Host
             ShowItem(canvasObject);
             BuildUp(canvasObject);
             Shop(canvasObject);
-            RoleInfo(canvasObject);
-            ItemTip(canvasObject, canvas);
+            List<GameObject> equipSlots = RoleInfo(canvasObject);
+            ItemTipUIManager itemTip = ItemTip(canvasObject, canvas);
+            equipSlots.ForEach(slot => Trigger(slot, EventTriggerType.PointerExit, itemTip.HideToolTip));
             Loading(canvasObject);
             CurseSelect(canvasObject);
 
@@ -253,8 +254,9 @@ namespace RensaNix.CatRun.Host
             }
         }
 
-        private static void RoleInfo(GameObject canvas)
+        private static List<GameObject> RoleInfo(GameObject canvas)
         {
+            var equipSlots = new List<GameObject>();
             GameObject window = Window(canvas, "RoleInfoUI", out GameObject panel);
             Text(panel, "Stats");
             var lights = new List<GameObject>();
@@ -264,7 +266,8 @@ namespace RensaNix.CatRun.Host
             for (int i = 0; i < EquipCells; i++)
             {
                 GameObject slot = Slot(equips, i + "Equip", lights);
-                Enter(slot, slot.AddComponent<RoleInfoUITip>().OnPointerEnter);
+                equipSlots.Add(slot);
+                Trigger(slot, EventTriggerType.PointerEnter, slot.AddComponent<RoleInfoUITip>().OnPointerEnter);
             }
             GameObject passives = Child(panel, "Passives");
             for (int i = 0; i < PassiveCells; i++)
@@ -272,13 +275,14 @@ namespace RensaNix.CatRun.Host
                 GameObject slot = Slot(passives, i + "Passive", passiveLights);
                 dropdowns.Add(slot.GetComponent<Dropdown>());
                 Recognizer<LongPressGestureRecognizerComponentScript>(slot);
-                Enter(slot, slot.AddComponent<RoleInfoUITipP>().OnPointerEnter);
+                Trigger(slot, EventTriggerType.PointerEnter, slot.AddComponent<RoleInfoUITipP>().OnPointerEnter);
             }
             RoleInfoUIManager role = window.AddComponent<RoleInfoUIManager>();
             role.LightList = lights;
             role.LightPList = passiveLights;
             role.PassiveDropDowns = dropdowns;
             role.NullImage = new Sprite { name = "NullImage" };
+            return equipSlots;
         }
 
         /// <summary>A slot of the role window, its name starting with its number.</summary>
@@ -291,15 +295,15 @@ namespace RensaNix.CatRun.Host
             return slot;
         }
 
-        /// <summary>The pointer entering the object calls the method, as an EventTrigger wired in the inspector.</summary>
-        private static void Enter(GameObject go, System.Action method)
+        /// <summary>The pointer event on the object calls the method, as an EventTrigger wired in the inspector.</summary>
+        private static void Trigger(GameObject go, EventTriggerType type, System.Action method)
         {
-            var entry = new EventTrigger.Entry { eventID = EventTriggerType.PointerEnter };
+            var entry = new EventTrigger.Entry { eventID = type };
             entry.callback.AddListener(_ => method());
-            go.AddComponent<EventTrigger>().triggers.Add(entry);
+            (go.GetComponent<EventTrigger>() ?? go.AddComponent<EventTrigger>()).triggers.Add(entry);
         }
 
-        private static void ItemTip(GameObject canvas, Canvas canvasComponent)
+        private static ItemTipUIManager ItemTip(GameObject canvas, Canvas canvasComponent)
         {
             GameObject tips = Child(canvas, "ItemTipUI");
             foreach (string name in new[] { "ToolTip", "EquipTip" })
@@ -308,7 +312,9 @@ namespace RensaNix.CatRun.Host
                 Text(tip, "Title");
                 Text(tip, "Body");
             }
-            tips.AddComponent<ItemTipUIManager>().CanvasIns = canvasComponent;
+            ItemTipUIManager manager = tips.AddComponent<ItemTipUIManager>();
+            manager.CanvasIns = canvasComponent;
+            return manager;
         }
 
         private static void Loading(GameObject canvas)

@@ -3,7 +3,8 @@
  * Resources/I2Languages.txt: a tab-separated table whose first row names the languages, one
  * column each after the term's column, and whose other rows hold one term each ("\n" in a cell is
  * a line break). A translation is the cell of the current language; a term that is not in the
- * file has none (null).
+ * file has none (null). The language that the game sets is kept in PlayerPrefs, so the next start
+ * begins in it.
  */
 using System.Collections.Generic;
 using System.Linq;
@@ -15,7 +16,7 @@ namespace I2.Loc
     {
         private static List<string> _languages;
         private static Dictionary<string, string[]> _terms;
-        private static string _currentLanguage;
+        private const string LanguageKey = "I2 Language";
 
         private static void EnsureLoaded()
         {
@@ -38,13 +39,14 @@ namespace I2.Loc
             get
             {
                 EnsureLoaded();
-                return _currentLanguage ?? _languages.FirstOrDefault();
+                string saved = PlayerPrefs.GetString(LanguageKey);
+                return _languages.Contains(saved) ? saved : _languages.FirstOrDefault();
             }
             set
             {
                 EnsureLoaded();
                 if (!_languages.Contains(value) || value == CurrentLanguage) return;
-                _currentLanguage = value;
+                PlayerPrefs.SetString(LanguageKey, value);
             }
         }
 

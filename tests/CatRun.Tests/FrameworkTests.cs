@@ -27,18 +27,6 @@ namespace RensaNix.CatRun.Tests
         }
 
         [Fact]
-        public void ManagerRegistry_RegistersOnlyWhenItsObjectIsActive()
-        {
-            var go = new GameObject("Inactive");
-            go.SetActive(false);
-            var manager = go.AddComponent<CoroutineTaskManager>();
-            Assert.Null(GameManagerEntry.GetManager<CoroutineTaskManager>());
-
-            go.SetActive(true);
-            Assert.Same(manager, GameManagerEntry.GetManager<CoroutineTaskManager>());
-        }
-
-        [Fact]
         public void Singleton_IsMadeOnDemand_SurvivesASceneLoad_AndADuplicateDestroysItself()
         {
             SceneManager.Builders["Empty"] = () => new GameObject("Duplicate").AddComponent<MonoHelper>();

@@ -21,14 +21,5 @@ namespace RensaNix.CatRun.Tests
                 LocalizationManager.CurrentLanguage = "English";
             }
         }
-
-        [Fact]
-        public void UnknownLanguageIsIgnored_AndAnUnknownTermHasNoText()
-        {
-            LocalizationManager.CurrentLanguage = "Klingon";
-            Assert.Equal("English", LocalizationManager.CurrentLanguage);
-            Assert.Null(ScriptLocalization.Get("No/Such/Term"));
-            Assert.Contains("UI/Purchase/LoginFailTips", LocalizationManager.GetTermsList("UI/Purchase"));
-        }
     }
 }

@@ -274,8 +274,9 @@ namespace RensaNix.CatRun.Tests
             Assert.Equal("Lasting event", TextOf(host, "ToolTip/Title"));
             Assert.Contains("HP <color=#382C16>-1</color>", TextOf(host, "ToolTip/Body"));
 
-            Run(host, "click TabRole", "hold 0Equip");
-            Assert.Equal("Choose equipment for this slot.", TextOf(host, "ToolTip/Body"));
+            Run(host, "click TabRole");
+            Assert.Contains("Body: Choose equipment for this slot.", host.Execute("hold 0Equip"));
+            Assert.DoesNotContain("Body: Choose equipment for this slot.", host.Execute("screen"));
             Press(host, "1Passive");
             Assert.Equal("This passive slot opens on a later level.", TextOf(host, "ToolTip/Body"));
         }

@@ -137,18 +137,16 @@ namespace RensaNix.CatRun.Tests
         }
 
         [Fact]
-        public void LanguageButtons_SwitchTheLanguage()
+        public void ChosenLanguage_ShowsOnTheTitle_AndIsKeptForTheNextStart()
         {
             GameHost host = StartHost(languageScreen: true);
-            try
-            {
-                host.Execute("click ButtonChinese");
-                Assert.Equal("Chinese", LocalizationManager.CurrentLanguage);
-            }
-            finally
-            {
-                LocalizationManager.CurrentLanguage = "English";
-            }
+            host.Execute("click ButtonChinese");
+            host.Execute("click ToggleHide");
+            host.Execute("click ButtonNext");
+            Assert.Contains("Buttonmode: 简单", Screen(host));
+
+            PlayerPrefs.Reload();
+            Assert.Contains("Buttonmode: 简单", Screen(StartHost(languageScreen: true)));
         }
 
         [Fact]

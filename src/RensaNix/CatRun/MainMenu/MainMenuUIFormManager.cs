@@ -1,6 +1,7 @@
 /*
  * Opens and closes the main menu's forms. The open forms form a stack in opening order. A form
- * opened with pauseCoveredUIForm hides the forms under it until it closes; CleanChildUIForm closes
+ * opened with pauseCoveredUIForm hides the forms under it until it closes, and a form closing
+ * refreshes the forms shown under it; CleanChildUIForm closes
  * the forms opened after a given one. The forms are the serialized list, each initialized once in
  * Awake.
  */
@@ -68,10 +69,8 @@ namespace RensaNix.CatRun.MainMenu
             _openForms.RemoveAt(index);
             form.Exit();
             form.Hide(true);
-            if (closed.PauseCovered)
-            {
-                _openForms.Take(index).ToList().ForEach(open => open.Form.Show());
-            }
+            _openForms.Take(index).Where(open => closed.PauseCovered || open.Form.gameObject.activeSelf).ToList()
+                .ForEach(open => open.Form.Show());
         }
 
         /// <summary>The open form of that name, or null.</summary>
