@@ -1,4 +1,6 @@
+using Newtonsoft.Json;
 using RensaNix.CatRun.Data;
+using RensaNix.CatRun.GameFramework.LoadSave;
 using RensaNix.CatRun.Host;
 using RensaNix.CatRun.Item.Equipment;
 using RensaNix.CatRun.Map;
@@ -22,7 +24,6 @@ namespace RensaNix.CatRun.Tests
             Press(host, "Moving/Curses");
             Assert.Equal("The map dice always shows 1.\n", TextOf(host, "ToolTip/Body"));
 
-            Save.SaveNextLevel();
             FrameLoop.Reset();
             PlayerPrefs.Reload();
             host = StartMenu();
@@ -30,7 +31,7 @@ namespace RensaNix.CatRun.Tests
             Assert.Equal("Idle", Fsm.currentStateName);
             Assert.Equal(1, ThePlayer.ThrowDice());
             GameDef.Get.CurseIns.CleanCurses();
-            Assert.Empty(Save.MapArchive.Curses.HardLevel[1].CursesIds);
+            Assert.Empty(JsonConvert.DeserializeObject<UnlockInfo>(PlayerPrefs.GetString("Unlock")).Curses.HardLevel[1].CursesIds);
         }
 
         [Fact]
@@ -48,7 +49,7 @@ namespace RensaNix.CatRun.Tests
             GameHost host = NewRun();
             Save.Unlcok.Cmode = (int)Mode.Hard;
             Save.Unlcok.HardLevel = 1;
-            Save.MapArchive.Curses = new CurseSave { HardLevel = { new AnArray(), new AnArray { CursesIds = { 0, 2, 4, 4, 5, 7, 8, 15 } } } };
+            Save.Unlcok.Curses = new CurseSave { HardLevel = { new AnArray(), new AnArray { CursesIds = { 0, 2, 4, 4, 5, 7, 8, 15 } } } };
             Curse curse = GameDef.Get.CurseIns;
             curse.Curses[5].Params = new[] { 100 };
             curse.Curses[7].Params = new[] { 100 };

@@ -5,8 +5,7 @@ using RensaNix.CatRun.Data;
 namespace RensaNix.CatRun.Map
 {
     /// <summary>
-    /// The run on the map as the save keeps it (LoadSave.MapArchive): the level, coins, food, the
-    /// chosen curses and what the equipment bar's and the pack's cells hold (ids, 0 for empty).
+    /// The run on the map as the save keeps it (LoadSave.MapArchive): the level, coins, food and what the equipment bar's and the pack's cells hold (ids, 0 for empty).
     /// Player and the bars write into it as the run changes.
     /// </summary>
     [Serializable]
@@ -19,7 +18,6 @@ namespace RensaNix.CatRun.Map
         public int Money = StartMoney;
         public int Starve = StartStarve;
         public int MaxStarve = StartStarve;
-        public CurseSave Curses;
         public List<int> Equipments = new List<int>();
         public List<int> Items = new List<int>();
 

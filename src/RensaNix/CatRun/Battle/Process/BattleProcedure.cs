@@ -298,6 +298,8 @@ namespace RensaNix.CatRun.Battle.Process
             {
                 LeaveBattle();
                 RewardManager rewardManager = GameManagerEntry.GetManager<RewardManager>();
+                // CreateRewards keeps the last offer when nothing is left to offer; that one is not shown again
+                RewardEntity lastOffer = rewardManager.RewardEntities.FirstOrDefault();
                 if (_monster.RewardPools != null && _monster.RewardPools.Length > 0)
                 {
                     rewardManager.CreateRewards(_monster.RewardPools[ZzRandom.Range(0, _monster.RewardPools.Length)]);
@@ -306,7 +308,7 @@ namespace RensaNix.CatRun.Battle.Process
                 {
                     rewardManager.CreateRewards(_monster.Rewards.ToList());
                 }
-                if (rewardManager.RewardEntities.Count > 0)
+                if (rewardManager.RewardEntities.Count > 0 && rewardManager.RewardEntities[0] != lastOffer)
                 {
                     bool closed = false;
                     UIRewardPage rewardPage = _battleManager.UIFormBattle.UIRewardPage;

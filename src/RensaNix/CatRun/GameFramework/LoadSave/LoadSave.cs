@@ -2,8 +2,9 @@
  * The save. It keeps two records as JSON in PlayerPrefs, so they outlive the program: the run
  * (the player's role, the map's state that the map keeps up to date, the play time and where the
  * next load of "Main" starts) under "Archive", and the unlocks that outlive every run (mode, hard
- * level, counts, story collection, unlocked equipment, pass records, endless progress) under
- * "Unlock". A new game resets only the run. Both records are read on first use.
+ * level, counts, story collection, unlocked equipment, pass records, endless progress, and the
+ * run's curses that the curses' clean saves with them) under "Unlock". A new game resets the run
+ * and its curses. Both records are read on first use.
  */
 using Newtonsoft.Json;
 using UnityEngine;
@@ -56,12 +57,14 @@ namespace RensaNix.CatRun.GameFramework.LoadSave
             return Archive.PlayerInfo == null;
         }
 
-        /// <summary>清空本局存档; 解锁记录保留</summary>
+        /// <summary>清空本局存档与本局的诅咒; 其余解锁记录保留</summary>
         public void ResetToDefault()
         {
             _archive = new ArchiveData();
             _lastSecondsTime = Time.realtimeSinceStartup;
             WriteArchive();
+            Unlcok.Curses = null;
+            SaveUnlockOnly();
         }
 
         public void UpdatePlayerInfo(ArchiveRoleData playerInfo)
@@ -116,10 +119,16 @@ namespace RensaNix.CatRun.GameFramework.LoadSave
             SaveUnlockOnly();
         }
 
-        /// <summary>死亡之后保存: 地图从头开始 (第 0 关, 满血), 下次从整备界面进入</summary>
+        /// <summary>The run is entered: its play time counts on from now.</summary>
+        public void EnterRun()
+        {
+            _lastSecondsTime = Time.realtimeSinceStartup;
+        }
+
+        /// <summary>死亡之后保存: 地图从头开始 (第 0 关, 满血), 下次从整备界面进入; 新一局的时间从 0 开始</summary>
         public void SaveAfterDead()
         {
-            UpdateAllSeconds(false);
+            UpdateAllSeconds(true);
             Archive.MapArchive.StartOver(Archive.PlayerInfo);
             Archive.LoadFromBuildUp = true;
             WriteArchive();

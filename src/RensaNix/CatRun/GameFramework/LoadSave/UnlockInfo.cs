@@ -19,6 +19,8 @@ namespace RensaNix.CatRun.GameFramework.LoadSave
         public List<int> UnlockedEquipments = new List<int>();
         public List<PassInfo> PassInfoList = new List<PassInfo>();
         public EndlessUpNew EndlessUpNewIns = new EndlessUpNew();
+        /// <summary>本局选定的诅咒 (Curse.Save), 由 Curse.CleanCurses 清除当前关的诅咒后随解锁记录保存</summary>
+        public CurseSave Curses;
 
         public void PlayerPassCountPlus()
         {

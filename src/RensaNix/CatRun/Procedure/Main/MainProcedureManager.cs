@@ -105,19 +105,20 @@ namespace RensaNix.CatRun.Procedure.Main
 
         private static int NodeType => BoardManager.GetCurrentNode().nodeEvent.type;
 
-        /// <summary>The player, the bars' cells and the run's curses from the save.</summary>
+        /// <summary>The player, the bars' cells and the run's curses from the save; the play time counts from here.</summary>
         private void LoadRun(EndAction end)
         {
+            Save.EnterRun();
             christina.LoadArchive(Save.PlayerInfo);
             equipUIM.LoadCells(Save.MapArchive.Equipments);
             GameManagerEntry.GetManager<PackListUIManager>().LoadCells(Save.MapArchive.Items);
-            GameDef.Get.CurseIns.Load(Save.MapArchive.Curses ?? new CurseSave());
+            GameDef.Get.CurseIns.Load(Save.Unlcok.Curses ?? new CurseSave());
             end();
         }
 
         /// <summary>
         /// A level begins: a new run starts with full HP, the curses are chosen (the saved ones
-        /// stay), the board is laid under them, after the first level the build-up opens, kept
+        /// stay) and saved with the unlock record, the board is laid under them, after the first level the build-up opens, kept
         /// coins are given, and the map lights up.
         /// </summary>
         private void StartLevel(EndAction end)
@@ -127,7 +128,7 @@ namespace RensaNix.CatRun.Procedure.Main
                 christina.RecoverMaxHp();
                 buildUIM.SetAfterDead(false);
             }
-            Save.MapArchive.Curses = GameDef.Get.CurseIns.Save();
+            Save.Unlcok.Curses = GameDef.Get.CurseIns.Save();
             EndAction light = () => cameraM.StartLerpBrightNess(end, 100f);
             EndAction heritage = () =>
             {
@@ -143,6 +144,7 @@ namespace RensaNix.CatRun.Procedure.Main
             };
             GameDef.Get.CurseIns.InitCursesWithSelectUI(() =>
             {
+                Save.SaveUnlockOnly();
                 boardM.InitBoard(playerM.Level, Save.IfEndlessMode());
                 movingUIM.Refresh();
                 if (playerM.Level > 0) buildUIM.SetWindowActive(heritage);
