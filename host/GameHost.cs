@@ -1,7 +1,7 @@
 /*
  * Does Unity's part for the game: it registers the scenes' builders, starts the first scene, runs
- * the frame loop, routes typed input (click, hold, key, wait) to the objects on screen, and tells
- * what the screen shows.
+ * the frame loop, routes typed input (click, hold, slide, key, wait) to the objects on screen, and
+ * tells what the screen shows.
  */
 using System;
 using System.Collections.Generic;
@@ -44,6 +44,7 @@ namespace RensaNix.CatRun.Host
             {
                 case "click": return Click(arg);
                 case "hold": return Hold(arg);
+                case "slide": return Slide(arg);
                 case "key": return Key(arg);
                 case "wait":
                     if (!float.TryParse(arg, NumberStyles.Float, CultureInfo.InvariantCulture, out float seconds) || seconds < 0)
@@ -54,7 +55,7 @@ namespace RensaNix.CatRun.Host
                 case "quit":
                     Application.Quit();
                     return Array.Empty<string>();
-                default: return new[] { "unknown command: " + parts[0] + " (click, hold, key, wait, screen, quit)" };
+                default: return new[] { "unknown command: " + parts[0] + " (click, hold, slide, key, wait, screen, quit)" };
             }
         }
 
@@ -109,6 +110,22 @@ namespace RensaNix.CatRun.Host
             return shown;
         }
 
+        /// <summary>A finger drags the slider (arg "NAME VALUE") to the value, which the slider clamps.</summary>
+        public IEnumerable<string> Slide(string arg)
+        {
+            int space = arg.LastIndexOf(' ');
+            if (space < 0 || !float.TryParse(arg.Substring(space + 1), NumberStyles.Float, CultureInfo.InvariantCulture, out float value))
+                return new[] { "slide needs a name and a value" };
+            string name = arg.Substring(0, space).Trim();
+            GameObject go = Find(name);
+            if (go == null) return new[] { "nothing named " + name + " on screen" };
+            Slider slider = go.GetComponent<Slider>();
+            if (slider == null || !slider.IsInteractable()) return new[] { name + " does not take a slide" };
+            Send(() => slider.value = value);
+            FrameLoop.Frame();
+            return Array.Empty<string>();
+        }
+
         public IEnumerable<string> Key(string name)
         {
             if (!Enum.TryParse(name, true, out KeyCode key) || key == KeyCode.None)
@@ -121,7 +138,7 @@ namespace RensaNix.CatRun.Host
 
         /// <summary>
         /// Each active text with its object's name, each active button with whether it can be
-        /// clicked, and each object that takes a tap or a hold.
+        /// clicked, each slider with its value, and each object that takes a tap or a hold.
         /// </summary>
         public IEnumerable<string> Screen()
         {
@@ -138,6 +155,9 @@ namespace RensaNix.CatRun.Host
                             lines.Add("[" + go.name + "]" + (b.interactable ? "" : " (can't be clicked)"));
                             break;
                         case Toggle t when t.enabled: lines.Add("[" + (t.isOn ? "x" : " ") + "] " + go.name); break;
+                        case Slider s when s.enabled:
+                            lines.Add("[" + go.name + "] " + s.value.ToString("0.##", CultureInfo.InvariantCulture) + " (slide)");
+                            break;
                     }
                 }
                 if (Recognizers<TapGestureRecognizerComponentScript>(go).Length > 0) lines.Add("[" + go.name + "] (tap)");

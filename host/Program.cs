@@ -1,7 +1,7 @@
 /*
  * The start: runs the game from its first scene and reads commands from standard input, one a
- * line: click NAME, hold NAME, key KEY, wait SECONDS, screen, quit. "--log" shows the game's own
- * Debug.Log lines on the error stream.
+ * line: click NAME, hold NAME, slide NAME VALUE, key KEY, wait SECONDS, screen, quit. "--log"
+ * shows the game's own Debug.Log lines on the error stream.
  */
 using System;
 using System.Linq;

@@ -2,18 +2,22 @@
  * The main-menu scene, as the scene file holds it: the managers, and under the canvas the title's
  * background, the forms (inactive until MainMenuUIFormManager opens them) with the children the
  * code looks up by name, their serialized fields, and buttons wired to the handlers the inspector
- * wires. Three classes: the first two free, the third the paid role 1.
+ * wires (some with a click sound). The settings form's sliders and toggles set the AudioManager's
+ * volumes and mutes. Three classes: the first two free, the third the paid role 1.
  */
 using System.Collections.Generic;
+using DarkTonic.MasterAudio;
 using RensaNix.CatRun.Ability;
 using RensaNix.CatRun.Audio;
 using RensaNix.CatRun.Battle;
 using RensaNix.CatRun.Data;
+using RensaNix.CatRun.GameFramework.Base;
 using RensaNix.CatRun.GameFramework.Localization;
 using RensaNix.CatRun.MainMenu;
 using RensaNix.CatRun.Map;
 using TMPro;
 using UnityEngine;
+using UnityEngine.Events;
 using UnityEngine.UI;
 using static RensaNix.CatRun.Host.SceneParts;
 
@@ -29,7 +33,7 @@ namespace RensaNix.CatRun.Host
         public static void Build()
         {
             var managers = new GameObject("GameManager");
-            managers.AddComponent<AudioManager>();
+            AudioManager audio = managers.AddComponent<AudioManager>();
             managers.AddComponent<CoroutineTaskManager>();
             managers.AddComponent<DataManager>();
             managers.AddComponent<AbilityManager>();
@@ -50,7 +54,7 @@ namespace RensaNix.CatRun.Host
                 ConfirmOverwriteForm(canvas),
                 Form<UIFormWaitLogin>(canvas, MainMenuConsts.UIFormName.WaitLogin, "Signing in to the store..."),
                 PlainForm(canvas, MainMenuConsts.UIFormName.SelectArchive, "Archives"),
-                PlainForm(canvas, MainMenuConsts.UIFormName.Settings, "Settings"),
+                SettingsForm(canvas, audio),
                 GameModeForm(canvas),
                 PlainForm(canvas, MainMenuConsts.UIFormName.Statistics, "Statistics"),
                 PlainForm(canvas, MainMenuConsts.UIFormName.StartTips, "Choose a class and one of its abilities, then press Go."),
@@ -75,7 +79,7 @@ namespace RensaNix.CatRun.Host
             Button(panel, "ButtonStatistics", "Statistics", form.ShowStatistics);
             Button(panel, "ButtonStartTips", "Tips", form.ShowStartTips);
             Button(panel, "ButtonLogin", "Store", form.StartLogin);
-            Button(panel, "ButtonSettings", "Settings", form.OpenSettingsUI);
+            Sound(Button(panel, "ButtonSettings", "Settings", form.OpenSettingsUI), "Click");
             Button(panel, "ButtonQuit", "Quit", form.QuitGame);
             Set(form, "_externalUIRoot", background);
             Set(form, "_textVersion", Text(go, "TextVersion"));
@@ -186,13 +190,36 @@ namespace RensaNix.CatRun.Host
             return form;
         }
 
+        /// <summary>The settings: the volumes' sliders and the mutes' toggles, wired to the AudioManager as the inspector wires them.</summary>
+        private static UIFormPlain SettingsForm(GameObject canvas, AudioManager audio)
+        {
+            UIFormPlain form = PlainForm(canvas, MainMenuConsts.UIFormName.Settings, "Settings");
+            GameObject go = form.gameObject;
+            var show = go.AddComponent<ShowAudioSettings>();
+            show.Master = Slider(go, "SliderMaster", v => audio.MasterVolume = v);
+            show.Music = Slider(go, "SliderMusic", v => audio.MusicVolume = v);
+            show.Effects = Slider(go, "SliderEffects", v => audio.EffectsVolume = v);
+            show.MuteMusic = Child(go, "ToggleMuteMusic").AddComponent<Toggle>();
+            show.MuteMusic.onValueChanged.AddListener(audio.MuteMusic);
+            show.MuteEffects = Child(go, "ToggleMuteEffects").AddComponent<Toggle>();
+            show.MuteEffects.onValueChanged.AddListener(audio.MuteEffects);
+            return form;
+        }
+
+        private static Slider Slider(GameObject parent, string name, UnityAction<float> onValueChanged)
+        {
+            Slider slider = Child(parent, name).AddComponent<Slider>();
+            slider.onValueChanged.AddListener(onValueChanged);
+            return slider;
+        }
+
         private static UIFormPlain PlainForm(GameObject canvas, string name, string text, bool closable = true)
         {
             var form = Form<UIFormPlain>(canvas, name, text);
             Set(form, "_formName", name);
             if (closable)
             {
-                Button(form.gameObject, "Close" + name, "Close", form.Close);
+                Sound(Button(form.gameObject, "Close" + name, "Close", form.Close), "Click");
             }
             return form;
         }
@@ -203,6 +230,29 @@ namespace RensaNix.CatRun.Host
             Image block = Child(form, "Block", false).AddComponent<Image>();
             block.color = Color.black;
             return block;
+        }
+    }
+
+    /// <summary>
+    /// The settings form's script: on each opening its sliders and toggles show the saved volumes
+    /// and the mutes.
+    /// </summary>
+    public class ShowAudioSettings : MonoBehaviour
+    {
+        public Slider Master;
+        public Slider Music;
+        public Slider Effects;
+        public Toggle MuteMusic;
+        public Toggle MuteEffects;
+
+        private void OnEnable()
+        {
+            var audio = GameManagerEntry.GetManager<AudioManager>();
+            Master.value = audio.MasterVolume;
+            Music.value = audio.MusicVolume;
+            Effects.value = audio.EffectsVolume;
+            MuteMusic.isOn = MasterAudio.PlaylistsMuted;
+            MuteEffects.isOn = MasterAudio.MixerMuted;
         }
     }
 }

@@ -9,6 +9,7 @@ using System.Collections.Generic;
 using DigitalRubyShared;
 using I2.Loc;
 using RensaNix.CatRun.Ability;
+using RensaNix.CatRun.Audio;
 using RensaNix.CatRun.Data;
 using RensaNix.CatRun.GameFramework.Christina;
 using RensaNix.CatRun.Map;
@@ -34,6 +35,7 @@ namespace RensaNix.CatRun.Host
         public static void Build()
         {
             var managers = new GameObject("GameManager");
+            managers.AddComponent<AudioManager>();
             managers.AddComponent<DataManager>();
             managers.AddComponent<AbilityManager>();
             managers.AddComponent<ChristinaManager>();
@@ -129,7 +131,7 @@ namespace RensaNix.CatRun.Host
                 Recognizer<LongPressGestureRecognizerComponentScript>(tip);
                 tip.AddComponent<MovingUITip>();
             }
-            Button(bar, "Go", "Go");
+            Sound(Button(bar, "Go", "Go"), "Click");
             var markers = new List<GameObject>();
             for (int i = 0; i < 3; i++)
             {
@@ -211,6 +213,9 @@ namespace RensaNix.CatRun.Host
             GameObject window = Window(canvas, "ShowItemUI", out GameObject panel);
             foreach (string name in new[] { "Title", "Coins", "Items" }) Text(panel, name);
             Button(panel, "Take", "Take");
+            AutoPlayAudio reward = panel.AddComponent<AutoPlayAudio>();
+            reward.AudioFullName = "Reward";
+            reward.Delay = 0.3f;
             window.AddComponent<ShowItemUIManager>();
         }
 

@@ -1,9 +1,11 @@
 /*
  * Stand-in for Dark Tonic's MasterAudio. No sound is heard here: a sound that is played is kept
- * in the list of sounds played, unless the mixer is muted. The music and mixer volumes persist in
+ * in the list of sounds played, unless the mixer is muted, and logged with the volume it plays at
+ * (its volume percentage times the mixer volume). The music and mixer volumes persist in
  * PlayerPrefs, as the plug-in keeps them.
  */
 using System.Collections.Generic;
+using System.Globalization;
 using UnityEngine;
 
 namespace DarkTonic.MasterAudio
@@ -30,7 +32,10 @@ namespace DarkTonic.MasterAudio
             string variationName, bool isChaining, bool isSingleSubscribedPlay)
         {
             var result = new PlaySoundResult { SoundPlayed = !MixerMuted && volumePercentage > 0f };
-            if (result.SoundPlayed) _playedSounds.Add(sType);
+            if (!result.SoundPlayed) return result;
+            _playedSounds.Add(sType);
+            float volume = volumePercentage * (PersistentAudioSettings.MixerVolume ?? 1f);
+            Debug.Log("MasterAudio plays " + sType + " at volume " + volume.ToString("0.##", CultureInfo.InvariantCulture));
             return result;
         }
     }

@@ -2,10 +2,10 @@
  * Stand-in for Unity's UI (UnityEngine.UI, UnityEngine.Events, UnityEngine.EventSystems) and
  * TextMeshPro: the values are kept and the events are raised, nothing is drawn. A click reaches a
  * Button or Toggle through the pointer handlers, as the engine's event system sends it; an
- * EventTrigger passes a pointer entering or leaving to the methods the inspector wired. Buttons
- * that tint extra graphics (UIMultipleImageButton) get the selection states, the transition
- * settings and a graphic's colour cross-fade (done at once here); the state transitions are not
- * raised.
+ * EventTrigger passes a pointer entering or leaving to the methods the inspector wired; a Slider
+ * keeps its value in 0..1, its default range, as the engine clamps it. Buttons that tint extra
+ * graphics (UIMultipleImageButton) get the selection states, the transition settings and a
+ * graphic's colour cross-fade (done at once here); the state transitions are not raised.
  */
 using System.Collections.Generic;
 using UnityEngine.EventSystems;
@@ -274,6 +274,30 @@ namespace UnityEngine.UI
         public void OnPointerClick(PointerEventData eventData)
         {
             if (IsInteractable()) isOn = !isOn;
+        }
+    }
+
+    public partial class Slider : Selectable
+    {
+        public partial class SliderEvent : UnityEvent<float>
+        {
+        }
+
+        [SerializeField] private float m_Value;
+
+        public SliderEvent onValueChanged { get; set; } = new SliderEvent();
+
+        /// <summary>Clamped to 0..1; raises onValueChanged only when the value changes.</summary>
+        public float value
+        {
+            get => m_Value;
+            set
+            {
+                float clamped = Mathf.Clamp01(value);
+                if (m_Value == clamped) return;
+                m_Value = clamped;
+                onValueChanged.Invoke(clamped);
+            }
         }
     }
 }

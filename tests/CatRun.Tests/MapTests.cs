@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using DarkTonic.MasterAudio;
 using DigitalRubyShared;
 using NodeCanvas.StateMachines;
 using RensaNix.CatRun.GameFramework.Base;
@@ -121,6 +122,15 @@ namespace RensaNix.CatRun.Tests
             Run(host, "click Moving/Go");
             Assert.Equal(new List<int> { 1 }, GameDef.Get.ContinueMonsters);
             Assert.StartsWith("Battle", Fsm.currentStateName);
+        }
+
+        [Fact]
+        public void Chest_GoClicks_AndTheChestWindowPlaysItsSoundOnShowing()
+        {
+            GameHost host = NewRun();
+            GameDef.Get.TreasureMonster = 0;
+            Run(host, "click Moving/Go", "click DialogUI/Panel/Next", "click Moving/Go", "wait 0.5");
+            Assert.Equal(new[] { "Click", "Click", "Reward" }, MasterAudio.PlayedSounds);
         }
 
         [Fact]

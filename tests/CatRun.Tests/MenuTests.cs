@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using DarkTonic.MasterAudio;
 using I2.Loc;
 using RensaNix.CatRun.Data;
 using RensaNix.CatRun.GameFramework.IAP;
@@ -93,6 +94,22 @@ namespace RensaNix.CatRun.Tests
             if (form.StartsWith("Class")) return;
             host.Execute("click Close" + form);
             Assert.DoesNotContain(line, Screen(host));
+        }
+
+        [Fact]
+        public void Settings_SlidersKeepTheVolumesThroughARestart_AndMutedEffectsSilenceTheClicks()
+        {
+            GameHost host = StartHost();
+            MapTests.Run(host, "click ButtonSettings", "slide SliderMusic 0.3", "slide SliderMaster -2",
+                "click ToggleMuteEffects", "click CloseSettings", "click ButtonSettings", "click ToggleMuteEffects");
+            Assert.Equal(new[] { "Click" }, MasterAudio.PlayedSounds);
+
+            FrameLoop.Reset();
+            PlayerPrefs.Reload();
+            host = StartHost();
+            host.Execute("click ButtonSettings");
+            Assert.Contains("[SliderMusic] 0.3 (slide)", Screen(host));
+            Assert.Contains("[SliderMaster] 0 (slide)", Screen(host));
         }
 
         [Fact]
