@@ -193,6 +193,7 @@ namespace RensaNix.CatRun.Tests
         public void LastLevel_PassesTheGame_ShowsItsRecord_AndStartsANewRunOnTheNextHardLevel()
         {
             GameHost host = NewRun(mode: 1);
+            Run(host, "wait 30");
             ThePlayer.Level = GameDef.Get.MaxLevel - 1;
             Goto(host, "NextLevel");
             Run(host, "click MainEventUI/Panel/Next");
@@ -205,6 +206,12 @@ namespace RensaNix.CatRun.Tests
             Assert.Equal(0, ThePlayer.Level);
             Assert.Equal(Save.PlayerInfo.BaseHp, ThePlayer.Hp);
             Assert.Equal("Idle", Fsm.currentStateName);
+
+            // The new run's time starts at 0.
+            Run(host, "wait 10");
+            Hp.CurrentValue = 0;
+            Run(host, "click Moving/Go");
+            Assert.Matches(@"after 1\d s\.$", TextOf(host, "Info/OtherText"));
         }
 
         [Theory]

@@ -70,6 +70,25 @@ namespace RensaNix.CatRun.Tests
             Host.Wait(2);
             Assert.False(State.StartsWith("Battle"));
             Assert.Single(Player.RoleState.RewardEntities);
+
+            // With rewards 2 and 5 held at their maximum, the next win offers nothing.
+            for (int i = 0; i < RewardEntity.MaxAmount; i++)
+            {
+                Player.RoleState.AddReward(NewReward(2), true);
+                Player.RoleState.AddReward(NewReward(5), true);
+            }
+            GameDef.Get.ContinueMonsters.Clear();
+            GameDef.Get.ContinueMonsters.Add(2);
+            Procedure.behaviour.Start(Procedure.behaviour.GetState("BattleStart"));
+            Host.Wait(0.1f);
+            WaitForTurn();
+            Enemy.RoleState.InitState(1);
+            Player.RoleState.GetAttribute(AttributeName.TotalPointPlusMinus).AddModifier(ModifierType.Round, new AttributeModifier(50));
+            Player.RoleState.GetAttribute(AttributeName.Attack).AddModifier(ModifierType.Round, new AttributeModifier(50));
+            PlayRound();
+            Host.Wait(2);
+            Assert.False(State.StartsWith("Battle"));
+            Assert.DoesNotContain(Screen(), line => line.StartsWith("RewardText"));
         }
 
         [Fact]
