@@ -328,6 +328,22 @@ namespace RensaNix.CatRun.Tests
             Assert.Equal(1f, Player.RoleState.GetAttribute(AttributeName.PhysicalDamage).CurrentValue);
         }
 
+        [Fact]
+        public void BackToHand_TappedWhileTheDieBeforeIsShown_ComesBackToTheHand_AndTheTurnEnds()
+        {
+            StartWithPlainDice("Class1Ability3");
+            DiceEntity dice = Give(Player, 35, Sure, 1);
+            Host.Execute("click " + Player.HandDices[0].UIHandDice.Root.name);
+            Host.Wait(0.15f);
+            ClickHand(dice);
+            Host.Wait(2);
+            Assert.Contains(dice, Player.HandDices);
+            Assert.NotNull(dice.UIHandDice);
+            Host.Execute("click ButtonConfirm");
+            WaitForTurn();
+            Assert.Equal(2, Battle.RoundCount);
+        }
+
         // ---------------------------------------------------------------- passive abilities, as the classes and the Slime carry them
 
         [Fact]

@@ -42,6 +42,7 @@ namespace RensaNix.CatRun.Role
         private readonly List<DiceEntity> _handDices = new List<DiceEntity>();
         private readonly List<DiceEntity> _siteDices = new List<DiceEntity>();
         private readonly List<DiceEntity> _pendingCasts = new List<DiceEntity>();
+        private readonly List<DiceEntity> _waitingDices = new List<DiceEntity>();
         private readonly List<BaseStatus> _statuses = new List<BaseStatus>();
         private Coroutine _selectRoutine;
         private bool _selectAgain;
@@ -180,6 +181,7 @@ namespace RensaNix.CatRun.Role
             _handDices.Clear();
             _siteDices.Clear();
             _pendingCasts.Clear();
+            _waitingDices.Clear();
             foreach (var cache in HandDiceChangeCache.Values.Concat(SiteDiceChangeCache.Values))
             {
                 cache.Clear();
@@ -335,7 +337,7 @@ namespace RensaNix.CatRun.Role
 
         public bool IsFullSiteCard()
         {
-            return _siteDices.Count >= MaxSiteDices;
+            return _siteDices.Count + _waitingDices.Count >= MaxSiteDices;
         }
 
         /// <summary>
@@ -489,7 +491,7 @@ namespace RensaNix.CatRun.Role
         }
 
         /// <summary>
-        /// 骰子从手上到场上并投掷, 发动技能排在界面更新(UpdateUIAfterSelectDice)之后
+        /// 骰子从手上出去; 前一个骰子还在出(IsSelecting)时等它出完才到场上(SelectDiceCoroutine)
         /// </summary>
         private bool PlayDice(DiceEntity dice)
         {
@@ -503,23 +505,37 @@ namespace RensaNix.CatRun.Role
             {
                 HandDiceChangeCache[DiceChangeAction.Remove].Add(dice);
             }
-            _siteDices.Add(dice);
-            UIForm.UISiteDiceShowBar.BindDiceInfo(dice);
-            dice.UISiteDice.DiceEntity = dice;
-            SiteDiceChangeCache[DiceChangeAction.Add].Add(dice);
             DiceSupplier.TossCounter++;
-
-            dice.Toss();
-            dice.DiceAbility.RuntimeAbility.AfterDiceToss(this, dice);
-            dice.DiceAbility.RuntimeAbility.CheckProbabilityAfterToss();
-            _pendingCasts.Add(dice);
             HandDicesChangeListener?.Invoke(this, _handDices.Count);
-            SiteDicesChangeListener?.Invoke(this, _siteDices.Count);
+            if (IsSelecting)
+            {
+                _waitingDices.Add(dice);
+            }
+            else
+            {
+                TossOnSite(dice);
+            }
             return true;
         }
 
         /// <summary>
-        /// 出骰子后: 更新手上和场上的界面, 再依次发动新骰子的技能. 已在进行时并入进行中的那次
+        /// 骰子到场上并投掷, 发动技能排在界面更新(UpdateUIAfterSelectDice)之后
+        /// </summary>
+        private void TossOnSite(DiceEntity dice)
+        {
+            _siteDices.Add(dice);
+            UIForm.UISiteDiceShowBar.BindDiceInfo(dice);
+            dice.UISiteDice.DiceEntity = dice;
+            SiteDiceChangeCache[DiceChangeAction.Add].Add(dice);
+            dice.Toss();
+            dice.DiceAbility.RuntimeAbility.AfterDiceToss(this, dice);
+            dice.DiceAbility.RuntimeAbility.CheckProbabilityAfterToss();
+            _pendingCasts.Add(dice);
+            SiteDicesChangeListener?.Invoke(this, _siteDices.Count);
+        }
+
+        /// <summary>
+        /// 出骰子后: 更新手上和场上的界面, 再依次发动新骰子的技能. 已在进行时并入进行中的那次, 等着的骰子在下一遍到场上
         /// </summary>
         public Coroutine UpdateUIAfterSelectDice(bool updatePosition = false)
         {
@@ -538,6 +554,8 @@ namespace RensaNix.CatRun.Role
             do
             {
                 _selectAgain = false;
+                _waitingDices.ForEach(TossOnSite);
+                _waitingDices.Clear();
                 bool updatePosition = _selectUpdatePosition;
                 _selectUpdatePosition = false;
                 yield return UpdateAllUICoroutine(false, updatePosition);
