@@ -1,14 +1,16 @@
 using RensaNix.CatRun.Data;
+using RensaNix.CatRun.GameFramework.Christina;
 using RensaNix.CatRun.Host;
 using RensaNix.CatRun.Item.Equipment;
 using RensaNix.CatRun.Map;
+using RensaNix.CatRun.Role;
 using UnityEngine;
 using Xunit;
 using static RensaNix.CatRun.Tests.MapTests;
 
 namespace RensaNix.CatRun.Tests
 {
-    /// <summary>Hard and endless modes: the curses and the faith panel (issue 8).</summary>
+    /// <summary>Hard and endless modes: the curses and the faith panel (issue 8), whose levels the role gets (issue 14).</summary>
     public class CurseTests : EngineTest
     {
         [Fact]
@@ -106,6 +108,26 @@ namespace RensaNix.CatRun.Tests
             Run(host, "click ButtonContinue", "wait 2.5", "click TabFaith");
             Assert.Equal(1, Save.Unlcok.EndlessUpNewIns.AbiLevel[0]);
             Assert.Equal("Level 1", TextOf(host, "Ab0/Bg0/Level"));
+        }
+
+        [Fact]
+        public void FaithLevels_GiveTheRoleWhatTheTipReads_InEndlessModeOnly()
+        {
+            GameHost host = StartMenu();
+            Save.Unlcok.Cmode = (int)Mode.Endless;
+            // The Knight, whose attack no percent modifier scales.
+            Run(host, "click ButtonNewGame", "click Class0Ability1", "click Go", "wait 2.5", "click Curses/Curse0", "wait 1");
+            Save.Unlcok.EndlessUpNewIns.LevelCount = 10;
+            RoleState role = Manager<ChristinaManager>().Player;
+            int attack = role.Attack, maxHp = role.MaxHp;
+            Goto(host, "GamePassed");
+            Run(host, "wait 4.1", "click Ab1/B1", "click Ab1/B1", "click Ab1/B1", "click Ab0/B0");
+            Assert.Equal(attack + 1 + 1 + 1 + 2, role.Attack);
+            Assert.Equal(maxHp + 5, role.MaxHp);
+
+            Save.Unlcok.Cmode = (int)Mode.Simple;
+            Goto(host, "LoadRun");
+            Assert.Equal(attack, Manager<ChristinaManager>().Player.Attack);
         }
     }
 }

@@ -3,8 +3,9 @@
  * attempts. SetWindowActive sets the attempt count, recomputes each ability's success chance from
  * saved levels and opens the panel; OpenNextRound reaches it after a fading round banner. Each
  * click on an ability spends one attempt and, if the roll passes, raises that ability's saved
- * level and saves. ShowOnly opens the panel with zero attempts. SetWindowNative closes it, clears
- * unlocked equipment, runs the stored callback and leaves ControlDayTime.
+ * level, saves and gives the role what the new level gives. ShowOnly opens the panel with zero
+ * attempts. SetWindowNative closes it, clears unlocked equipment, runs the stored callback and
+ * leaves ControlDayTime.
  */
 namespace RensaNix.CatRun.Map
 {
@@ -16,6 +17,7 @@ namespace RensaNix.CatRun.Map
     using RensaNix.CatRun.GameFramework.Base;
     using RensaNix.CatRun.GameFramework.Template;
     using RensaNix.CatRun.GameFramework.LoadSave;
+    using RensaNix.CatRun.GameFramework.Christina;
 
     /// <summary>
     /// One row of the panel; ratio is the success percentage that SetOtherText writes and LevelUp
@@ -164,6 +166,7 @@ namespace RensaNix.CatRun.Map
                 // chance is recomputed from the new level.
                 unlockIns.AbiLevel[cindex]++;
                 SingletonBehaviour<LoadSave>.Instance.SaveUnlockOnly();
+                GameManagerEntry.GetManager<ChristinaManager>().ApplyFaith();
 
                 ClickTimes--;
                 SetOtherText();

@@ -89,5 +89,17 @@ namespace RensaNix.CatRun.Map
         public int[] AttackUnlockAb = { 2 };
         public int[] ArmorUnlockAb = { 2 };
         public int[] CritUnlockAb = { 5 };
+
+        /// <summary>
+        /// What an ability at a level gives, as its tip reads: the gain per level times the level,
+        /// plus the first unlock value once the level reaches LevelUnlock; crit as a chance (2 is 0.02).
+        /// </summary>
+        public float Gain(EndlessUp ability, int level)
+        {
+            int[] up = { HpUp, AttackUp, ArmorUpP, CritUpP };
+            int[][] unlock = { HpUnlockAb, AttackUnlockAb, ArmorUnlockAb, CritUnlockAb };
+            int gain = up[(int)ability] * level + (level >= LevelUnlock ? unlock[(int)ability][0] : 0);
+            return ability == EndlessUp.Crit ? gain / 100f : gain;
+        }
     }
 }

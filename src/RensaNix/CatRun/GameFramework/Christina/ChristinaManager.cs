@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using Sirenix.OdinInspector;
 using UnityEngine;
@@ -94,6 +95,8 @@ namespace RensaNix.CatRun.GameFramework.Christina
                 PlayerRole archiveData;
                 archiveData = PlayerRole.Load(data);
                 LoadArchiveRoleData(archiveData);
+                _faith.Clear();
+                ApplyFaith();
                 //角色当前生命
                 _playerRole.RoleState.InitState(data.CurrentHp);
             }
@@ -102,6 +105,30 @@ namespace RensaNix.CatRun.GameFramework.Christina
             attr = _playerRole.RoleState.GetAttribute(AttributeName.Hp);
             attr.AddListener(UpdateHp, true);
             GameDef.Get.Player.OnUpdateHp?.Invoke();
+        }
+
+        /// <summary>The role's faith modifiers, one for each ability (EndlessUp), made by ApplyFaith.</summary>
+        private readonly List<AttributeModifier> _faith = new List<AttributeModifier>();
+
+        /// <summary>
+        /// Endless mode: the role gets what its faith levels give, each ability to the attribute
+        /// of the same index (HP, attack, armor, crit); a raised level updates its modifier.
+        /// </summary>
+        public void ApplyFaith()
+        {
+            if (!LoadSave.LoadSave.Instance.IfEndlessMode()) return;
+            int[] levels = LoadSave.LoadSave.Instance.Unlcok.EndlessUpNewIns.AbiLevel;
+            for (int i = 0; i < levels.Length; i++)
+            {
+                float gain = GameDef.Get.EndlessParamIns.Gain((EndlessUp)i, levels[i]);
+                if (i < _faith.Count)
+                {
+                    _faith[i].SetValue(gain);
+                    continue;
+                }
+                _faith.Add(new AttributeModifier(gain));
+                Player.GetAttribute((AttributeName)i).AddModifier(ModifierType.Equipment, _faith[i]);
+            }
         }
 
         void UpdateHp(object sender, AttributeChangeEventArgs args)
