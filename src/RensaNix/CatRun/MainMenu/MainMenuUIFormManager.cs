@@ -1,9 +1,8 @@
 /*
  * Opens and closes the main menu's forms. The open forms form a stack in opening order. A form
  * opened with pauseCoveredUIForm hides the forms under it until it closes, and a form closing
- * refreshes the forms shown under it; CleanChildUIForm closes
- * the forms opened after a given one. The forms are the serialized list, each initialized once in
- * Awake.
+ * refreshes the forms shown under it; CleanChildUIForm closes the forms opened after a given one.
+ * The forms are the serialized list, each initialized once in Awake.
  */
 using System.Collections.Generic;
 using System.Linq;

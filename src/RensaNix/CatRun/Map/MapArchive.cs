@@ -5,8 +5,9 @@ using RensaNix.CatRun.Data;
 namespace RensaNix.CatRun.Map
 {
     /// <summary>
-    /// The run on the map as the save keeps it (LoadSave.MapArchive): the level, coins, food and what the equipment bar's and the pack's cells hold (ids, 0 for empty).
-    /// Player and the bars write into it as the run changes.
+    /// The run on the map as the save keeps it (LoadSave.MapArchive): the level, coins, food and
+    /// what the equipment bar's and the pack's cells hold (ids, 0 for empty). Player and the bars
+    /// write into it as the run changes.
     /// </summary>
     [Serializable]
     public class MapArchive

@@ -118,8 +118,8 @@ namespace RensaNix.CatRun.Procedure.Main
 
         /// <summary>
         /// A level begins: a new run starts with full HP, the curses are chosen (the saved ones
-        /// stay) and saved with the unlock record, the board is laid under them, after the first level the build-up opens, kept
-        /// coins are given, and the map lights up.
+        /// stay) and saved with the unlock record, the board is laid under them, after the first
+        /// level the build-up opens, kept coins are given, and the map lights up.
         /// </summary>
         private void StartLevel(EndAction end)
         {
