@@ -158,6 +158,7 @@ namespace UnityEngine.UI
         public Color normalColor;
         public Color highlightedColor;
         public Color pressedColor;
+        public Color selectedColor;
         public Color disabledColor;
         public float colorMultiplier;
         public float fadeDuration;
@@ -167,6 +168,7 @@ namespace UnityEngine.UI
     {
         public Sprite highlightedSprite;
         public Sprite pressedSprite;
+        public Sprite selectedSprite;
         public Sprite disabledSprite;
     }
 
@@ -175,6 +177,7 @@ namespace UnityEngine.UI
         public string normalTrigger = "Normal";
         public string highlightedTrigger = "Highlighted";
         public string pressedTrigger = "Pressed";
+        public string selectedTrigger = "Selected";
         public string disabledTrigger = "Disabled";
     }
 
@@ -190,6 +193,7 @@ namespace UnityEngine.UI
             Normal,
             Highlighted,
             Pressed,
+            Selected,
             Disabled
         }
 
@@ -208,6 +212,7 @@ namespace UnityEngine.UI
             normalColor = Color.white,
             highlightedColor = Color.white,
             pressedColor = Color.white,
+            selectedColor = Color.white,
             disabledColor = Color.gray,
             colorMultiplier = 1f,
             fadeDuration = 0.1f

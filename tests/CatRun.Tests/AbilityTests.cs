@@ -12,6 +12,7 @@ using RensaNix.CatRun.Dice;
 using RensaNix.CatRun.GameFramework.Base;
 using RensaNix.CatRun.GameFramework.Christina;
 using RensaNix.CatRun.Role;
+using UniRx;
 using Xunit;
 
 namespace RensaNix.CatRun.Tests
@@ -89,6 +90,18 @@ namespace RensaNix.CatRun.Tests
             Host.Execute("click ActiveAbility");
             Host.Wait(3);
         }
+
+        /// <summary>Whether that die's ability, cast by the caster on its enemy, runs to its end.</summary>
+        private bool CastEnds(DiceEntity dice, RoleEntity caster)
+        {
+            var cast = dice.DiceAbility.RuntimeAbility.Cast(caster, caster.Enemy).ToYieldInstruction();
+            Host.Wait(2);
+            return cast.IsDone;
+        }
+
+        /// <summary>The role's site emptied, as when the enemy destroys every die there.</summary>
+        private static void EmptySite(RoleEntity role) =>
+            role.SiteDices.ToList().ForEach(dice => role.RemoveSiteDice(dice, DiceEntity.DiceConsumeType.Destroy));
 
         private static int Destroyed(Action action)
         {
@@ -229,7 +242,10 @@ namespace RensaNix.CatRun.Tests
         public void RandomRetossSiteDice_CastsAfterEveryToss_RerollingASiteDie()
         {
             StartWithPlainDice();
-            Assert.InRange(Play(Player, 5).Point, 1, 6);
+            DiceEntity dice = Play(Player, 5);
+            Assert.InRange(dice.Point, 1, 6);
+            EmptySite(Player);
+            Assert.True(CastEnds(dice, Player));
         }
 
         [Fact]
@@ -264,8 +280,10 @@ namespace RensaNix.CatRun.Tests
         {
             StartWithPlainDice();
             DiceEntity low = SiteDice(Player, 0);
-            Play(Player, 13, Sure);
+            DiceEntity min = Play(Player, 13, Sure);
             Assert.InRange(low.Point, 1, 6);
+            EmptySite(Player);
+            Assert.True(CastEnds(min, Player));
             DiceEntity high = SiteDice(Enemy, 100);
             Play(Player, 14, Sure);
             Assert.InRange(high.Point, 1, 6);

@@ -10,6 +10,7 @@ using RensaNix.CatRun.Map;
 using RensaNix.CatRun.Procedure.Main;
 using RensaNix.CatRun.Role;
 using UnityEngine;
+using RensaNix.CatRun.UI;
 using Xunit;
 
 namespace RensaNix.CatRun.Tests
@@ -107,6 +108,12 @@ namespace RensaNix.CatRun.Tests
             Assert.Contains(dice, Player.SiteDices);
             Assert.Contains("PlayerTotalPointText: " + Player.TotalPoint, Screen());
             Assert.Contains("PlayerDicePoint1: " + dice.Point, Screen());
+            // A card hidden and shown again before the next physics step stays shown
+            UIHandDiceInfo card = Player.HandDices[0].UIHandDice;
+            card.Show(false);
+            card.Show(true);
+            Host.Wait(0.5f);
+            Assert.True(card.IsVisible());
 
             Host.Execute("click ButtonConfirm");
             Host.Wait(0.1f);

@@ -90,7 +90,8 @@ namespace RensaNix.CatRun.Test
         /// <summary>
         /// Pairs the i-th "{" with the i-th "}" and returns the text between them. For "Hi {0}, you
         /// have {n} coins" the indexes are 3,17 and 5,19, which gives "0" and "n". Marks left over
-        /// in the longer list are ignored once the error has been logged.
+        /// in the longer list are ignored once the error has been logged. A "}" before its paired
+        /// "{" is logged too, and ends the pairing.
         /// </summary>
         List<string> DealTranslation(string term, string translation)
         {
@@ -105,6 +106,11 @@ namespace RensaNix.CatRun.Test
             int pairCount = Math.Min(leftMarkIndex.Count, rightMarkIndex.Count);
             for (int i = 0; i < pairCount; i++)
             {
+                if (rightMarkIndex[i] < leftMarkIndex[i])
+                {
+                    Debug.LogError(String.Format("Term:{0}, right mark before left mark", term));
+                    break;
+                }
                 string parma = translation.Substring(leftMarkIndex[i] + 1, rightMarkIndex[i] - leftMarkIndex[i] - 1);
                 parmas.Add(parma);
             }

@@ -37,6 +37,10 @@ namespace RensaNix.CatRun.UI
         /// </summary>
         private GameObject _visibleObject;
         /// <summary>
+        /// 最后一次请求的显隐, 等待中的隐藏以它为准
+        /// </summary>
+        private bool _visibleRequest;
+        /// <summary>
         /// 对象池管理器
         /// </summary>
         private PoolManager _poolManager;            
@@ -228,6 +232,7 @@ namespace RensaNix.CatRun.UI
         /// <param name="visible"></param>
         public void Show(bool visible)
         {
+            _visibleRequest = visible;
             MonoHelper.Instance.StartCoroutine(ShowCoroutine(visible));
         }
 
@@ -237,6 +242,7 @@ namespace RensaNix.CatRun.UI
         /// <param name="visible"></param>
         public void ShowImmediate(bool visible)
         {
+            _visibleRequest = visible;
             _visibleObject.SetActive(visible);
             _uiTipsHandDice.enabled = visible;
         }
@@ -263,6 +269,8 @@ namespace RensaNix.CatRun.UI
                     Animator.Update(0);
                     yield return new WaitForFixedUpdate();
                     Animator.updateMode = AnimatorUpdateMode.Normal;
+                    // 等待期间又请求了显示时, 不再隐藏
+                    if (_visibleRequest != visible) yield break;
                 }
                 ShowImmediate(visible);
             }      

@@ -74,7 +74,7 @@ namespace RensaNix.CatRun.UI
         protected override void OnDisable()
         {
             base.OnDisable();
-            MessageDispatcher.RemoveListener("UpdateBattleRound", HandleUpdateBattleRound);
+            MessageDispatcher.RemoveListenerImmediate("UpdateBattleRound", HandleUpdateBattleRound);
         }
 
         public void SetIcon(Sprite sprite)

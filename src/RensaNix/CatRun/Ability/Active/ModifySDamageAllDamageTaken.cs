@@ -36,6 +36,10 @@ namespace RensaNix.CatRun.Ability.Active
         /// mid-fade.
         /// </summary>
         private IDisposable _disappearSubscriber;
+        /// <summary>
+        /// Holds the running ShowEffect so OnBattleEnd can stop it before its second effect spawns.
+        /// </summary>
+        private IDisposable _showEffectSubscriber;
 
         public override ActiveAbilityType Type => ActiveAbilityType.ModifySDamageAllDamageTaken;
 
@@ -74,7 +78,7 @@ namespace RensaNix.CatRun.Ability.Active
             attribute.AddModifier(ModifierType.Round, attributeModifier);
             // The effect coroutine is started through UniRx and not awaited, so Cast returns
             // before the effects appear.
-            ShowEffect().ToObservable().Subscribe();
+            _showEffectSubscriber = ShowEffect().ToObservable().Subscribe();
             Owner.UpdateUIAfterSelectDice(true);
             CheckCanActivate();
             NotifyUsageEvent();
@@ -194,6 +198,7 @@ namespace RensaNix.CatRun.Ability.Active
             }
             Owner.SiteDicesChangeListener -= HandleSiteDiceChange;
             _disappearSubscriber?.Dispose();
+            _showEffectSubscriber?.Dispose();
         }
 
         private float GetCurrentAttackModify()

@@ -29,6 +29,14 @@ namespace RensaNix.CatRun.Ability.Entity
 
         protected override IEnumerator CastCoroutine(RoleEntity caster, RoleEntity receiver)
         {
+            // With no dice on the caster's site there is nothing to reroll, so the highlight is
+            // cleared and the cast ends.
+            if (caster.SiteDices.Count == 0)
+            {
+                yield return AnimateUnhighlight();
+                yield break;
+            }
+
             var animateCast = AnimateCast();
             
             var allCount =  caster.SiteDices.Count;

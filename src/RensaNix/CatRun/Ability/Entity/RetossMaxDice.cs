@@ -100,6 +100,12 @@ namespace RensaNix.CatRun.Ability.Entity
 
         protected override IEnumerator CastCoroutine(RoleEntity caster, RoleEntity receiver)
         {
+            if (caster.SiteDices.Count == 0)
+            {
+                yield return AnimateUnhighlight();
+                yield break;
+            }
+
             var animateCast = AnimateCast();
             // The strict less-than keeps the first of tied minima: points 2, 5, 2 pick index 0.
             var index = 0;

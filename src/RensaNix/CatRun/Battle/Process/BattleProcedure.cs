@@ -298,7 +298,7 @@ namespace RensaNix.CatRun.Battle.Process
             {
                 LeaveBattle();
                 RewardManager rewardManager = GameManagerEntry.GetManager<RewardManager>();
-                // CreateRewards keeps the last offer when nothing is left to offer; that one is not shown again
+                // An earlier win's offer, still held when this monster offers none, is not shown again
                 RewardEntity lastOffer = rewardManager.RewardEntities.FirstOrDefault();
                 if (_monster.RewardPools != null && _monster.RewardPools.Length > 0)
                 {

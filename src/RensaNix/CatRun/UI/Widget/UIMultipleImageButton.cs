@@ -34,6 +34,11 @@ namespace RensaNix.CatRun.UI.Widget
                     transitionSprite = spriteState.pressedSprite;
                     triggerName = animationTriggers.pressedTrigger;
                     break;
+                case SelectionState.Selected:
+                    tintColor = colors.selectedColor;
+                    transitionSprite = spriteState.selectedSprite;
+                    triggerName = animationTriggers.selectedTrigger;
+                    break;
                 case SelectionState.Disabled:
                     tintColor = colors.disabledColor;
                     transitionSprite = spriteState.disabledSprite;

@@ -55,6 +55,7 @@ namespace RensaNix.CatRun.Map.Battle.Item
         {
             if (rewardDatas == null || rewardDatas.Count == 0)
             {
+                _rewardEntities.Clear();
                 return;
             }
 
