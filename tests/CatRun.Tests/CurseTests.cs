@@ -12,7 +12,7 @@ using static RensaNix.CatRun.Tests.MapTests;
 
 namespace RensaNix.CatRun.Tests
 {
-    /// <summary>Hard and endless modes: the curses and the faith panel (issue 8), whose levels the role gets (issue 14).</summary>
+    /// <summary>Hard and endless modes: the curses and the faith panel, whose levels the role gets.</summary>
     public class CurseTests : EngineTest
     {
         [Fact]

@@ -18,7 +18,7 @@ using Xunit;
 
 namespace RensaNix.CatRun.Tests
 {
-    /// <summary>The run in "Main" (issue 4) and the map's tips and story collection (issue 8).</summary>
+    /// <summary>The run in "Main" and the map's tips and story collection.</summary>
     public class MapTests : EngineTest
     {
         internal static LoadSave Save => SingletonBehaviour<LoadSave>.Instance;
@@ -71,7 +71,7 @@ namespace RensaNix.CatRun.Tests
         internal static void SetFirstEvent(int eventId) =>
             Manager<BoardManager>().LevelData.Pathmap[0].Nodes[1].nodeEvent.otherParams = new[] { eventId };
 
-        // ---------------------------------------------------------------- issue 4
+        // ---------------------------------------------------------------- the run
 
         [Fact]
         public void NewGame_BuildsTheChosenClassWithTheSavedHpRewardsAndCells_AndTheBarFollowsIt()
@@ -270,7 +270,7 @@ namespace RensaNix.CatRun.Tests
             Assert.Equal("Idle", Fsm.currentStateName);
         }
 
-        // ---------------------------------------------------------------- issue 8
+        // ---------------------------------------------------------------- tips and story collection
 
         [Fact]
         public void MapTips_ShowOnTheirObjects()
