@@ -2,8 +2,8 @@
  * The "Main" scene: the run on the map, as the scene file holds it. The managers, the map's
  * figure and its curses (their settings as the inspector holds them), the bar with its tips and
  * Go, the tabs, the equipment bar and the pack, and the windows over the map with the children
- * they look up by path (each closed; those of the first commit open until their Start has run,
- * then HideAtStart closes them, as they must wake first). Then the option menu and the battle.
+ * they look up by path (each closed; those that must wake first stay open until their Start has
+ * run, then HideAtStart closes them). Then the option menu and the battle.
  */
 using System.Collections.Generic;
 using DigitalRubyShared;
@@ -192,7 +192,7 @@ namespace RensaNix.CatRun.Host
             return cell.AddComponent<DragItem>();
         }
 
-        // ---------------------------------------------------------------- windows of this slice
+        // ---------------------------------------------------------------- windows with a closed panel
 
         private static GameObject Window(GameObject canvas, string name, out GameObject panel)
         {
@@ -338,7 +338,7 @@ namespace RensaNix.CatRun.Host
             window.AddComponent<CurseSelectUI>();
         }
 
-        // ---------------------------------------------------------------- windows of the first commit
+        // ---------------------------------------------------------------- windows that start open
 
         private static GameObject DeadInfo(GameObject canvas)
         {
@@ -442,8 +442,8 @@ namespace RensaNix.CatRun.Host
     }
 
     /// <summary>
-    /// Closes the windows that have to wake and start open (the first commit's window managers),
-    /// once every Start of the scene has run; it is made last, so its Start runs last.
+    /// Closes the windows that have to wake and start open (the death, records, faith and story
+    /// windows), once every Start of the scene has run; it is made last, so its Start runs last.
     /// </summary>
     public class HideAtStart : MonoBehaviour
     {
