@@ -24,13 +24,6 @@ namespace I2.Loc
             {
                 get
                 {
-                    // The key has three slash-separated parts: the Data prefix, the group
-                    // MapMainEvent and the term Event_5105_P0. The trailing arguments are
-                    // identical in every getter in this file, so whatever lookup behavior they
-                    // select applies uniformly to all terms. In I2 Localization these cover
-                    // right-to-left handling, line length, number handling, parameter application,
-                    // a parameters root and a language override. Passing null for the override
-                    // leaves the lookup on the active language.
                     return ScriptLocalization.Get("Data/MapMainEvent/Event_5105_P0", true, 0, true, false, null, null);
                 }
             }
@@ -119,9 +112,6 @@ namespace I2.Loc
             {
                 get
                 {
-                    // Last entry of the 5200 run; the 5300 run starts with the next property.
-                    // Within each run the order is by ascending number, which here agrees with the
-                    // string order of the keys because every number in this class has four digits.
                     return ScriptLocalization.Get("Data/MapMainEvent/Event_5207_P0", true, 0, true, false, null, null);
                 }
             }
@@ -174,10 +164,6 @@ namespace I2.Loc
             {
                 get
                 {
-                    // Final MapMainEvent accessor in this declaration. Reading it twice performs
-                    // two lookups. Code that needs the same text many times in a loop can read it
-                    // once into a local, at the cost of not seeing a language change made in
-                    // between.
                     return ScriptLocalization.Get("Data/MapMainEvent/Event_5305_P0", true, 0, true, false, null, null);
                 }
             }
@@ -1083,9 +1069,6 @@ namespace I2.Loc
             {
                 get
                 {
-                    // Last of the monster tips. Its key differs from the other seven only in the
-                    // final digits, so comparing the keys character by character is a quick way to
-                    // spot a mistyped one.
                     return ScriptLocalization.Get("Data/Monster/Monster_BattleTips213", true, 0, true, false, null, null);
                 }
             }
@@ -1662,9 +1645,6 @@ namespace I2.Loc
             {
                 get
                 {
-                    // Final accessor in the file. Like every getter here it holds no state, so
-                    // removing a property affects only callers that name it; its term can still be
-                    // read through Get with the key.
                     return ScriptLocalization.Get("Data/PassiveAbility/Passive_desc_44", true, 0, true, false, null, null);
                 }
             }

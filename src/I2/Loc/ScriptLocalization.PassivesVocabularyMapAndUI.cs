@@ -23,15 +23,8 @@ namespace I2.Loc
 			/// </summary>
 			public static string Passive_desc_45
 			{
-				// Getter only, with no backing field: the text is looked up again on every read. A
-				// caller that reads after the language changes receives the new language, while a
-				// caller that kept an earlier result in its own field keeps the old text.
 				get
 				{
-					// The first argument is the full term path; the six after it are fixed options
-					// passed identically by every accessor in this file, so all terms are fetched
-					// the same way. Changing them in one accessor alone would make that text
-					// behave unlike its neighbours.
 					return ScriptLocalization.Get("Data/PassiveAbility/Passive_desc_45", true, 0, true, false, null, null);
 				}
 			}
@@ -137,9 +130,6 @@ namespace I2.Loc
 			{
 				get
 				{
-					// Only the property name is checked by the compiler; a typo inside the quoted
-					// key, such as a dropped underscore or a wrong digit, still builds, and the
-					// mistake surfaces only at run time when this property is read.
 					return ScriptLocalization.Get("Data/PassiveAbility/Passive_desc_60", true, 0, true, false, null, null);
 				}
 			}
@@ -419,9 +409,6 @@ namespace I2.Loc
 			{
 				get
 				{
-					// Highest numbered description in this class; a description 100 would need a
-					// new property and key written out in the same pattern, since nothing here
-					// derives names or keys from a range.
 					return ScriptLocalization.Get("Data/PassiveAbility/Passive_desc_99", true, 0, true, false, null, null);
 				}
 			}
@@ -1217,9 +1204,6 @@ namespace I2.Loc
 			{
 				get
 				{
-					// This quoted key, with its space, is the only place the real term name
-					// appears; match the key string, not the property name, against the
-					// translation data.
 					return ScriptLocalization.Get("UI/Faith/Lv Up", true, 0, true, false, null, null);
 				}
 			}
@@ -1431,8 +1415,6 @@ namespace I2.Loc
 			}
 			public static string BuildChooseUnlockDesc
 			{
-				// Desc with a c here, unlike the Des pairs around it; BuildChooseUnlockDesc and
-				// BuildChooseUnlockTitle are read as two separate lookups.
 				get
 				{
 					return ScriptLocalization.Get("UI/Map/Build/BuildChooseUnlockDesc", true, 0, true, false, null, null);

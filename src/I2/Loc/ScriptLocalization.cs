@@ -30,9 +30,6 @@ namespace I2.Loc
         /// </summary>
         public static string Get(string Term, bool FixForRTL = true, int maxLineLengthForRTL = 0, bool ignoreRTLnumbers = true, bool applyParameters = false, UnityEngine.GameObject localParametersRoot = null, string overrideLanguage = null)
         {
-            // The library result is returned exactly as given, with no fallback, default text or
-            // null check here. A term absent from the source yields whatever GetTranslation
-            // produces for it, and every caller of every property receives that same value.
             return LocalizationManager.GetTranslation(Term, FixForRTL, maxLineLengthForRTL, ignoreRTLnumbers, applyParameters, localParametersRoot, overrideLanguage);
         }
 
@@ -42,9 +39,6 @@ namespace I2.Loc
         /// </summary>
         public static string Key
         {
-            // The getter runs the lookup on each access instead of keeping the text in a static
-            // field. Keeping it in a field would freeze the string in whatever language was
-            // current at first read.
             get
             {
                 return Get("Key");
