@@ -29,12 +29,6 @@ namespace I2.Loc
             /// from an earlier read stays in the old language.
             /// </summary>
             public static string DiceAbility_desc_5 { get { return ScriptLocalization.Get("Data/DiceAbility/DiceAbility_desc_5", true, 0, true, false, null, null); } }
-            /// <summary>
-            /// Entries are ordered by comparing names as text, not as numbers. desc_5 comes first,
-            /// then desc_50 through desc_59, and only then desc_6. A new desc_76 would therefore go
-            /// after desc_75 and before desc_8, and a new desc_10 would go before desc_5, because
-            /// the character '1' sorts ahead of '5'.
-            /// </summary>
             public static string DiceAbility_desc_50 { get { return ScriptLocalization.Get("Data/DiceAbility/DiceAbility_desc_50", true, 0, true, false, null, null); } }
             /// <summary>
             /// The key string has three parts joined by slashes: the Data folder, the DiceAbility
@@ -69,19 +63,9 @@ namespace I2.Loc
             /// happens inside Get, according to the arguments passed.
             /// </summary>
             public static string DiceAbility_desc_55 { get { return ScriptLocalization.Get("Data/DiceAbility/DiceAbility_desc_55", true, 0, true, false, null, null); } }
-            /// <summary>
-            /// Declaration order has no effect at run time, because each getter stands alone and
-            /// refers to no other member. The text ordering only helps a reader find an entry by
-            /// name and decide where a new one belongs.
-            /// </summary>
             public static string DiceAbility_desc_57 { get { return ScriptLocalization.Get("Data/DiceAbility/DiceAbility_desc_57", true, 0, true, false, null, null); } }
             public static string DiceAbility_desc_58 { get { return ScriptLocalization.Get("Data/DiceAbility/DiceAbility_desc_58", true, 0, true, false, null, null); } }
             public static string DiceAbility_desc_59 { get { return ScriptLocalization.Get("Data/DiceAbility/DiceAbility_desc_59", true, 0, true, false, null, null); } }
-            /// <summary>
-            /// The single-digit entry desc_6 follows desc_59 for the same reason desc_5 precedes
-            /// desc_50. Names are compared character by character after the shared desc_ prefix,
-            /// and '6' sorts after every name whose first digit is '5', whatever digits follow.
-            /// </summary>
             public static string DiceAbility_desc_6 { get { return ScriptLocalization.Get("Data/DiceAbility/DiceAbility_desc_6", true, 0, true, false, null, null); } }
             public static string DiceAbility_desc_60 { get { return ScriptLocalization.Get("Data/DiceAbility/DiceAbility_desc_60", true, 0, true, false, null, null); } }
             public static string DiceAbility_desc_61 { get { return ScriptLocalization.Get("Data/DiceAbility/DiceAbility_desc_61", true, 0, true, false, null, null); } }
@@ -104,10 +88,6 @@ namespace I2.Loc
             public static string DiceAbility_desc_67 { get { return ScriptLocalization.Get("Data/DiceAbility/DiceAbility_desc_67", true, 0, true, false, null, null); } }
             public static string DiceAbility_desc_68 { get { return ScriptLocalization.Get("Data/DiceAbility/DiceAbility_desc_68", true, 0, true, false, null, null); } }
             public static string DiceAbility_desc_69 { get { return ScriptLocalization.Get("Data/DiceAbility/DiceAbility_desc_69", true, 0, true, false, null, null); } }
-            /// <summary>
-            /// desc_7 sits after desc_69 and before desc_70, again because of text ordering. An
-            /// ordering by number would have placed it directly after desc_6.
-            /// </summary>
             public static string DiceAbility_desc_7 { get { return ScriptLocalization.Get("Data/DiceAbility/DiceAbility_desc_7", true, 0, true, false, null, null); } }
             public static string DiceAbility_desc_70 { get { return ScriptLocalization.Get("Data/DiceAbility/DiceAbility_desc_70", true, 0, true, false, null, null); } }
             public static string DiceAbility_desc_71 { get { return ScriptLocalization.Get("Data/DiceAbility/DiceAbility_desc_71", true, 0, true, false, null, null); } }
@@ -128,11 +108,6 @@ namespace I2.Loc
             /// shorten that path.
             /// </summary>
             public static string DiceAbility_desc_8 { get { return ScriptLocalization.Get("Data/DiceAbility/DiceAbility_desc_8", true, 0, true, false, null, null); } }
-            /// <summary>
-            /// desc_9 is the last entry in the dice class. Among these names, '9' is the highest
-            /// leading digit after desc_, so it sorts after every name whose suffix begins with a
-            /// lower digit.
-            /// </summary>
             public static string DiceAbility_desc_9 { get { return ScriptLocalization.Get("Data/DiceAbility/DiceAbility_desc_9", true, 0, true, false, null, null); } }
         }
 
@@ -142,13 +117,6 @@ namespace I2.Loc
 
         public static partial class Data_Equipment
         {
-            /// <summary>
-            /// The equipment class follows the same pattern, with its key path set to
-            /// Data/Equipment. It holds two families of entries: every Equipment_Desc getter comes
-            /// first, then every Equipment_Name getter, because Desc sorts before Name as text.
-            /// Numeric suffixes repeat across the two families, so 1001 appears both as
-            /// Equipment_Desc1001 and as Equipment_Name1001.
-            /// </summary>
             public static string Equipment_Desc1001 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Desc1001", true, 0, true, false, null, null); } }
             /// <summary>
             /// Each read performs a full lookup through Get. A list that shows many entries calls
@@ -158,20 +126,11 @@ namespace I2.Loc
             public static string Equipment_Desc1002 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Desc1002", true, 0, true, false, null, null); } }
             public static string Equipment_Desc1003 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Desc1003", true, 0, true, false, null, null); } }
             public static string Equipment_Desc1004 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Desc1004", true, 0, true, false, null, null); } }
-            /// <summary>
-            /// Within this run, every suffix has four digits. Equal lengths make text ordering and
-            /// numeric ordering agree, so the entries read 1001, 1002 and so on upward without the
-            /// jumps seen in the dice class.
-            /// </summary>
             public static string Equipment_Desc1005 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Desc1005", true, 0, true, false, null, null); } }
             public static string Equipment_Desc1006 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Desc1006", true, 0, true, false, null, null); } }
             public static string Equipment_Desc1007 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Desc1007", true, 0, true, false, null, null); } }
             public static string Equipment_Desc1008 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Desc1008", true, 0, true, false, null, null); } }
             public static string Equipment_Desc1009 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Desc1009", true, 0, true, false, null, null); } }
-            /// <summary>
-            /// Desc1010 follows Desc1009 as a number would suggest. Both suffixes have four digits,
-            /// so the comparison reaches the tens digit before any difference in length can matter.
-            /// </summary>
             public static string Equipment_Desc1010 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Desc1010", true, 0, true, false, null, null); } }
             public static string Equipment_Desc1011 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Desc1011", true, 0, true, false, null, null); } }
             public static string Equipment_Desc1012 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Desc1012", true, 0, true, false, null, null); } }
@@ -184,11 +143,6 @@ namespace I2.Loc
             public static string Equipment_Desc1014 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Desc1014", true, 0, true, false, null, null); } }
             public static string Equipment_Desc1015 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Desc1015", true, 0, true, false, null, null); } }
             public static string Equipment_Desc1016 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Desc1016", true, 0, true, false, null, null); } }
-            /// <summary>
-            /// A new four-digit description getter takes its numeric position among the Desc
-            /// entries. It must still come before the first Equipment_Name getter, since every Desc
-            /// name sorts ahead of every Name name.
-            /// </summary>
             public static string Equipment_Desc1018 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Desc1018", true, 0, true, false, null, null); } }
             public static string Equipment_Desc1019 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Desc1019", true, 0, true, false, null, null); } }
             public static string Equipment_Desc1020 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Desc1020", true, 0, true, false, null, null); } }
@@ -251,11 +205,6 @@ namespace I2.Loc
             public static string Equipment_Desc1506 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Desc1506", true, 0, true, false, null, null); } }
             public static string Equipment_Desc1507 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Desc1507", true, 0, true, false, null, null); } }
             public static string Equipment_Desc1509 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Desc1509", true, 0, true, false, null, null); } }
-            /// <summary>
-            /// Suffixes from 1502 onward still have four digits, so they continue in plain numeric
-            /// order. Each sits after the 10xx entries because '5' in the hundreds place sorts
-            /// after '0'.
-            /// </summary>
             public static string Equipment_Desc1510 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Desc1510", true, 0, true, false, null, null); } }
             public static string Equipment_Desc1511 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Desc1511", true, 0, true, false, null, null); } }
             public static string Equipment_Desc1512 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Desc1512", true, 0, true, false, null, null); } }
@@ -296,19 +245,10 @@ namespace I2.Loc
             public static string Equipment_Desc1540 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Desc1540", true, 0, true, false, null, null); } }
             public static string Equipment_Desc1541 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Desc1541", true, 0, true, false, null, null); } }
             public static string Equipment_Desc1542 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Desc1542", true, 0, true, false, null, null); } }
-            /// <summary>
-            /// Suffixes starting with 2 come after all those starting with 1, still in text order.
-            /// They remain part of the same Desc family, looked up under Data/Equipment like the
-            /// rest.
-            /// </summary>
             public static string Equipment_Desc2001 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Desc2001", true, 0, true, false, null, null); } }
             public static string Equipment_Desc2002 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Desc2002", true, 0, true, false, null, null); } }
             public static string Equipment_Desc2003 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Desc2003", true, 0, true, false, null, null); } }
             public static string Equipment_Desc2004 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Desc2004", true, 0, true, false, null, null); } }
-            /// <summary>
-            /// The 25xx suffixes follow the 200x ones. Compared as text, the hundreds digit '5'
-            /// sorts after '0', which matches their numeric order as well.
-            /// </summary>
             public static string Equipment_Desc2501 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Desc2501", true, 0, true, false, null, null); } }
             public static string Equipment_Desc2502 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Desc2502", true, 0, true, false, null, null); } }
             public static string Equipment_Desc2503 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Desc2503", true, 0, true, false, null, null); } }
@@ -323,17 +263,7 @@ namespace I2.Loc
             public static string Equipment_Desc2507 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Desc2507", true, 0, true, false, null, null); } }
             public static string Equipment_Desc2508 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Desc2508", true, 0, true, false, null, null); } }
             public static string Equipment_Desc2509 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Desc2509", true, 0, true, false, null, null); } }
-            /// <summary>
-            /// Desc500 has the only three-digit suffix and is placed last among the descriptions.
-            /// Compared as text, the '5' after Equipment_Desc sorts after both '1' and '2', so this
-            /// entry follows Desc2509 even though 500 is the smallest number in the family.
-            /// </summary>
             public static string Equipment_Desc500 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Desc500", true, 0, true, false, null, null); } }
-            /// <summary>
-            /// The Name family starts here and sorts after every Desc getter. Its getters have the
-            /// same shape as the Desc ones; apart from the property name, only the Name part of the
-            /// key differs.
-            /// </summary>
             public static string Equipment_Name1001 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Name1001", true, 0, true, false, null, null); } }
             public static string Equipment_Name1002 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Name1002", true, 0, true, false, null, null); } }
             public static string Equipment_Name1003 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Name1003", true, 0, true, false, null, null); } }
@@ -355,10 +285,6 @@ namespace I2.Loc
             public static string Equipment_Name1014 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Name1014", true, 0, true, false, null, null); } }
             public static string Equipment_Name1015 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Name1015", true, 0, true, false, null, null); } }
             public static string Equipment_Name1016 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Name1016", true, 0, true, false, null, null); } }
-            /// <summary>
-            /// The Name suffixes run in the same four-digit numeric order as the matching Desc run,
-            /// so text ordering again agrees with numeric ordering here.
-            /// </summary>
             public static string Equipment_Name1018 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Name1018", true, 0, true, false, null, null); } }
             public static string Equipment_Name1019 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Name1019", true, 0, true, false, null, null); } }
             public static string Equipment_Name1020 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Name1020", true, 0, true, false, null, null); } }
@@ -398,15 +324,7 @@ namespace I2.Loc
             public static string Equipment_Name1046 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Name1046", true, 0, true, false, null, null); } }
             public static string Equipment_Name1047 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Name1047", true, 0, true, false, null, null); } }
             public static string Equipment_Name1048 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Name1048", true, 0, true, false, null, null); } }
-            /// <summary>
-            /// Name1049 is the last of the 10xx names. Any four-digit name from 1050 through 1501
-            /// would sort between it and the Name1502 getter that follows.
-            /// </summary>
             public static string Equipment_Name1049 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Name1049", true, 0, true, false, null, null); } }
-            /// <summary>
-            /// Name1502 is the last member of the class. Since names sort as text, a later getter
-            /// such as Name2001, or a three-digit one such as Name500, would go after it.
-            /// </summary>
             public static string Equipment_Name1502 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Name1502", true, 0, true, false, null, null); } }
         }
 

@@ -78,12 +78,6 @@ namespace I2.Loc
 			public static string Equipment_Name2507 { get { return Get("Data/Equipment/Equipment_Name2507", true ); } }
 			public static string Equipment_Name2508 { get { return Get("Data/Equipment/Equipment_Name2508", true ); } }
 			public static string Equipment_Name2509 { get { return Get("Data/Equipment/Equipment_Name2509", true ); } }
-			/// <summary>
-			/// Equipment_Name500 comes last, not first, because members are ordered as strings
-			/// compared character by character. "Equipment_Name2509" sorts before
-			/// "Equipment_Name500" because '2' comes before '5', so search the whole list when
-			/// looking for an id.
-			/// </summary>
 			public static string Equipment_Name500 { get { return Get("Data/Equipment/Equipment_Name500", true ); } }
 		}
 
@@ -136,11 +130,6 @@ namespace I2.Loc
 		/// </summary>
 		public static class Data_ItemDesc
 		{
-			/// <summary>
-			/// Properties are sorted as strings, not as numbers. That is why Item_Desc_1 is
-			/// followed by Item_Desc_10 and then Item_Desc_1000, and Item_Desc_11 only appears
-			/// after Item_Desc_1008.
-			/// </summary>
 			public static string Item_Desc_0 { get { return Get("Data/ItemDesc/Item_Desc_0", true ); } }
 			public static string Item_Desc_1 { get { return Get("Data/ItemDesc/Item_Desc_1", true ); } }
 			public static string Item_Desc_10 { get { return Get("Data/ItemDesc/Item_Desc_10", true ); } }
@@ -175,10 +164,6 @@ namespace I2.Loc
 			public static string Item_Desc_2009 { get { return Get("Data/ItemDesc/Item_Desc_2009", true ); } }
 			public static string Item_Desc_2010 { get { return Get("Data/ItemDesc/Item_Desc_2010", true ); } }
 			public static string Item_Desc_3 { get { return Get("Data/ItemDesc/Item_Desc_3", true ); } }
-			/// <summary>
-			/// The two-digit ids 30 to 33 sit among the four-digit ids 3001 to 3602 only because of
-			/// string order. The code shows the keys alone, with no rule linking the two sets.
-			/// </summary>
 			public static string Item_Desc_30 { get { return Get("Data/ItemDesc/Item_Desc_30", true ); } }
 			public static string Item_Desc_3001 { get { return Get("Data/ItemDesc/Item_Desc_3001", true ); } }
 			public static string Item_Desc_3002 { get { return Get("Data/ItemDesc/Item_Desc_3002", true ); } }
@@ -209,10 +194,6 @@ namespace I2.Loc
 			public static string Item_Desc_7 { get { return Get("Data/ItemDesc/Item_Desc_7", true ); } }
 			public static string Item_Desc_8 { get { return Get("Data/ItemDesc/Item_Desc_8", true ); } }
 			public static string Item_Desc_9 { get { return Get("Data/ItemDesc/Item_Desc_9", true ); } }
-			/// <summary>
-			/// Item_Desc_999 sorts last for the same string-order reason, after Item_Desc_9, even
-			/// though 999 is numerically smaller than 1000.
-			/// </summary>
 			public static string Item_Desc_999 { get { return Get("Data/ItemDesc/Item_Desc_999", true ); } }
 		}
 
@@ -301,11 +282,6 @@ namespace I2.Loc
 			public static string Item_Name_6 { get { return Get("Data/ItemName/Item_Name_6", true ); } }
 			public static string Item_Name_7 { get { return Get("Data/ItemName/Item_Name_7", true ); } }
 			public static string Item_Name_8 { get { return Get("Data/ItemName/Item_Name_8", true ); } }
-			/// <summary>
-			/// The last entry, by string order. Like every getter above it, it passes true as Get's
-			/// second argument, so a new property copied from any line here keeps that same
-			/// argument.
-			/// </summary>
 			public static string Item_Name_9 { get { return Get("Data/ItemName/Item_Name_9", true ); } }
 		}
 	}

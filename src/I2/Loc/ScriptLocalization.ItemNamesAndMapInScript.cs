@@ -57,11 +57,6 @@ namespace I2.Loc
 			public static string BuildPassive { get { return ScriptLocalization.Get("Data/MapInScript/BuildUpUIManager/BuildPassive"); } } 
 			public static string BuildPlayerInfo { get { return ScriptLocalization.Get("Data/MapInScript/BuildUpUIManager/BuildPlayerInfo"); } } 
 			public static string BuildUnlock { get { return ScriptLocalization.Get("Data/MapInScript/BuildUpUIManager/BuildUnlock"); } } 
-			/// <summary>
-			/// TakeARest comes last because the properties follow the alphabetical order of their
-			/// keys. The order has no effect on behaviour, so a new term can go anywhere, though
-			/// keeping the order makes a key easy to find.
-			/// </summary>
 			public static string TakeARest { get { return ScriptLocalization.Get("Data/MapInScript/BuildUpUIManager/TakeARest"); } } 
 		}
 
@@ -213,10 +208,6 @@ namespace I2.Loc
 			public static string Event_StarveToItemOrEquip { get { return ScriptLocalization.Get("Data/MapInScript/EventDescript/Event_StarveToItemOrEquip"); } } 
 			public static string Event_StarveToItemOrEquipOrMonster { get { return ScriptLocalization.Get("Data/MapInScript/EventDescript/Event_StarveToItemOrEquipOrMonster"); } } 
 			public static string Event_StarveToMonsterOrNoEvent { get { return ScriptLocalization.Get("Data/MapInScript/EventDescript/Event_StarveToMonsterOrNoEvent"); } } 
-			/// <summary>
-			/// Last term of the group. A term added to the localization source cannot be reached
-			/// through this class until a property with its exact key is written here.
-			/// </summary>
 			public static string Event_StarveToMonsters { get { return ScriptLocalization.Get("Data/MapInScript/EventDescript/Event_StarveToMonsters"); } } 
 		}
 
@@ -347,10 +338,6 @@ namespace I2.Loc
 			public static string ItemTipNotId { get { return ScriptLocalization.Get("Data/MapInScript/ItemTipUIManager/ItemTipNotId"); } } 
 			public static string ItemTipNotShow { get { return ScriptLocalization.Get("Data/MapInScript/ItemTipUIManager/ItemTipNotShow"); } } 
 			public static string ItemTipProp { get { return ScriptLocalization.Get("Data/MapInScript/ItemTipUIManager/ItemTipProp"); } } 
-			/// <summary>
-			/// Last term of the group. As everywhere in this class, the getter returns whatever
-			/// ScriptLocalization.Get returns for the key, with no fallback text of its own.
-			/// </summary>
 			public static string ItemTipRune { get { return ScriptLocalization.Get("Data/MapInScript/ItemTipUIManager/ItemTipRune"); } } 
 		}
 

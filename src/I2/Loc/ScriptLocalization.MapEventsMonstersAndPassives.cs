@@ -189,12 +189,6 @@ namespace I2.Loc
                 }
             }
 
-            /// <summary>
-            /// Entries are ordered as strings, not as numbers. Event_100_P0 follows Event_0_P0 and
-            /// comes before Event_1_P0 because, at the first differing character, '0' sorts below
-            /// '_'. The order has no effect on behavior and only matters when finding an entry by
-            /// eye.
-            /// </summary>
             public static string Event_100_P0
             {
                 get
@@ -267,11 +261,6 @@ namespace I2.Loc
                 }
             }
 
-            /// <summary>
-            /// Event_1_P0 comes after the whole 100 run for the same character-order reason.
-            /// Putting a new entry where that rule places it keeps the listing searchable, although
-            /// the compiler accepts any order.
-            /// </summary>
             public static string Event_1_P0
             {
                 get
@@ -280,11 +269,6 @@ namespace I2.Loc
                 }
             }
 
-            /// <summary>
-            /// Start of the 200 run. The random event names form runs 100 to 108, 200 to 208, 300
-            /// to 308 and 400 to 408, with single-digit names 0 to 7 placed among them by string
-            /// order. Each is an independent getter with its own key.
-            /// </summary>
             public static string Event_200_P0
             {
                 get
@@ -532,11 +516,6 @@ namespace I2.Loc
                 }
             }
 
-            /// <summary>
-            /// Event_4_P0 sits after Event_408_P0 by string order. The remaining single-digit
-            /// entries 5, 6 and 7 follow it directly, because no multi-digit name in this class
-            /// starts with those digits.
-            /// </summary>
             public static string Event_4_P0
             {
                 get
@@ -561,10 +540,6 @@ namespace I2.Loc
                 }
             }
 
-            /// <summary>
-            /// Last random event accessor. Since the class is not partial, a new random event term
-            /// needs a property added inside this body.
-            /// </summary>
             public static string Event_7_P0
             {
                 get
@@ -603,11 +578,6 @@ namespace I2.Loc
                 }
             }
 
-            /// <summary>
-            /// shu2_10 comes before shu2_2 because the keys are compared character by character. At
-            /// the first differing position '1' is lower than '2', so the whole 10 to 18 block
-            /// lands between shu2_1 and shu2_2.
-            /// </summary>
             public static string shu2_10
             {
                 get
@@ -789,11 +759,6 @@ namespace I2.Loc
                 }
             }
 
-            /// <summary>
-            /// Last sight-to-item accessor. Like the others it looks the term up on every read, so
-            /// storing its result in saved data would freeze the text in whatever language was
-            /// active when it was stored.
-            /// </summary>
             public static string shu2_9
             {
                 get
@@ -803,11 +768,6 @@ namespace I2.Loc
             }
         }
 
-        /// <summary>
-        /// Not partial. Names run Info_0 to Info_4 plus four-digit ids in the 1000, 2000 and 3000
-        /// ranges, all in string order. Info_1001 therefore sits between Info_1 and Info_2, and
-        /// Info_3000 between Info_3 and Info_4.
-        /// </summary>
         public static class Data_MapSwitchInfo
         {
             /// <summary>
@@ -955,11 +915,6 @@ namespace I2.Loc
                 }
             }
 
-            /// <summary>
-            /// Info_2111 is the last of the 2000 range. The id is fixed inside a string literal, so
-            /// the compiler cannot catch a wrong id; it shows up only as the wrong text, or
-            /// whatever Get yields for an unknown key.
-            /// </summary>
             public static string Info_2111
             {
                 get
@@ -984,11 +939,6 @@ namespace I2.Loc
                 }
             }
 
-            /// <summary>
-            /// Info_4 closes the class. Nothing here maps numeric ids to these properties at run
-            /// time, so choosing a message from an id is up to the caller, for example a switch
-            /// that names each property.
-            /// </summary>
             public static string Info_4
             {
                 get
@@ -1142,11 +1092,6 @@ namespace I2.Loc
                 }
             }
 
-            /// <summary>
-            /// Passive_desc_100 is placed after Passive_desc_10 and before Passive_desc_1002 by
-            /// string order. Three- and four-digit numbers mix freely in this run because
-            /// comparison stops at the first character that differs.
-            /// </summary>
             public static string Passive_desc_100
             {
                 get
@@ -1155,11 +1100,6 @@ namespace I2.Loc
                 }
             }
 
-            /// <summary>
-            /// Example of the ordering: comparing 1002 with 101 digit by digit, the third digit 0
-            /// is lower than 1. So Passive_desc_1002 sorts before Passive_desc_101 even though it
-            /// is the larger number.
-            /// </summary>
             public static string Passive_desc_1002
             {
                 get
@@ -1320,11 +1260,6 @@ namespace I2.Loc
                 }
             }
 
-            /// <summary>
-            /// Passive_desc_11 comes only after every entry starting with 10, since all of those
-            /// share that prefix. Entries placed by numeric value would still compile, but would
-            /// break the listing's consistent order.
-            /// </summary>
             public static string Passive_desc_11
             {
                 get
@@ -1449,10 +1384,6 @@ namespace I2.Loc
                 }
             }
 
-            /// <summary>
-            /// Start of the two-digit run 20 to 44. From here on every name has two digits, so
-            /// string order and numeric order agree until the class ends.
-            /// </summary>
             public static string Passive_desc_20
             {
                 get

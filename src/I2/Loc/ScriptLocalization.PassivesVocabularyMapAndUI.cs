@@ -1462,10 +1462,6 @@ namespace I2.Loc
 					return ScriptLocalization.Get("UI/Map/Build/BuildLegend", true, 0, true, false, null, null);
 				}
 			}
-			/// <summary>
-			/// Last accessor: like every other one, it makes one lookup with its literal key and
-			/// the shared fixed options and returns the result unchanged.
-			/// </summary>
 			public static string BuildLegendDes
 			{
 				get

@@ -116,10 +116,6 @@ namespace I2.Loc
                 }
             }
 
-            /// <summary>
-            /// Close_CardDeck and Open_CardDeck further down are independent terms. Each needs its
-            /// own translation in every language, and reading one has no effect on the other.
-            /// </summary>
             public static string Close_CardDeck
             {
                 get
@@ -164,10 +160,6 @@ namespace I2.Loc
                 }
             }
 
-            /// <summary>
-            /// Open_CardDeck is the counterpart of Close_CardDeck above. Members here are ordered
-            /// alphabetically by term, not by pairing, so the two sit apart.
-            /// </summary>
             public static string Open_CardDeck
             {
                 get
@@ -176,10 +168,6 @@ namespace I2.Loc
                 }
             }
 
-            /// <summary>
-            /// Disable is declared before Enable only because of alphabetical order. Declaration
-            /// order has no effect on lookup, and each state reads its own term.
-            /// </summary>
             public static string Passive_OnOff_Disable
             {
                 get
@@ -196,10 +184,6 @@ namespace I2.Loc
                 }
             }
 
-            /// <summary>
-            /// The last member of CodeText_BattleTips. It is looked up the same way as the entries
-            /// above, with the same defaults from Get.
-            /// </summary>
             public static string TotalPoint_Desc
             {
                 get
@@ -467,10 +451,6 @@ namespace I2.Loc
                 }
             }
 
-            /// <summary>
-            /// fatigue, newturn, skill and violent below use lowercase terms. They are ordered
-            /// after the uppercase-initial members because the sort compares characters as written.
-            /// </summary>
             public static string fatigue
             {
                 get
@@ -503,11 +483,6 @@ namespace I2.Loc
                 }
             }
         }
-        /// <summary>
-        /// Holds eight terms, all prefixed BattleStage_. They are listed alphabetically, so
-        /// declaration order does not follow the order in which stages occur. Code that steps
-        /// through stages must name each property explicitly rather than rely on position.
-        /// </summary>
         public static class CodeText_BattleStage
         {
             public static string BattleStage_AfterComparePoint
@@ -849,11 +824,6 @@ namespace I2.Loc
                 }
             }
         }
-        /// <summary>
-        /// Members follow text ordering, so Buff_10 comes before Buff_5, because the character 1
-        /// sorts before 5. Suffixes are plain integers without padding. For an id of 10,
-        /// "Data/Buff/Buff_" + 10 gives "Data/Buff/Buff_10", matching Buff_10.
-        /// </summary>
         public static class Data_Buff
         {
             public static string Buff_0
@@ -960,10 +930,6 @@ namespace I2.Loc
                 }
             }
 
-            /// <summary>
-            /// Buff_5 through Buff_9 come after the two-digit entries only because of that text
-            /// ordering. Lookup does not depend on where a property is declared.
-            /// </summary>
             public static string Buff_5
             {
                 get
@@ -1067,11 +1033,6 @@ namespace I2.Loc
                 }
             }
 
-            /// <summary>
-            /// Suffixes are unpadded integers sorted as text, so 1003 through 1068 come before 13.
-            /// For an id of 1003, "Data/DiceAbility/DiceAbility_desc_" + 1003 gives the same term
-            /// as this property.
-            /// </summary>
             public static string DiceAbility_desc_1003
             {
                 get
@@ -1096,11 +1057,6 @@ namespace I2.Loc
                 }
             }
 
-            /// <summary>
-            /// The suffix 10216 sits between 1016 and 1025 because comparison runs character by
-            /// character. The declaration order does not indicate any numeric relation between
-            /// these entries.
-            /// </summary>
             public static string DiceAbility_desc_10216
             {
                 get
@@ -1189,11 +1145,6 @@ namespace I2.Loc
                 }
             }
 
-            /// <summary>
-            /// desc_2 comes after desc_18 and before desc_20 in text order. Numerically
-            /// neighbouring ids can therefore be declared far apart, so search by the literal when
-            /// editing one.
-            /// </summary>
             public static string DiceAbility_desc_2
             {
                 get
@@ -1210,10 +1161,6 @@ namespace I2.Loc
                 }
             }
 
-            /// <summary>
-            /// The 200 through 220 series runs contiguously. The entries desc_21 and desc_22 are
-            /// interleaved with it only because of text sorting.
-            /// </summary>
             public static string DiceAbility_desc_200
             {
                 get
@@ -1454,10 +1401,6 @@ namespace I2.Loc
                 }
             }
 
-            /// <summary>
-            /// desc_3 falls between desc_29 and desc_30 for the same text-ordering reason. It is a
-            /// separate term with its own translation.
-            /// </summary>
             public static string DiceAbility_desc_3
             {
                 get
@@ -1622,11 +1565,6 @@ namespace I2.Loc
                 }
             }
 
-            /// <summary>
-            /// The last property of the class. It uses the same Get defaults as every other member,
-            /// so its text comes back in the current language with RTL fixing on and parameters not
-            /// applied.
-            /// </summary>
             public static string DiceAbility_desc_49
             {
                 get

@@ -34,10 +34,6 @@ namespace I2.Loc
 			public static string MovingTipProgressTitle{ get { return ScriptLocalization.Get("Data/MapInScript/MovingUITip/MovingTipProgressTitle"); } }
 			public static string MovingTipRewardDesc{ get { return ScriptLocalization.Get("Data/MapInScript/MovingUITip/MovingTipRewardDesc"); } }
 			public static string MovingTipRewardTitle{ get { return ScriptLocalization.Get("Data/MapInScript/MovingUITip/MovingTipRewardTitle"); } }
-			/// <summary>
-			/// Properties are listed alphabetically, so each Title follows its Desc; the order has
-			/// no effect on lookups.
-			/// </summary>
 			public static string MovingTipRoleDesc{ get { return ScriptLocalization.Get("Data/MapInScript/MovingUITip/MovingTipRoleDesc"); } }
 			public static string MovingTipRoleTitle{ get { return ScriptLocalization.Get("Data/MapInScript/MovingUITip/MovingTipRoleTitle"); } }
 		}

@@ -123,10 +123,6 @@ namespace I2.Loc
 			public static string Event_1905_P0{ get { return ScriptLocalization.Get("Data/MapMainEvent/Event_1905_P0"); } }
 			public static string Event_1906_P0{ get { return ScriptLocalization.Get("Data/MapMainEvent/Event_1906_P0"); } }
 			public static string Event_1907_P0{ get { return ScriptLocalization.Get("Data/MapMainEvent/Event_1907_P0"); } }
-			/// <summary>
-			/// Ids 2000 to 2007, eight entries. Property order here is numeric, but nothing in the
-			/// code depends on it.
-			/// </summary>
 			public static string Event_2000_P0{ get { return ScriptLocalization.Get("Data/MapMainEvent/Event_2000_P0"); } }
 			public static string Event_2001_P0{ get { return ScriptLocalization.Get("Data/MapMainEvent/Event_2001_P0"); } }
 			public static string Event_2002_P0{ get { return ScriptLocalization.Get("Data/MapMainEvent/Event_2002_P0"); } }
