@@ -36,10 +36,6 @@ namespace ParadoxNotion
         CollisionStay
     }
 
-    /// <summary>
-    /// The one enum here without a summary; Failure is 0 and Success is 1, so
-    /// default(CompactStatus) is Failure.
-    /// </summary>
     public enum CompactStatus
     {
         Failure,
@@ -74,9 +70,6 @@ namespace ParadoxNotion
     /// <summary>Operation methods</summary>
     public enum OperationMethod
     {
-        /// <summary>
-        /// Set comes first, so an OperationMethod never assigned is Set.
-        /// </summary>
         Set,
         Add,
         Subtract,
