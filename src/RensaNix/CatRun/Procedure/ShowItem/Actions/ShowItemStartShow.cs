@@ -48,7 +48,7 @@ namespace RensaNix.CatRun.Procedure.ShowItem.Actions
             boardM.InitEvtSeed();
             ownerBlackboard.SetValue("ShowItemStartBattle", false);
             node = BoardManager.GetCurrentNode();
-            if (node.nodeEvent.type == 3 && node.nodeEvent.bGolden)
+            if (node.nodeEvent.type == NodeEvent.Chest && node.nodeEvent.bGolden)
             {
                     // needMoney fills the localized prompt's placeholder; the prompt is anchored
                     // at the node and at a point 3 units above it.
@@ -59,7 +59,7 @@ namespace RensaNix.CatRun.Procedure.ShowItem.Actions
 
                 return;
             }
-            else if (node.nodeEvent.type == 3)
+            else if (node.nodeEvent.type == NodeEvent.Chest)
             {
                 Go();
                 return;
