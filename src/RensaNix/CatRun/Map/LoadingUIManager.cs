@@ -26,10 +26,10 @@ namespace RensaNix.CatRun.Map
         {
             _text.text = ScriptLocalization.Get("Data/MapInScript/LoadingUIManager/" + Hints[ZzRandom.Range(0, Hints.Length)]);
             _panel.SetActive(true);
-            Invoke(nameof(SetWindowNative), ShowSeconds);
+            Invoke(nameof(SetWindowInactive), ShowSeconds);
         }
 
-        private void SetWindowNative()
+        private void SetWindowInactive()
         {
             _panel.SetActive(false);
         }

@@ -42,7 +42,7 @@ namespace RensaNix.CatRun.Map
             base.Awake();
             _itemContainter = transform.Find("Panel/Scroll View/Viewport/Content");
             _go = transform.Find("Panel/Go/Button").GetComponent<Button>();
-            _go.onClick.AddListener(SetWindowNative);
+            _go.onClick.AddListener(SetWindowInactive);
         }
 
         private void Start()
@@ -50,10 +50,10 @@ namespace RensaNix.CatRun.Map
             dataM = GameManagerEntry.GetManager<DataManager>();
             controlM = GameManagerEntry.GetManager<ControlDayTime>();
 
-            GameDef.Get.Player.OnSendIdleEvtAction += (_) => { SetWindowNative(); };
+            GameDef.Get.Player.OnSendIdleEvtAction += (_) => { SetWindowInactive(); };
 
-            GameDef.Get.Player.OnDeadAction += SetWindowNative;
-            GameDef.Get.Player.ShowCellAction += SetWindowNative;
+            GameDef.Get.Player.OnDeadAction += SetWindowInactive;
+            GameDef.Get.Player.ShowCellAction += SetWindowInactive;
         }
 
 
@@ -144,7 +144,7 @@ namespace RensaNix.CatRun.Map
         {
             if (gameObject.activeSelf)
             {
-                SetWindowNative();
+                SetWindowInactive();
             }
             else
             {
@@ -163,7 +163,7 @@ namespace RensaNix.CatRun.Map
             }
         }
 
-        public void SetWindowNative()
+        public void SetWindowInactive()
         {
             for (var i = _itemContainter.childCount - 1; i >= 0; i--)
             {
@@ -220,7 +220,7 @@ namespace RensaNix.CatRun.Map
             }
             else if (gesture.State is GestureRecognizerState.Ended)
             {
-                itemTipUIM.SetWindowNative();
+                itemTipUIM.SetWindowInactive();
             }
         }
     }

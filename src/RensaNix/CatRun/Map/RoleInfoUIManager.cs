@@ -29,7 +29,7 @@ namespace RensaNix.CatRun.Map
 
         public void Toggle()
         {
-            if (_panel.activeSelf) SetWindowNative();
+            if (_panel.activeSelf) SetWindowInactive();
             else SetWindowActive();
         }
 
@@ -48,7 +48,7 @@ namespace RensaNix.CatRun.Map
             _panel.SetActive(true);
         }
 
-        public void SetWindowNative()
+        public void SetWindowInactive()
         {
             _panel.SetActive(false);
         }

@@ -129,7 +129,7 @@ namespace RensaNix.CatRun.Map
             Init();
         }
 
-        public void SetWindowNative()
+        public void SetWindowInactive()
         {
             if (gameObject.activeSelf)
             {
