@@ -29,7 +29,7 @@ namespace RensaNix.CatRun.UI
         private DragItem _itemCache;
         private Animator _animator;
 
-        public Transform EffecRoot => transform;
+        public Transform EffectRoot => transform;
 
         private void Awake()
         {

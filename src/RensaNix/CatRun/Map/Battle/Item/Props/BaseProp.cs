@@ -69,7 +69,7 @@ namespace RensaNix.CatRun.Map.Battle.Item.Props
         /// </summary>
         protected IEnumerator CastEffect(EffectMode mode, EffectTarget[] targets, string[] effectNames, float[] delays)
         {
-            return BaseAbility.CastEffect(mode, targets, effectNames, delays, _ui.EffecRoot, Owner, Enemy);
+            return BaseAbility.CastEffect(mode, targets, effectNames, delays, _ui.EffectRoot, Owner, Enemy);
         }
     }
 }
