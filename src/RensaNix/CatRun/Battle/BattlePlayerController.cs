@@ -88,7 +88,7 @@ namespace RensaNix.CatRun.Battle
         }
         public void LeaveBattle()
         {
-            _uiFormPlayerController.UIBattleItems.ForEach((battleItem) => battleItem.LevelBattle());
+            _uiFormPlayerController.UIBattleItems.ForEach((battleItem) => battleItem.LeaveBattle());
             _playerEntity.RoleState.CritCalc.CritChangeListener -= _uiFormPlayerController.SetCritTips;
         }
         /// <summary>

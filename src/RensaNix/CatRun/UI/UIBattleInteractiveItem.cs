@@ -78,7 +78,7 @@ namespace RensaNix.CatRun.UI
             }
         }
 
-        public void LevelBattle()
+        public void LeaveBattle()
         {
             _itemCache = null;
             Interactive = false;
