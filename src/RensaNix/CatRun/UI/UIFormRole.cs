@@ -283,7 +283,7 @@ namespace RensaNix.CatRun.UI
             _uiTipsDialogue.SetContent(content);
         }
 
-        public void SetDialogueClickListner(Action onClick)
+        public void SetDialogueClickListener(Action onClick)
         {
             _uiTipsDialogue.OnClick = onClick;
         }
