@@ -14,7 +14,7 @@ namespace RensaNix.CatRun.Map
         private float _brightness = -100f;
 
         /// <summary>Moves the brightness by amount (kept in -100..0) over LerpSeconds, then calls back.</summary>
-        public void StartLerpBrightNess(EndAction onDone, float amount)
+        public void StartLerpBrightness(EndAction onDone, float amount)
         {
             float target = UnityEngine.Mathf.Clamp(_brightness + amount, -100f, 0f);
             DOTween.To(() => _brightness, v => _brightness = v, target, LerpSeconds).OnComplete(() => onDone?.Invoke());

@@ -136,7 +136,7 @@ namespace RensaNix.CatRun.Procedure.GameOver
 
         private void Bright()
         {
-            controlM.StartLerpBrightNess(End, -100f);
+            controlM.StartLerpBrightness(End, -100f);
         }
 
         private void End()

@@ -129,7 +129,7 @@ namespace RensaNix.CatRun.Procedure.Main
                 buildUIM.SetAfterDead(false);
             }
             Save.Unlcok.Curses = GameDef.Get.CurseIns.Save();
-            EndAction light = () => cameraM.StartLerpBrightNess(end, 100f);
+            EndAction light = () => cameraM.StartLerpBrightness(end, 100f);
             EndAction heritage = () =>
             {
                 int money = GameDef.Get.TakeHeritage();
