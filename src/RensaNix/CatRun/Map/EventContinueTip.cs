@@ -35,7 +35,7 @@ namespace RensaNix.CatRun.Map
         public void OnLongTap(GestureRecognizer gesture)
         {
             //转换为以物体中心为坐标原点计算得到的坐标
-            Vector3 viewPos = GameDef.SetScreenCenter(itemtipUIM.CanvasIns) + GameDef.Get.MapTipPos;
+            Vector3 viewPos = GameDef.GetScreenCenter(itemtipUIM.CanvasIns) + GameDef.Get.MapTipPos;
 
             if (gesture.State == GestureRecognizerState.Began)
             {

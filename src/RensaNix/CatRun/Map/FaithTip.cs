@@ -51,7 +51,7 @@ namespace RensaNix.CatRun.Map
             {
                 GameObject parent = this.gameObject;
                 //转换为以物体中心为坐标原点计算得到的坐标
-                Vector3 viewPos = GameDef.SetScreenCenter(itemUIM.CanvasIns) + GameDef.Get.MapTipPos;
+                Vector3 viewPos = GameDef.GetScreenCenter(itemUIM.CanvasIns) + GameDef.Get.MapTipPos;
 
                 // Subtracting '0' turns a digit character into its value: a grandparent with '2'
                 // at index 2 gives 2, Armor. A name shorter than three characters throws, and a

@@ -52,7 +52,7 @@ namespace RensaNix.CatRun.Map
         }
 
         /// <summary>The centre of a screen-space canvas, from which the tips are placed.</summary>
-        public static Vector3 SetScreenCenter(Canvas canvas)
+        public static Vector3 GetScreenCenter(Canvas canvas)
         {
             return canvas.transform.position;
         }

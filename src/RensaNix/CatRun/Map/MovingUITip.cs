@@ -38,7 +38,7 @@ namespace RensaNix.CatRun.Map
             if (gesture.State == GestureRecognizerState.Began)
             {
                 //转换为以物体中心为坐标原点计算得到的坐标
-                Vector3 viewPos = GameDef.SetScreenCenter(itemUIM.CanvasIns) + GameDef.Get.MapTipPos;
+                Vector3 viewPos = GameDef.GetScreenCenter(itemUIM.CanvasIns) + GameDef.Get.MapTipPos;
                 if (gameObject.name == "Rewards")
                 {
                     // The merged tips are compared with the empty string, so an empty result

@@ -59,8 +59,8 @@ namespace RensaNix.CatRun.Map
                     index = go.transform.parent.name[8] - 48;
                 var pos = GameDef.Get.EquipTipPos;
                 var pos2 = GameDef.Get.ItemTipPos;
-                var pos3 = GameDef.SetScreenCenter(itemTipUIM.CanvasIns) + GameDef.Get.ShopEquipTipPos;
-                var pos4 = GameDef.SetScreenCenter(itemTipUIM.CanvasIns) + GameDef.Get.ShopItemTipPos;
+                var pos3 = GameDef.GetScreenCenter(itemTipUIM.CanvasIns) + GameDef.Get.ShopEquipTipPos;
+                var pos4 = GameDef.GetScreenCenter(itemTipUIM.CanvasIns) + GameDef.Get.ShopItemTipPos;
                 if (go.transform.parent.parent.name == "EquipGridContainer")
                 {
                     var equip = shopUIM.GetEquipWithCellId(index);
