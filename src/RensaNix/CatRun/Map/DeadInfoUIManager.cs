@@ -100,7 +100,7 @@ namespace RensaNix.CatRun.Map
             _otherText.text = string.Format(I2.Loc.ScriptLocalization.Data_MapInScript_DeadInfoUIManager.DeadInfo, numLevel + 1, numRound, timeStr);
         }
 
-        private void SetEquipsUnlockTT()
+        private void SetUnlockedEquips()
         {
             List<EquipmentEntity> equipments = playerM.GetUnlockEquip();
             foreach (var item in equipments)
@@ -120,7 +120,7 @@ namespace RensaNix.CatRun.Map
             {
                 _cb = func;
                 SetOtherText();
-                SetEquipsUnlockTT();
+                SetUnlockedEquips();
                 this.gameObject.SetActive(true);
             }
         }
