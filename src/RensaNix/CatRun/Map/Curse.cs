@@ -126,9 +126,9 @@ namespace RensaNix.CatRun.Map
             
             _currentCuses = currentCuses[curLevel];
 
-            var cusesSelectUI = RensaNix.CatRun.GameFramework.Base.GameManagerEntry.GetManager<CurseSelectUI>();
+            var curseSelectUI = RensaNix.CatRun.GameFramework.Base.GameManagerEntry.GetManager<CurseSelectUI>();
             var param = restrict.Count <= curLevel? restrict[restrict.Count - 1].CursesIds.ToList(): restrict[curLevel].CursesIds.ToList();
-            cusesSelectUI.Show(
+            curseSelectUI.Show(
                 displayLevel,
                 anArray,
                 param,

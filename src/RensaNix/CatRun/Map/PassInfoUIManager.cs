@@ -24,7 +24,7 @@ namespace RensaNix.CatRun.Map
         private Button _go;
 
 
-        private Transform _itemContainter;
+        private Transform _itemContainer;
         private DataManager dataM;
         private ControlDayTime controlM;
 
@@ -40,7 +40,7 @@ namespace RensaNix.CatRun.Map
         protected override void Awake()
         {
             base.Awake();
-            _itemContainter = transform.Find("Panel/Scroll View/Viewport/Content");
+            _itemContainer = transform.Find("Panel/Scroll View/Viewport/Content");
             _go = transform.Find("Panel/Go/Button").GetComponent<Button>();
             _go.onClick.AddListener(SetWindowInactive);
         }
@@ -68,7 +68,7 @@ namespace RensaNix.CatRun.Map
 
             for (var i = 0; i < pass.Count; i++)
             {
-                var ins = Instantiate(Item, _itemContainter, false);
+                var ins = Instantiate(Item, _itemContainer, false);
                 var childIns = ins.transform.Find("BgContent");
 
                 string metaStr = string.Empty;
@@ -165,10 +165,10 @@ namespace RensaNix.CatRun.Map
 
         public void SetWindowInactive()
         {
-            for (var i = _itemContainter.childCount - 1; i >= 0; i--)
+            for (var i = _itemContainer.childCount - 1; i >= 0; i--)
             {
 
-                Destroy(_itemContainter.GetChild(i).gameObject);
+                Destroy(_itemContainer.GetChild(i).gameObject);
             }
             if (_cb != null)
             {

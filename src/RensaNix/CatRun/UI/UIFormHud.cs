@@ -35,8 +35,8 @@ namespace RensaNix.CatRun.UI
             public HudEffectType Type;
         }
 
-        IDisposable _normalSubcriber;
-        IDisposable _specialSubcriber;
+        IDisposable _normalSubscriber;
+        IDisposable _specialSubscriber;
 
         void Awake()
         {
@@ -46,15 +46,15 @@ namespace RensaNix.CatRun.UI
 
         void OnEnable()
         {
-            _normalSubcriber = _showNormalSubject.MinInterval(TimeSpan.FromSeconds(.5f)).Subscribe(ShowEffectImmediate);
-            _specialSubcriber =
+            _normalSubscriber = _showNormalSubject.MinInterval(TimeSpan.FromSeconds(.5f)).Subscribe(ShowEffectImmediate);
+            _specialSubscriber =
                 _showSpecialSubject.MinInterval(TimeSpan.FromSeconds(1f)).Subscribe(ShowEffectImmediate);
         }
 
         void OnDisable()
         {
-            _normalSubcriber.Dispose();
-            _specialSubcriber.Dispose();
+            _normalSubscriber.Dispose();
+            _specialSubscriber.Dispose();
         }
 
         void Start()

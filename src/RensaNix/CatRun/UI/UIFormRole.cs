@@ -214,8 +214,8 @@ namespace RensaNix.CatRun.UI
 
         private void LoadPassiveAbilityIcons()
         {
-            List<BasePassiveAbility> passiveAbilitys = _roleEntity.RoleState.PassiveAbilities;
-            for (int i = 0; i < passiveAbilitys.Count; i++)
+            List<BasePassiveAbility> passiveAbilities = _roleEntity.RoleState.PassiveAbilities;
+            for (int i = 0; i < passiveAbilities.Count; i++)
             {
                 if (i >= _uiPassiveAbilityIcons.Count)
                 {
@@ -229,7 +229,7 @@ namespace RensaNix.CatRun.UI
                 passiveAbility.BindUI(icon);
                 icon.Show(true);
             }
-            for (int i = passiveAbilitys.Count; i < _uiPassiveAbilityIcons.Count; i++)
+            for (int i = passiveAbilities.Count; i < _uiPassiveAbilityIcons.Count; i++)
             {
                 _uiPassiveAbilityIcons[i].Show(false);
             }

@@ -327,11 +327,11 @@ namespace RensaNix.CatRun.UI
         {
             var diceEntities = _roleEntity.HandDices;
             var startPositionX = _diceRectArea.Center.x - _direction * _diceRectArea.DiceWidth * diceEntities.Count() * 0.5f;
-            var nextPostions = new List<float>();
+            var nextPositions = new List<float>();
             for (var i = 0; i < diceEntities.Count(); ++i)
             {
                 var positionX = startPositionX + _direction * (_diceRectArea.DiceWidth * i + _diceRectArea.DiceWidth * 0.5f);
-                nextPostions.Add(positionX);
+                nextPositions.Add(positionX);
             }
 
             if (diceEntities.Count() != 0)
@@ -339,7 +339,7 @@ namespace RensaNix.CatRun.UI
                 Tweener tweeners = null;
                 for (var i = 0; i < diceEntities.Count(); ++i)
                 {
-                    tweeners = diceEntities[i].UIHandDice.Root.DOMoveX(nextPostions[i], _UpdatePositionDuration);
+                    tweeners = diceEntities[i].UIHandDice.Root.DOMoveX(nextPositions[i], _UpdatePositionDuration);
                 }
                 yield return tweeners.WaitForCompletion();
             }
