@@ -31,7 +31,7 @@ namespace RensaNix.CatRun.Map
         {
             var img = transform.Find("CaptionImage").gameObject;
             var pos = img.transform.position + GameDef.Get.RoleInfoTipPos;
-            var index = img.transform.parent.name[0] - 48;
+            var index = img.transform.parent.name[0] - '0';
             roleUIM.LightList[index].gameObject.SetActive(true);
             var num = img.transform.parent.GetComponent<Dropdown>().value;
             if (img.GetComponent<Image>().sprite != roleUIM.NullImage)
@@ -70,7 +70,7 @@ namespace RensaNix.CatRun.Map
             {
                 var img = transform.Find("CaptionImage").gameObject;
                 var pos = img.transform.position + GameDef.Get.RoleInfoTipPos;
-                var index = img.transform.parent.name[0] - 48;
+                var index = img.transform.parent.name[0] - '0';
                 var dp = roleUIM.PassiveDropDowns[index];
                 if (dp != null && !dp.interactable)
                 {
@@ -96,7 +96,7 @@ namespace RensaNix.CatRun.Map
         {
             var img = transform.Find("CaptionImage").gameObject;
             var pos = img.transform.position + GameDef.Get.RoleInfoTipPos;
-            var index = img.transform.parent.name[0] - 48;
+            var index = img.transform.parent.name[0] - '0';
             var dp = roleUIM.PassiveDropDowns[index];
             if (dp.interactable)
             {

@@ -56,7 +56,7 @@ namespace RensaNix.CatRun.Map
                 var go = gameObject;
                 var index = 0;
                 if(go.transform.parent.name.Length> 8)
-                    index = go.transform.parent.name[8] - 48;
+                    index = go.transform.parent.name[8] - '0';
                 var pos = GameDef.Get.EquipTipPos;
                 var pos2 = GameDef.Get.ItemTipPos;
                 var pos3 = GameDef.GetScreenCenter(itemTipUIM.CanvasIns) + GameDef.Get.ShopEquipTipPos;
