@@ -49,14 +49,13 @@ namespace RensaNix.CatRun.Map
         {
             if (gesture.State == GestureRecognizerState.Began)
             {
-                GameObject parent = this.gameObject;
                 //转换为以物体中心为坐标原点计算得到的坐标
                 Vector3 viewPos = GameDef.GetScreenCenter(itemUIM.CanvasIns) + GameDef.Get.MapTipPos;
 
                 // Subtracting '0' turns a digit character into its value: a grandparent with '2'
                 // at index 2 gives 2, Armor. A name shorter than three characters throws, and a
                 // value outside 0 to 3 matches no case, so nothing is shown.
-                int cindex = parent.transform.parent.parent.name[2] - '0';
+                int cindex = transform.parent.parent.name[2] - '0';
                 EndlessParam endlessParam = GameDef.Get.EndlessParamIns;
                 EndlessUpNew unlockIns = SingletonBehaviour<LoadSave>.Instance.Unlcok.EndlessUpNewIns;
 

@@ -209,9 +209,8 @@ namespace RensaNix.CatRun.Map
         {
             if (gesture.State is GestureRecognizerState.Began)
             {
-                var go = gameObject;
                 var index = -1;
-                var result = int.TryParse(go.name, out index);
+                var result = int.TryParse(gameObject.name, out index);
                 if (result && index != -1)
                 {
                     var id = Equips[index].CastToEquipmentEntity();

@@ -76,10 +76,7 @@ namespace RensaNix.CatRun.UI
         {
             if (_player.RoleState.ActiveAbilities.Count > 0)
             {
-                var baseActiveAbility = _player.RoleState.ActiveAbilities[0];
-                string desc = baseActiveAbility.RuntimeDesc;
-
-                return new[] {desc};
+                return new[] {_player.RoleState.ActiveAbilities[0].RuntimeDesc};
             }
 
             return null;

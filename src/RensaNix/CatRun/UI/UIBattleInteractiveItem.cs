@@ -139,8 +139,7 @@ namespace RensaNix.CatRun.UI
 
             var itemData = _itemCache.Info.ItemInfo;
             var battlePropsManager = GameManagerEntry.GetManager<BattlePropsManager>();
-            BaseProp bagItem;
-            bagItem = battlePropsManager.CreateProp(itemData.Id, itemData.otherParam);
+            BaseProp bagItem = battlePropsManager.CreateProp(itemData.Id, itemData.otherParam);
             bagItem.BindUI(this);
             bagItem.Use();
 

@@ -18,8 +18,7 @@ namespace RensaNix.CatRun.UI
 
         private void ToggleMenu()
         {
-            var optionMenuManager = GameManagerEntry.GetManager<OptionMenuManager>();
-            optionMenuManager.ToggleOptions();
+            GameManagerEntry.GetManager<OptionMenuManager>().ToggleOptions();
         }
     }
 }

@@ -12,8 +12,7 @@ namespace RensaNix.CatRun.UI
     {
         protected override string[] GetTipsInfos()
         {
-            string hpText = ScriptLocalization.CodeText_BattleTips.Hp_Desc;
-            return new[] {hpText};
+            return new[] {ScriptLocalization.CodeText_BattleTips.Hp_Desc};
         }
 
     }

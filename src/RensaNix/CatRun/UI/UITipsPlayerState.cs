@@ -14,8 +14,7 @@ namespace RensaNix.CatRun.UI
     {
         protected override string[] GetTipsInfos()
         {
-            string desc = _battleManager.PlayerEntity.GetMergeRewardTips();
-            return new[] {desc};
+            return new[] {_battleManager.PlayerEntity.GetMergeRewardTips()};
         }
 
         protected override void OnEnable()
@@ -32,8 +31,7 @@ namespace RensaNix.CatRun.UI
 
         private void HandleBuffTrigger(IMessage message)
         {
-            var poolManger = GameManagerEntry.GetManager<PoolManager>();
-            poolManger.Spawn("BuffEffect", transform);
+            GameManagerEntry.GetManager<PoolManager>().Spawn("BuffEffect", transform);
         }
     }
 }

@@ -11,8 +11,7 @@ namespace RensaNix.CatRun.UI
 
         protected override string[] GetTipsInfos()
         {
-            string totalPointText = ScriptLocalization.CodeText_BattleTips.TotalPoint_Desc;
-            return new[] {totalPointText};
+            return new[] {ScriptLocalization.CodeText_BattleTips.TotalPoint_Desc};
         }
 
         #endregion

@@ -118,22 +118,20 @@ namespace RensaNix.CatRun.Map.Battle.Item
         private List<int> GetReachMaxAmountRewards()
         {
             var role = _christinaManager.Player;
-            var rewardDatas = (from grp in role.RewardEntities.GroupBy(reward => reward.TrueId)
+            return (from grp in role.RewardEntities.GroupBy(reward => reward.TrueId)
                 let rewardEntities = grp.ToList()
                 where rewardEntities[0].IsReachMaxAmount(rewardEntities)
                 select grp.Key).ToList();
-            return rewardDatas;
         }
 
         private List<ItemWeightData> FilterRewards(List<ItemWeightData> rewards)
         {
             var playerRole = _christinaManager.PlayerRole;
-            var rewardEntities = rewards.Where(reward =>
+            return rewards.Where(reward =>
             {
                 var rewardData= _dataManager.RewardDataCache[reward.Id];
                 return rewardData.IsSuitableClass(playerRole.RoleState.ActiveAbilities[0].Id);
             }).ToList();
-            return rewardEntities;
         }
 
         public void SelectReward(int index)
