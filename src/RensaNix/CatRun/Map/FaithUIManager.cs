@@ -140,10 +140,10 @@ namespace RensaNix.CatRun.Map
 
         private void LevelUp()
         {
-            GameObject parent = UnityEngine.EventSystems.EventSystem.current.currentSelectedGameObject;
-            parent.GetComponent<Button>().interactable = false;
+            GameObject button = UnityEngine.EventSystems.EventSystem.current.currentSelectedGameObject;
+            button.GetComponent<Button>().interactable = false;
 
-            string name = parent.name;
+            string name = button.name;
             // Example: the button named B2 gives index 2.
             int cindex = name[1] - '0';
             // Range(0, 100) on ints returns 0 to 99, and the attempt fails only when the roll
@@ -154,7 +154,7 @@ namespace RensaNix.CatRun.Map
                 // failed
                 ClickTimes--;
                 SetOtherText();
-                parent.GetComponent<Button>().interactable = true;
+                button.GetComponent<Button>().interactable = true;
                 UpdateAbUI();
             }
             else
@@ -170,7 +170,7 @@ namespace RensaNix.CatRun.Map
 
                 ClickTimes--;
                 SetOtherText();
-                parent.GetComponent<Button>().interactable = true;
+                button.GetComponent<Button>().interactable = true;
                 // UpdateAbUI runs after the button is re-enabled, so when the last attempt is
                 // spent it switches this button off again along with the rest.
                 UpdateAbUI();

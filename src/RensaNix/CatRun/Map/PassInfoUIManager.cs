@@ -213,8 +213,8 @@ namespace RensaNix.CatRun.Map
                 var result = int.TryParse(gameObject.name, out index);
                 if (result && index != -1)
                 {
-                    var id = Equips[index].CastToEquipmentEntity();
-                    itemTipUIM.SetEquipId(id, GameDef.Get.EquipTipPos, true, true);
+                    var equip = Equips[index].CastToEquipmentEntity();
+                    itemTipUIM.SetEquipId(equip, GameDef.Get.EquipTipPos, true, true);
                 }
             }
             else if (gesture.State is GestureRecognizerState.Ended)
