@@ -144,9 +144,8 @@ namespace RensaNix.CatRun.UI
         }
 
         /// <summary>
-        /// 8.1 播骰子动画时更新骰界面
+        /// 播骰子动画时更新骰界面
         /// 动画显示/隐藏堆放速度(位置)
-        /// 见 1.2.3
         /// </summary>
         public IEnumerator AnimateUpdateUI(Action updateTotalPointAction)
         {
@@ -267,7 +266,7 @@ namespace RensaNix.CatRun.UI
         }
 
         /// <summary>
-        /// 8.1.2 播放骰子隐藏动画，结束后隐藏骰子
+        /// 播放骰子隐藏动画，结束后隐藏骰子
         /// </summary>
         public IEnumerator AnimateHideDiceCoroutine(UISiteDiceInfo siteDiceInfo)
         {
@@ -335,8 +334,7 @@ namespace RensaNix.CatRun.UI
         }
 
         /// <summary>
-        /// 11.2 游戏界面初始化 直接更新骰界面
-        /// 见 1.2.3
+        /// 游戏界面初始化 直接更新骰界面
         /// </summary>
         public void UpdateUIImmediate()
         {
