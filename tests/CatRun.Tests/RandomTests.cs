@@ -37,8 +37,8 @@ namespace RensaNix.CatRun.Tests
             var lastsList = new HashSet<int>();
             for (int run = 0; run < 300; run++)
             {
-                List<int> a = readOnly.Scrambl();
-                List<int> b = list.Scrambl();
+                List<int> a = readOnly.Scramble();
+                List<int> b = list.Scramble();
                 Assert.Equal(new[] { 1, 2, 3 }, a.OrderBy(x => x));
                 Assert.Equal(new[] { 1, 2, 3 }, b.OrderBy(x => x));
                 lastsReadOnly.Add(a[^1]);

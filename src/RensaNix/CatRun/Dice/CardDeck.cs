@@ -40,7 +40,7 @@ namespace RensaNix.CatRun.Dice
         public void Reset(List<DiceEntity> dices)
         {
             _dices.Clear();
-            _dices.AddRange(dices.Scrambl());
+            _dices.AddRange(dices.Scramble());
             NotifyChange();
         }
 

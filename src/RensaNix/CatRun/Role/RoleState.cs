@@ -264,7 +264,7 @@ namespace RensaNix.CatRun.Role
                 .SelectMany(ability => Enumerable.Range(0, ability.AttachNum).Select(_ => ability.ForDice()))
                 .ToList();
             var dices = new List<DiceEntity>();
-            foreach (var kind in kinds.Scrambl())
+            foreach (var kind in kinds.Scramble())
             {
                 DiceAbility ability = dices.Count < abilities.Count ? abilities[dices.Count] : DiceAbility.CreateNormal();
                 var dice = new DiceEntity(owner, kind.Point, kind.Loader, ability);

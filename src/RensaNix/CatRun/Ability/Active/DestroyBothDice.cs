@@ -98,7 +98,7 @@ namespace RensaNix.CatRun.Ability.Active {
 
             // ToList copies the ready list, so the shuffle and Take do not reorder the owner's
             // list.
-            var tmpDices = readyHandDices.ToList().Scrambl().Take(count).ToArray();
+            var tmpDices = readyHandDices.ToList().Scramble().Take(count).ToArray();
             // Clearing OnClick keeps the chosen dice from being played during the wait before they
             // are removed.
             tmpDices.ForEach(dice => { dice.UIHandDice.OnClick = null; });

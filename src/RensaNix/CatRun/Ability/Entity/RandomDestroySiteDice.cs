@@ -49,7 +49,7 @@ namespace RensaNix.CatRun.Ability.Entity
         {
             // Take stops at the site size, so asking for 3 with 2 dice on site destroys both; an
             // empty site gives an empty list and the cast only unhighlights.
-            var destroyDices = receiver.SiteDices.Scrambl().Take(_diceAmount).ToList();
+            var destroyDices = receiver.SiteDices.Scramble().Take(_diceAmount).ToList();
             if (destroyDices.Count == 0)
             {
                 yield return AnimateUnhighlight();

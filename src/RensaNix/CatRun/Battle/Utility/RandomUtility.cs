@@ -50,7 +50,7 @@ namespace RensaNix.CatRun.Battle.Utility
         /// <summary>
         /// 打乱列表
         /// </summary>
-        public static List<T> Scrambl<T>(this List<T> list)
+        public static List<T> Scramble<T>(this List<T> list)
         {
             List<T> result = new List<T>();
             foreach (T item in list)
@@ -61,7 +61,7 @@ namespace RensaNix.CatRun.Battle.Utility
             return result;
         }
 
-        public static List<T> Scrambl<T>(this IReadOnlyList<T> list)
+        public static List<T> Scramble<T>(this IReadOnlyList<T> list)
         {
             List<T> result = new List<T>();
             foreach (T item in list)
