@@ -13,18 +13,18 @@ namespace RensaNix.CatRun.Tests
         {
             for (int run = 0; run < 200; run++)
             {
-                int[] picks = WeightUtility.RandomGetIndexs(new List<int> { 5, 0, 1, 3 }, 3);
+                int[] picks = WeightUtility.RandomGetIndexes(new List<int> { 5, 0, 1, 3 }, 3);
                 Assert.Equal(3, picks.Distinct().Count());
                 Assert.DoesNotContain(1, picks);
             }
-            Assert.Null(WeightUtility.RandomGetIndexs(new List<int> { 1 }, 2));
+            Assert.Null(WeightUtility.RandomGetIndexes(new List<int> { 1 }, 2));
         }
 
         [Fact]
         public void WeightedPicks_FollowTheWeights()
         {
             var weights = new List<int> { 9, 1 };
-            int firsts = Enumerable.Range(0, 2000).Count(_ => WeightUtility.RandomGetIndexs(weights, 1)[0] == 0);
+            int firsts = Enumerable.Range(0, 2000).Count(_ => WeightUtility.RandomGetIndexes(weights, 1)[0] == 0);
             Assert.InRange(firsts, 1650, 1950);
         }
 

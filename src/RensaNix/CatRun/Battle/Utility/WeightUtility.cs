@@ -6,7 +6,7 @@ namespace RensaNix.CatRun.Battle.Utility
 {
     public static class WeightUtility
     {
-        public static int[] RandomGetIndexs(List<int> weights, int count)
+        public static int[] RandomGetIndexes(List<int> weights, int count)
         {
             if (weights == null || weights.Count < count)
             {

@@ -92,7 +92,7 @@ namespace RensaNix.CatRun.Map.Battle.Item
 
             var weights = filterRewards.Select(data => data.Weight).ToList();
             // 合适的奖励不足 SelectableRewardCount 个时, 全部提供
-            var selectableIndexs = WeightUtility.RandomGetIndexs(weights, Mathf.Min(RewardConfig.SelectableRewardCount, weights.Count));
+            var selectableIndexs = WeightUtility.RandomGetIndexes(weights, Mathf.Min(RewardConfig.SelectableRewardCount, weights.Count));
             var rewardIds = filterRewards.Select((data, index) => new {Index = index, data.Id})
                 .Where(data => selectableIndexs.Contains(data.Index))
                 .Select(data => data.Id).ToList();
