@@ -592,7 +592,7 @@ namespace RensaNix.CatRun.Role
         /// <summary>
         /// 重投场上第 siteIndex 个骰子
         /// </summary>
-        public void RetoosDice(int siteIndex)
+        public void RetossDice(int siteIndex)
         {
             _siteDices[siteIndex].Toss();
         }

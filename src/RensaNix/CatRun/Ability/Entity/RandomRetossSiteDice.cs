@@ -49,7 +49,7 @@ namespace RensaNix.CatRun.Ability.Entity
             // CastParseEffect. The cast animation is yielded only after that effect finishes.
             var yieldInstruction = CastParseEffect(dice.UISiteDice.EffectRoot,() =>
                 {
-                    caster.RetoosDice(index);
+                    caster.RetossDice(index);
                     caster.UIForm.UpdateSiteUI();
                 }).ToYieldInstruction(); 
             yield return yieldInstruction;

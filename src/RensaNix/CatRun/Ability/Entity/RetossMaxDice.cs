@@ -59,7 +59,7 @@ namespace RensaNix.CatRun.Ability.Entity
                 {
                     // Rerolls by the index captured before the effect, so the target is the dice
                     // that was highest when the scan ran.
-                    receiver.RetoosDice(index);
+                    receiver.RetossDice(index);
                     receiver.UIForm.UpdateSiteUI();
                 }).ToYieldInstruction();
             yield return yieldInstruction;
@@ -119,7 +119,7 @@ namespace RensaNix.CatRun.Ability.Entity
             var yieldInstruction = CastParseEffect(targetDice.GetEffectRoot(), 
                 () =>
                 {
-                    caster.RetoosDice(index);
+                    caster.RetossDice(index);
                     caster.UIForm.UpdateSiteUI();
                 }).ToYieldInstruction();
             yield return yieldInstruction;
