@@ -93,7 +93,7 @@ namespace RensaNix.CatRun.Battle
         /// <summary>
         /// One less than RoundCount, so round 3 gives 2.
         /// </summary>
-        public int RoundCountUseful => _roundCount - 1;
+        public int RoundIndex => _roundCount - 1;
 
         /// <summary>
         /// Static, so its value is shared by all instances and outlives any single BattleManager.

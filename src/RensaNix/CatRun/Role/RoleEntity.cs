@@ -309,7 +309,7 @@ namespace RensaNix.CatRun.Role
         /// </summary>
         public bool IsRoleFirstHand()
         {
-            return IsRoleFirstHand(BattleManager.RoundCountUseful);
+            return IsRoleFirstHand(BattleManager.RoundIndex);
         }
 
         public abstract void EndTurn();
