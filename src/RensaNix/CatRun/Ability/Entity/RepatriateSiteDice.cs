@@ -54,7 +54,7 @@ namespace RensaNix.CatRun.Ability.Entity
 
             // With 5 dice in hand the picked dice returns, making 6; with 6 or more it is
             // destroyed instead.
-            if (receiver.HandDices.Count < 6)
+            if (receiver.HandDices.Count < RoleEntity.MaxHandDices)
             {
                 var diceEntities = receiver.SiteDices.Where(dice => dice.LoaderType == _diceLoaderType).ToList();
                 var index = ZzRandom.Range(0, diceEntities.Count);

@@ -44,7 +44,7 @@ namespace RensaNix.CatRun.Battle.Ability.Dice
         protected override IEnumerator CastCoroutine(RoleEntity caster, RoleEntity receiver = null)
         {
             yield return AnimateCast();
-            if (caster.HandDices.Count < 6)
+            if (caster.HandDices.Count < RoleEntity.MaxHandDices)
             {
                 caster.RemoveSiteDice(_diceEntity, DiceEntity.DiceConsumeType.Toss);
                 yield return caster.UIForm.UpdateSiteUI();
