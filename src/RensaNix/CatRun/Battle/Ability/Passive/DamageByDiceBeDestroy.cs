@@ -46,12 +46,12 @@ namespace RensaNix.CatRun.Battle.Ability.Passive
         {
             // Immediate listeners run when the message is sent, so the handler may fire in the
             // middle of another action; queuing the effect below keeps its playback in order.
-            MessageDispatcher.AddListenerImmediate("DiceDestroy", HandleEvent);
+            MessageDispatcher.AddListenerImmediate(RoleEntity.DiceDestroyMessage, HandleEvent);
         }
 
         protected override void OnDeactivateInBattle()
         {
-            MessageDispatcher.RemoveListenerImmediate("DiceDestroy", HandleEvent);
+            MessageDispatcher.RemoveListenerImmediate(RoleEntity.DiceDestroyMessage, HandleEvent);
         }
 
         private void HandleEvent(IMessage message)
