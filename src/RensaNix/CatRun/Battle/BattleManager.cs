@@ -15,6 +15,7 @@ using System;
 using System.Collections.Generic;
 using RensaNix.CatRun.Map;
 using RensaNix.CatRun.Procedure.Main;
+using RensaNix.CatRun.Battle.Process;
 using RensaNix.CatRun.Data;
 using RensaNix.CatRun.Data.Monster;
 
@@ -73,7 +74,7 @@ namespace RensaNix.CatRun.Battle
         void RunAway()
         {
             MainProcedureManager procedureManager = GameManagerEntry.GetManager<MainProcedureManager>();
-            procedureManager.ProcedureOwner.SendEvent("RunAway");
+            procedureManager.ProcedureOwner.SendEvent(BattleEvents.RunAway);
         }
 
         public int RoundCount

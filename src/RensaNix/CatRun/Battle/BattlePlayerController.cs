@@ -2,6 +2,7 @@ using System.Linq;
 using UniRx;
 using UnityEngine;
 using RensaNix.CatRun.Ability.Active;
+using RensaNix.CatRun.Battle.Process;
 using RensaNix.CatRun.Data.Base;
 using RensaNix.CatRun.Dice;
 using RensaNix.CatRun.GameFramework.Base;
@@ -234,7 +235,7 @@ namespace RensaNix.CatRun.Battle
         private void RunAway()
         {
             MainProcedureManager procedureManager = GameManagerEntry.GetManager<MainProcedureManager>();
-            procedureManager.ProcedureOwner.SendEvent("RunAway");
+            procedureManager.ProcedureOwner.SendEvent(BattleEvents.RunAway);
             GameManagerEntry.GetManager<ChristinaManager>().UseEscapeItem();
         }
         /// <summary>

@@ -8,6 +8,7 @@
 using UnityEngine;
 using UnityEngine.Timeline;
 using RensaNix.CatRun.Battle;
+using RensaNix.CatRun.Battle.Process;
 using RensaNix.CatRun.Achievement;
 using RensaNix.CatRun.Ability;
 using RensaNix.CatRun.GameFramework.Base;
@@ -96,7 +97,7 @@ namespace RensaNix.CatRun.Role
             MainProcedureManager mainProcedureManager = GameManagerEntry.GetManager<MainProcedureManager>();
             // The turn ends through an event sent to the main procedure, not by changing state
             // here.
-            mainProcedureManager.ProcedureOwner.SendEvent("EndPlayerTurn");
+            mainProcedureManager.ProcedureOwner.SendEvent(BattleEvents.EndPlayerTurn);
         }
 
         public override void ResetEnterBattle()
