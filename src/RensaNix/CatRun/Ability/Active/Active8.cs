@@ -40,10 +40,10 @@ namespace RensaNix.CatRun.Ability.Active
 
         protected override void CheckCanActivate(bool forceCheck = false)
         {
-            var owerFullHp = Owner.RoleState.IsFullHp();
+            var ownerFullHp = Owner.RoleState.IsFullHp();
 
             _canActivate = CanUse &&
-                           !owerFullHp &&
+                           !ownerFullHp &&
                            !Enemy.IsFullHandDice() &&
                            !Owner.IsFullHandDice() &&
                            !Enemy.IsFullSiteCard() &&
@@ -93,8 +93,8 @@ namespace RensaNix.CatRun.Ability.Active
                 .DoOnError(Debug.Log)
                 .ToYieldInstruction();
             Debug.Log("Active8 Add Task");
-            var coroutineTaskTaskManager = GameManagerEntry.GetManager<CoroutineTaskManager>();
-            coroutineTaskTaskManager.AddTask(_castDisposable);
+            var coroutineTaskManager = GameManagerEntry.GetManager<CoroutineTaskManager>();
+            coroutineTaskManager.AddTask(_castDisposable);
         }
 
         private void OnCastStart()
@@ -125,19 +125,19 @@ namespace RensaNix.CatRun.Ability.Active
             yield return new WaitForSeconds(0.5f);
             Owner.TakeTrueEffectPercent(GetCurrentHpPercent());
 
-            var cards = new List<DiceEntity>();
-            var cards2 = new List<DiceEntity>();
-            var task2 = Owner.ReplenishDices(_drawCards, DrawCardType.Ability, false, cards2, card =>
+            var enemyCards = new List<DiceEntity>();
+            var ownerCards = new List<DiceEntity>();
+            var ownerDraw = Owner.ReplenishDices(_drawCards, DrawCardType.Ability, false, ownerCards, card =>
             {
                 card.UIHandDice.Interactable = false;
             }).ToYieldInstruction();
-            yield return Enemy.ReplenishDices(_drawCards, DrawCardType.Ability, false, cards, card =>
+            yield return Enemy.ReplenishDices(_drawCards, DrawCardType.Ability, false, enemyCards, card =>
             {
                 card.UIHandDice.Interactable = false;
             }).ToYieldInstruction();
-            yield return task2;
+            yield return ownerDraw;
 
-            foreach (var diceEntity in cards)
+            foreach (var diceEntity in enemyCards)
             {
                 if (Enemy.IsFullSiteCard())
                 {
@@ -147,7 +147,7 @@ namespace RensaNix.CatRun.Ability.Active
                 Enemy.SelectDiceByProgram(diceEntity);
             }
 
-            foreach (var diceEntity in cards2)
+            foreach (var diceEntity in ownerCards)
             {
                 if (Owner.IsFullSiteCard())
                 {

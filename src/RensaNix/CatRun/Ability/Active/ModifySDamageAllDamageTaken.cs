@@ -125,7 +125,7 @@ namespace RensaNix.CatRun.Ability.Active
             }
         }
 
-        protected IEnumerator ProjectileCoroutine(Transform originalTrans, Transform targetTrans, string projectile, string takenEffect, Action callback1)
+        protected IEnumerator ProjectileCoroutine(Transform originalTrans, Transform targetTrans, string projectile, string takenEffect, Action callback)
         {
             float[] delays = new float[2]
             {
@@ -140,7 +140,7 @@ namespace RensaNix.CatRun.Ability.Active
             _PoolManager.Spawn(takenEffect, targetTrans);
             // The callback runs right after the hit effect spawns, 0.78 s after the projectile.
             // The final 1.5 s wait keeps the caller's yield open while the hit plays.
-            callback1?.Invoke();
+            callback?.Invoke();
             yield return WaitForSeconds(delays[1]);
         }
 
