@@ -141,8 +141,7 @@ namespace RensaNix.CatRun.Ability
         public BaseActiveAbility CreateActiveAbility(ActiveAbilityType type)
         {
             Type abilityType = _activeAbilityCache[type];
-            var activeAbility = (BaseActiveAbility)Activator.CreateInstance(abilityType);
-            return activeAbility;
+            return (BaseActiveAbility)Activator.CreateInstance(abilityType);
         }
     }
 }

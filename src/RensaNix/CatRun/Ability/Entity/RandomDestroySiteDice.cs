@@ -107,8 +107,7 @@ namespace RensaNix.CatRun.Ability.Entity
                 }
                 else if (_diceEntity.Owner.Enemy.SiteDices.Count != 0)
                 {
-                    var minPoint = _diceEntity.Owner.Enemy.SiteDices.Min(dice => dice.Point);
-                    Evaluation.Point = minPoint;
+                    Evaluation.Point = _diceEntity.Owner.Enemy.SiteDices.Min(dice => dice.Point);
                 }
                 else
                 {

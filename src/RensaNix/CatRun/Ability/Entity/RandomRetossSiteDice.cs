@@ -47,12 +47,11 @@ namespace RensaNix.CatRun.Ability.Entity
             
             // The reroll and the site UI refresh run inside the callback passed to
             // CastParseEffect. The cast animation is yielded only after that effect finishes.
-            var yieldInstruction = CastParseEffect(dice.UISiteDice.EffectRoot,() =>
+            yield return CastParseEffect(dice.UISiteDice.EffectRoot,() =>
                 {
                     caster.RetossDice(index);
                     caster.UIForm.UpdateSiteUI();
                 }).ToYieldInstruction(); 
-            yield return yieldInstruction;
             
             yield return animateCast;
         }

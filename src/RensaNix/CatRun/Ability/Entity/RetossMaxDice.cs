@@ -54,7 +54,7 @@ namespace RensaNix.CatRun.Ability.Entity
 
             var targetDice = receiver.SiteDices[index];
             
-            var yieldInstruction = CastParseEffect(targetDice.GetEffectRoot(), 
+            yield return CastParseEffect(targetDice.GetEffectRoot(), 
                 () =>
                 {
                     // Rerolls by the index captured before the effect, so the target is the dice
@@ -62,7 +62,6 @@ namespace RensaNix.CatRun.Ability.Entity
                     receiver.RetossDice(index);
                     receiver.UIForm.UpdateSiteUI();
                 }).ToYieldInstruction();
-            yield return yieldInstruction;
             
             yield return animateCast;
         }
@@ -116,13 +115,12 @@ namespace RensaNix.CatRun.Ability.Entity
             
             var targetDice = caster.SiteDices[index];
             
-            var yieldInstruction = CastParseEffect(targetDice.GetEffectRoot(), 
+            yield return CastParseEffect(targetDice.GetEffectRoot(), 
                 () =>
                 {
                     caster.RetossDice(index);
                     caster.UIForm.UpdateSiteUI();
                 }).ToYieldInstruction();
-            yield return yieldInstruction;
             
             yield return animateCast;
         }

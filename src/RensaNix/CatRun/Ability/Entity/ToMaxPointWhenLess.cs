@@ -40,7 +40,7 @@ namespace RensaNix.CatRun.Ability.Entity
             }
             
             var animateCast = AnimateCast();
-            var yieldInstruction = CastParseEffect(null,
+            yield return CastParseEffect(null,
                 () =>
             {
                 // Changes the base point of the dice that holds this ability, not another dice;
@@ -48,7 +48,6 @@ namespace RensaNix.CatRun.Ability.Entity
                 _diceEntity.SetBasePoint(_diceEntity.MaxPoint);
                 caster.UIForm.UpdateSiteUI();
             }).ToYieldInstruction(); 
-            yield return yieldInstruction;
             
             yield return animateCast;
         }

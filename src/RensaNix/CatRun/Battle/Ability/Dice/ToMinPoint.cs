@@ -33,7 +33,7 @@ namespace RensaNix.CatRun.Battle.Ability.Dice
         protected override IEnumerator CastCoroutine(RoleEntity caster, RoleEntity receiver)
         {
             var animateCast = AnimateCast();
-            var yieldInstruction = CastParseEffect(null,
+            yield return CastParseEffect(null,
                 () =>
                 {
                     // Acts on the dice that holds this ability, inside the effect callback, so the
@@ -41,7 +41,6 @@ namespace RensaNix.CatRun.Battle.Ability.Dice
                     _diceEntity.SetBasePoint(_diceEntity.MinPoint);
                     caster.UIForm.UpdateSiteUI();
                 }).ToYieldInstruction(); 
-            yield return yieldInstruction;
             
             yield return animateCast;
         }
