@@ -51,7 +51,7 @@ namespace RensaNix.CatRun.Role
 
         public RoleState RoleState => _roleState;
 
-        public RoleEntity Enemy => this == (RoleEntity)BattleManager.PlayerEntity
+        public RoleEntity Enemy => this == BattleManager.PlayerEntity
             ? BattleManager.EnemyEntity
             : (RoleEntity)BattleManager.PlayerEntity;
 
