@@ -56,7 +56,7 @@ namespace RensaNix.CatRun.Role
         }
 
         /// <summary>
-        /// 7.1 根据属性修改器和基础值 计算 属性当前值、最大值。
+        /// 根据属性修改器和基础值 计算 属性当前值、最大值。
         /// </summary>
         public override  void UpdateValues()
         {
