@@ -121,10 +121,10 @@ namespace RensaNix.CatRun.Ability.Active {
                 Owner.Enemy.RemoveSiteDice(siteDice, DiceEntity.DiceConsumeType.Destroy);
             }
 
-            var coroutine = Owner.UpdateHandDicesUI();
-            var coroutine1 = Owner.Enemy.UIForm.UpdateSiteUI();
-            yield return coroutine;
-            yield return coroutine1;
+            var handUpdate = Owner.UpdateHandDicesUI();
+            var enemySiteUpdate = Owner.Enemy.UIForm.UpdateSiteUI();
+            yield return handUpdate;
+            yield return enemySiteUpdate;
             // The hand has shrunk, so availability and usage are refreshed once the UI updates
             // finish.
             CheckCanActivate();
