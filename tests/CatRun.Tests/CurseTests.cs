@@ -49,9 +49,9 @@ namespace RensaNix.CatRun.Tests
         public void MoveCurses_AllAct_AndEachHookChangesItsResult()
         {
             GameHost host = NewRun();
-            Save.Unlcok.Cmode = (int)Mode.Hard;
-            Save.Unlcok.HardLevel = 1;
-            Save.Unlcok.Curses = new CurseSave { HardLevel = { new AnArray(), new AnArray { CursesIds = { 0, 2, 4, 4, 5, 7, 8, 15 } } } };
+            Save.Unlock.Cmode = (int)Mode.Hard;
+            Save.Unlock.HardLevel = 1;
+            Save.Unlock.Curses = new CurseSave { HardLevel = { new AnArray(), new AnArray { CursesIds = { 0, 2, 4, 4, 5, 7, 8, 15 } } } };
             Curse curse = GameDef.Get.CurseIns;
             curse.Curses[5].Params = new[] { 100 };
             curse.Curses[7].Params = new[] { 100 };
@@ -90,7 +90,7 @@ namespace RensaNix.CatRun.Tests
             Assert.Equal("Round 1: choose 1 more curses.", TextOf(host, "CurseSelectUI/Panel/Title"));
             Run(host, "click Curses/Curse0", "wait 1");
             // Far ahead of the faith levels, so every prayer succeeds.
-            Save.Unlcok.EndlessUpNewIns.LevelCount = 10;
+            Save.Unlock.EndlessUpNewIns.LevelCount = 10;
             Goto(host, "GamePassed");
             Assert.Equal("Round 3", TextOf(host, "FaithUI/OpenNextRound"));
             Run(host, "wait 4.1");
@@ -107,7 +107,7 @@ namespace RensaNix.CatRun.Tests
             PlayerPrefs.Reload();
             host = StartMenu();
             Run(host, "click ButtonContinue", "wait 2.5", "click TabFaith");
-            Assert.Equal(1, Save.Unlcok.EndlessUpNewIns.AbiLevel[0]);
+            Assert.Equal(1, Save.Unlock.EndlessUpNewIns.AbiLevel[0]);
             Assert.Equal("Level 1", TextOf(host, "Ab0/Bg0/Level"));
         }
 
@@ -115,10 +115,10 @@ namespace RensaNix.CatRun.Tests
         public void FaithLevels_GiveTheRoleWhatTheTipReads_InEndlessModeOnly()
         {
             GameHost host = StartMenu();
-            Save.Unlcok.Cmode = (int)Mode.Endless;
+            Save.Unlock.Cmode = (int)Mode.Endless;
             // The Knight, whose attack no percent modifier scales.
             Run(host, "click ButtonNewGame", "click Class0Ability1", "click Go", "wait 2.5", "click Curses/Curse0", "wait 1");
-            Save.Unlcok.EndlessUpNewIns.LevelCount = 10;
+            Save.Unlock.EndlessUpNewIns.LevelCount = 10;
             RoleState role = Manager<ChristinaManager>().Player;
             int attack = role.Attack, maxHp = role.MaxHp;
             Goto(host, "GamePassed");
@@ -126,7 +126,7 @@ namespace RensaNix.CatRun.Tests
             Assert.Equal(attack + 1 + 1 + 1 + 2, role.Attack);
             Assert.Equal(maxHp + 5, role.MaxHp);
 
-            Save.Unlcok.Cmode = (int)Mode.Simple;
+            Save.Unlock.Cmode = (int)Mode.Simple;
             Goto(host, "LoadRun");
             Assert.Equal(attack, Manager<ChristinaManager>().Player.Attack);
         }

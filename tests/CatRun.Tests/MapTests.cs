@@ -43,8 +43,8 @@ namespace RensaNix.CatRun.Tests
         internal static GameHost NewRun(int mode = 0, int hardLevel = 0)
         {
             GameHost host = StartMenu();
-            Save.Unlcok.Cmode = mode;
-            Save.Unlcok.HardLevel = hardLevel;
+            Save.Unlock.Cmode = mode;
+            Save.Unlock.HardLevel = hardLevel;
             Run(host, "click ButtonNewGame", "click Class1Ability1", "click Go", "wait 2.5");
             return host;
         }
@@ -177,10 +177,10 @@ namespace RensaNix.CatRun.Tests
             Assert.True(host.Find("ShopUI/Panel").activeSelf);
             Run(host, "click ShopUI/Panel/Close", "click Moving/Go");
 
-            Assert.Equal(1, Save.Unlcok.PlayerPassCount);
+            Assert.Equal(1, Save.Unlock.PlayerPassCount);
             Assert.StartsWith("The cat leaves the village at dawn.", TextOf(host, "MainEventUI/Panel/Text"));
             Run(host, "click MainEventUI/Panel/Next", "wait 0.5");
-            Assert.True(Save.Unlcok.StoryCollectExist(1000));
+            Assert.True(Save.Unlock.StoryCollectExist(1000));
             Assert.Equal("The cat takes a rest before the next level.", TextOf(host, "DialogUI/Panel/Text"));
             Run(host, "click DialogUI/Panel/Next", "wait 1");
             Assert.Equal(1, ThePlayer.Level);
@@ -198,9 +198,9 @@ namespace RensaNix.CatRun.Tests
             Goto(host, "NextLevel");
             Run(host, "click MainEventUI/Panel/Next");
             Assert.Equal("Mage", TextOf(host, "BgContent/Name"));
-            Assert.Single(Save.Unlcok.PassInfoList);
+            Assert.Single(Save.Unlock.PassInfoList);
             Run(host, "click PassInfoUI/Panel/Go/Button", "wait 1");
-            Assert.Equal(1, Save.Unlcok.HardLevel);
+            Assert.Equal(1, Save.Unlock.HardLevel);
             Assert.Equal("Hard 1: choose 1 more curses.", TextOf(host, "CurseSelectUI/Panel/Title"));
             Run(host, "click Curses/Curse0", "wait 1");
             Assert.Equal(0, ThePlayer.Level);
@@ -252,12 +252,12 @@ namespace RensaNix.CatRun.Tests
         public void PassRecords_ListTheModesClears_AndAnEquipmentSlotShowsItsTip()
         {
             GameHost host = NewRun();
-            Save.Unlcok.PassInfoList.Add(new PassInfo
+            Save.Unlock.PassInfoList.Add(new PassInfo
             {
                 Mode = 0, Username = "Tom", Time = 3725, PlayerInfo = Save.PlayerInfo,
                 Equips = new List<ArchiveEquipmentData> { new ArchiveEquipmentData { Id = 1002 } }
             });
-            Save.Unlcok.PassInfoList.Add(new PassInfo { Mode = 1, Username = "Hard", PlayerInfo = Save.PlayerInfo });
+            Save.Unlock.PassInfoList.Add(new PassInfo { Mode = 1, Username = "Hard", PlayerInfo = Save.PlayerInfo });
             Run(host, "click TabPass");
             Assert.Equal("Tom", TextOf(host, "BgContent/UserName"));
             Assert.Equal(1, host.Find("PassInfoUI/Panel/Scroll View/Viewport/Content").transform.childCount);
@@ -318,7 +318,7 @@ namespace RensaNix.CatRun.Tests
         public void StoryCollection_ListsTheCollectedStoriesOfAGroup()
         {
             GameHost host = NewRun();
-            Save.Unlcok.AddStoryCollect(1000);
+            Save.Unlock.AddStoryCollect(1000);
             Run(host, "click TabStory");
             Assert.Equal("Stories found: 1/6", TextOf(host, "UnlockTip/Text"));
             Assert.NotNull(host.Find("Group10"));

@@ -283,8 +283,8 @@ namespace RensaNix.CatRun.Tests
         [Fact]
         public void NewGame_ResetsTheRun_ButKeepsTheUnlocks()
         {
-            Save.Unlcok.HardLevel = 2;
-            Save.Unlcok.AddStoryCollect(5);
+            Save.Unlock.HardLevel = 2;
+            Save.Unlock.AddStoryCollect(5);
             Save.SaveUnlockOnly();
             Save.UpdatePlayerInfo(new ArchiveRoleData { Class = 2 });
             Save.ResetToDefault();
@@ -293,13 +293,13 @@ namespace RensaNix.CatRun.Tests
             FrameLoop.Reset();
             Assert.True(Save.IfNewGame());
             Assert.Equal(2, Save.LoadUnlock().HardLevel);
-            Assert.True(Save.Unlcok.StoryCollectExist(5));
+            Assert.True(Save.Unlock.StoryCollectExist(5));
         }
 
         [Fact]
         public void UnlockRecord_CountsEndlessLevelsOnlyInEndlessMode_AndEquipmentOnce()
         {
-            UnlockInfo unlock = Save.Unlcok;
+            UnlockInfo unlock = Save.Unlock;
             unlock.PlusLevelCount();
             unlock.Cmode = 2;
             unlock.PlusLevelCount();

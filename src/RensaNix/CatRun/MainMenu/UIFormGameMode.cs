@@ -13,7 +13,7 @@ namespace RensaNix.CatRun.MainMenu
         public void ChooseMode(int mode)
         {
             var loadSave = SingletonBehaviour<LoadSave>.Instance;
-            loadSave.Unlcok.Cmode = mode;
+            loadSave.Unlock.Cmode = mode;
             loadSave.SaveUnlockOnly();
             var uiFormMainMenu = MainMenuUIFormManager.GetUIForm(MainMenuConsts.UIFormName.MainMenu) as UIFormMainMenu;
             uiFormMainMenu.RefreshGameMode();

@@ -98,7 +98,7 @@ namespace RensaNix.CatRun.Map
         /// <summary>The endless round that the next faith panel opens, from 1.</summary>
         public int GetRound()
         {
-            return LoadSave.Instance.Unlcok.EndlessUpNewIns.GetWorldRound() + 1;
+            return LoadSave.Instance.Unlock.EndlessUpNewIns.GetWorldRound() + 1;
         }
 
         /// <summary>Levels the monsters gain over the player's level (curse 0).</summary>

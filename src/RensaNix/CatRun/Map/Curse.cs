@@ -69,7 +69,7 @@ namespace RensaNix.CatRun.Map
 
         public void LoadCursesOnly()
         {
-            var unlockInfo = Template.SingletonBehaviour<LoadSave.LoadSave>.Instance.Unlcok;
+            var unlockInfo = Template.SingletonBehaviour<LoadSave.LoadSave>.Instance.Unlock;
             var modeName = (Mode)unlockInfo.Cmode;
             if (modeName == Mode.Common)
             {
@@ -95,7 +95,7 @@ namespace RensaNix.CatRun.Map
         //初始化诅咒数据
         public void InitCursesWithSelectUI(Action end)
         {
-            var unlockInfo = Template.SingletonBehaviour<LoadSave.LoadSave>.Instance.Unlcok;
+            var unlockInfo = Template.SingletonBehaviour<LoadSave.LoadSave>.Instance.Unlock;
             var modeName = (Mode)unlockInfo.Cmode;
             if (modeName == Mode.Common)
             {
@@ -150,7 +150,7 @@ namespace RensaNix.CatRun.Map
 
         private CurseResult IsMeet(int id = -1) 
         {
-            if (id == -1 || Template.SingletonBehaviour<LoadSave.LoadSave>.Instance.Unlcok.Cmode == (int)Mode.Common)
+            if (id == -1 || Template.SingletonBehaviour<LoadSave.LoadSave>.Instance.Unlock.Cmode == (int)Mode.Common)
             {
                 return new CurseResult() { Result = false, Params = null };
             }
@@ -213,13 +213,13 @@ namespace RensaNix.CatRun.Map
         {
             _currentCusesInHardAll = (save.HardLevel == null) ? new List<AnArray>() : save.HardLevel;
             _currentCusesInEndlessAll = (save.EndlessLevel == null) ?new List<AnArray>() : save.EndlessLevel;
-            var unlockInfo = Template.SingletonBehaviour<LoadSave.LoadSave>.Instance.Unlcok;
+            var unlockInfo = Template.SingletonBehaviour<LoadSave.LoadSave>.Instance.Unlock;
             Debug.Log(string.Format("#Curse# Load Hard {0} Endless: {1}", _currentCusesInHardAll.Count, _currentCusesInEndlessAll.Count));
         }
 
         public void CleanCurses()
         {
-            var unlockInfo = Template.SingletonBehaviour<LoadSave.LoadSave>.Instance.Unlcok;
+            var unlockInfo = Template.SingletonBehaviour<LoadSave.LoadSave>.Instance.Unlock;
             var modeName = (Mode)unlockInfo.Cmode;
             var curLevel = modeName == Mode.Hard ? unlockInfo.HardLevel : unlockInfo.EndlessUpNewIns.GetWorldRound();
             if (modeName == Mode.Common)

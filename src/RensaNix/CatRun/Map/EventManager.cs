@@ -163,7 +163,7 @@ namespace RensaNix.CatRun.Map
         public int AddMainEventAfterLevel(int level)
         {
             int[] range = (StoryRange.FirstLevelGroup + level).ToRange();
-            var unlock = LoadSave.Instance.Unlcok;
+            var unlock = LoadSave.Instance.Unlock;
             foreach (int id in dataM.MainEventCache.Keys.OrderBy(k => k))
             {
                 if (id >= range[0] && id < range[1] && !unlock.StoryCollectExist(id)) return id;

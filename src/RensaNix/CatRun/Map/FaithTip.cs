@@ -57,7 +57,7 @@ namespace RensaNix.CatRun.Map
                 // value outside 0 to 3 matches no case, so nothing is shown.
                 int cindex = transform.parent.parent.name[2] - '0';
                 EndlessParam endlessParam = GameDef.Get.EndlessParamIns;
-                EndlessUpNew unlockIns = SingletonBehaviour<LoadSave>.Instance.Unlcok.EndlessUpNewIns;
+                EndlessUpNew unlockIns = SingletonBehaviour<LoadSave>.Instance.Unlock.EndlessUpNewIns;
 
                 switch ((EndlessUp)cindex)
                 {

@@ -160,7 +160,7 @@ namespace RensaNix.CatRun.Map
             else
             {
                 // success
-                EndlessUpNew unlockIns = SingletonBehaviour<LoadSave>.Instance.Unlcok.EndlessUpNewIns;
+                EndlessUpNew unlockIns = SingletonBehaviour<LoadSave>.Instance.Unlock.EndlessUpNewIns;
 
                 // The saved level is raised and written before SetOtherText runs, so the shown
                 // chance is recomputed from the new level.
@@ -186,7 +186,7 @@ namespace RensaNix.CatRun.Map
         {
             _clickedTimes.text = $"x{ClickTimes}";
 
-            EndlessUpNew unlockIns = SingletonBehaviour<LoadSave>.Instance.Unlcok.EndlessUpNewIns;
+            EndlessUpNew unlockIns = SingletonBehaviour<LoadSave>.Instance.Unlock.EndlessUpNewIns;
 
             int numRound = unlockIns.GetWorldRound();
             // The best round in the save data is replaced only when the current round beats it.
@@ -226,7 +226,7 @@ namespace RensaNix.CatRun.Map
                 }
                 _cb = func;
 
-                EndlessUpNew unlockIns = SingletonBehaviour<LoadSave>.Instance.Unlcok.EndlessUpNewIns;
+                EndlessUpNew unlockIns = SingletonBehaviour<LoadSave>.Instance.Unlock.EndlessUpNewIns;
                 // When pass is false, the attempts are LevelCount modulo MaxLevelInEndless; with a
                 // maximum of 5 and LevelCount 12, the player gets 2.
                 ClickTimes = pass ? GameDef.Get.MaxLevelInEndless : unlockIns.LevelCount % GameDef.Get.MaxLevelInEndless;

@@ -22,7 +22,7 @@ namespace RensaNix.CatRun.Map
             SetWindowActive(func, GameManagerEntry.GetManager<DataManager>().MainEventCache[mainEventId].Pages.Select(PageText).ToArray());
             if (collect)
             {
-                LoadSave.Instance.Unlcok.AddStoryCollect(mainEventId);
+                LoadSave.Instance.Unlock.AddStoryCollect(mainEventId);
                 LoadSave.Instance.SaveUnlockOnly();
             }
         }

@@ -9,7 +9,7 @@ using RensaNix.CatRun.Item.Equipment;
 
 namespace RensaNix.CatRun.Map
 {
-    /// <summary>A clear record (LoadSave's Unlcok.PassInfoList): who passed, in which mode, how fast, with what.</summary>
+    /// <summary>A clear record (LoadSave's Unlock.PassInfoList): who passed, in which mode, how fast, with what.</summary>
     [Serializable]
     public class PassInfo
     {
@@ -26,8 +26,8 @@ namespace RensaNix.CatRun.Map
         {
             return new PassInfo
             {
-                Mode = save.Unlcok.Cmode,
-                HardLevel = save.Unlcok.HardLevel,
+                Mode = save.Unlock.Cmode,
+                HardLevel = save.Unlock.HardLevel,
                 Time = save.UpdateAllSeconds(false),
                 Username = PlayerPrefs.GetString("UserName"),
                 PlayerInfo = JsonConvert.DeserializeObject<ArchiveRoleData>(JsonConvert.SerializeObject(save.PlayerInfo)),

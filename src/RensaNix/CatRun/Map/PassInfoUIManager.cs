@@ -59,9 +59,9 @@ namespace RensaNix.CatRun.Map
 
         public void CreateItems()
         {
-            var mode = LoadSave.Instance.Unlcok.Cmode;
+            var mode = LoadSave.Instance.Unlock.Cmode;
 
-            pass = LoadSave.Instance.Unlcok.PassInfoList.Where(x => x.Mode == mode).ToList();
+            pass = LoadSave.Instance.Unlock.PassInfoList.Where(x => x.Mode == mode).ToList();
 
             pass.Sort((t1, t2) => t1.HardLevel == t2.HardLevel ? t1.Time.CompareTo(t2.Time) :
                                                      t1.HardLevel.CompareTo(t2.HardLevel));

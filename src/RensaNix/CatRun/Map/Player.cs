@@ -95,7 +95,7 @@ namespace RensaNix.CatRun.Map
         /// <summary>Records equipment the player got; the save tells whether it is newly unlocked.</summary>
         public void RecordEquip(EquipmentEntity equip)
         {
-            if (Save.Unlcok.UnlockEquip(equip.Id)) _unlockEquip.Add(equip);
+            if (Save.Unlock.UnlockEquip(equip.Id)) _unlockEquip.Add(equip);
         }
 
         /// <summary>Leaving the tutorial: more food to carry, and the store is full.</summary>

@@ -45,7 +45,7 @@ namespace RensaNix.CatRun.Map
             }
 
             _unlockTip.text = string.Format(ScriptLocalization.Data_MapInScript_StoryCollectUI.StoryUnlockTip,
-                 LoadSave.Instance.Unlcok.GetStoryCollect().Count, dataM.MainEventCache.Count);
+                 LoadSave.Instance.Unlock.GetStoryCollect().Count, dataM.MainEventCache.Count);
 
             for (var i = 0; i < _buttonContainer.childCount; i++)
             {
@@ -58,7 +58,7 @@ namespace RensaNix.CatRun.Map
                 foreach (var item in dataM.MainEventCache)
                 {
                     var key = item.Key;
-                    if (key >= range[0] && key < range[1] && LoadSave.Instance.Unlcok.StoryCollectExist(key))
+                    if (key >= range[0] && key < range[1] && LoadSave.Instance.Unlock.StoryCollectExist(key))
                     {
                         _buttonContainer.GetChild(i).gameObject.SetActive(true);
                         result = true;
@@ -100,7 +100,7 @@ namespace RensaNix.CatRun.Map
                 var key = item.Key;
                 if (key >= range[0] && key < range[1])
                 {
-                    if (LoadSave.Instance.Unlcok.StoryCollectExist(key))
+                    if (LoadSave.Instance.Unlock.StoryCollectExist(key))
                     {
                         var str = (string)item.Value.Pages[0].Content;
 

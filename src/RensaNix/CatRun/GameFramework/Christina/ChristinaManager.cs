@@ -117,7 +117,7 @@ namespace RensaNix.CatRun.GameFramework.Christina
         public void ApplyFaith()
         {
             if (!LoadSave.LoadSave.Instance.IfEndlessMode()) return;
-            int[] levels = LoadSave.LoadSave.Instance.Unlcok.EndlessUpNewIns.AbiLevel;
+            int[] levels = LoadSave.LoadSave.Instance.Unlock.EndlessUpNewIns.AbiLevel;
             for (int i = 0; i < levels.Length; i++)
             {
                 float gain = GameDef.Get.EndlessParamIns.Gain((EndlessUp)i, levels[i]);

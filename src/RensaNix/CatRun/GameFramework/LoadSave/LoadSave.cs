@@ -25,8 +25,8 @@ namespace RensaNix.CatRun.GameFramework.LoadSave
 
         private ArchiveData Archive => _archive ??= Read<ArchiveData>(ArchiveKey);
 
-        /// <summary>解锁记录 (名字沿用调用方的拼写)</summary>
-        public UnlockInfo Unlcok => _unlock ??= Read<UnlockInfo>(UnlockKey);
+        /// <summary>解锁记录</summary>
+        public UnlockInfo Unlock => _unlock ??= Read<UnlockInfo>(UnlockKey);
 
         /// <summary>存档里的玩家角色; 新游戏前为 null</summary>
         public ArchiveRoleData PlayerInfo => Archive.PlayerInfo;
@@ -63,7 +63,7 @@ namespace RensaNix.CatRun.GameFramework.LoadSave
             _archive = new ArchiveData();
             _lastSecondsTime = Time.realtimeSinceStartup;
             WriteArchive();
-            Unlcok.Curses = null;
+            Unlock.Curses = null;
             SaveUnlockOnly();
         }
 
@@ -75,17 +75,17 @@ namespace RensaNix.CatRun.GameFramework.LoadSave
 
         public int ReadMode()
         {
-            return Unlcok.Cmode;
+            return Unlock.Cmode;
         }
 
         public UnlockInfo LoadUnlock()
         {
-            return Unlcok;
+            return Unlock;
         }
 
         public bool IfEndlessMode()
         {
-            return (Mode) Unlcok.Cmode == Mode.Endless;
+            return (Mode) Unlock.Cmode == Mode.Endless;
         }
 
         /// <summary>记下下次进入 "Main" 时从整备界面开始 (过关或死亡之后)</summary>
@@ -137,7 +137,7 @@ namespace RensaNix.CatRun.GameFramework.LoadSave
 
         public void SaveUnlockOnly()
         {
-            PlayerPrefs.SetString(UnlockKey, JsonConvert.SerializeObject(Unlcok));
+            PlayerPrefs.SetString(UnlockKey, JsonConvert.SerializeObject(Unlock));
         }
 
         /// <summary>本局存档</summary>

@@ -55,7 +55,7 @@ namespace RensaNix.CatRun.Procedure.GameOver
             tabUIM.CloseTab();
             passUIM.SetWindowInactive();
             itemTipUIM.HideToolTip();
-            SingletonBehaviour<LoadSave>.Instance.Unlcok.PlayerPassCountPlus();
+            SingletonBehaviour<LoadSave>.Instance.Unlock.PlayerPassCountPlus();
             // Level is read before NextStep increments it, so 0 here means the first level was
             // just left; the level 3 branch likewise fires when leaving level 3.
             if (playerM.Level == 0)
@@ -83,7 +83,7 @@ namespace RensaNix.CatRun.Procedure.GameOver
             GameDef.Get.CurseIns.CleanCurses();
             // PlusLevelCount runs here and on the normal path, so every exit from NextStep counts
             // one level.
-            SingletonBehaviour<LoadSave>.Instance.Unlcok.PlusLevelCount();
+            SingletonBehaviour<LoadSave>.Instance.Unlock.PlusLevelCount();
             buildManager.SetAfterDead(true);
             // MovingDie is set only on this path, before ending; NextStep's normal path leaves it
             // untouched.
@@ -112,7 +112,7 @@ namespace RensaNix.CatRun.Procedure.GameOver
                 PassGame();
                 return;
             }
-            SingletonBehaviour<LoadSave>.Instance.Unlcok.PlusLevelCount();
+            SingletonBehaviour<LoadSave>.Instance.Unlock.PlusLevelCount();
             // Runs only when leaving level -1, clearing cells and continuing events before the
             // increment below makes Level 0.
             if (playerM.Level == -1)

@@ -112,7 +112,7 @@ namespace RensaNix.CatRun.Procedure.Main
             christina.LoadArchive(Save.PlayerInfo);
             equipUIM.LoadCells(Save.MapArchive.Equipments);
             GameManagerEntry.GetManager<PackListUIManager>().LoadCells(Save.MapArchive.Items);
-            GameDef.Get.CurseIns.Load(Save.Unlcok.Curses ?? new CurseSave());
+            GameDef.Get.CurseIns.Load(Save.Unlock.Curses ?? new CurseSave());
             end();
         }
 
@@ -128,7 +128,7 @@ namespace RensaNix.CatRun.Procedure.Main
                 christina.RecoverMaxHp();
                 buildUIM.SetAfterDead(false);
             }
-            Save.Unlcok.Curses = GameDef.Get.CurseIns.Save();
+            Save.Unlock.Curses = GameDef.Get.CurseIns.Save();
             EndAction light = () => cameraM.StartLerpBrightness(end, 100f);
             EndAction heritage = () =>
             {
@@ -179,8 +179,8 @@ namespace RensaNix.CatRun.Procedure.Main
             playerM.KeepRewards();
             if (Save.IfEndlessMode())
             {
-                Save.Unlcok.EndlessUpNewIns.KilledMonsterNow++;
-                Save.Unlcok.EndlessUpNewIns.KilledMonsterSum++;
+                Save.Unlock.EndlessUpNewIns.KilledMonsterNow++;
+                Save.Unlock.EndlessUpNewIns.KilledMonsterSum++;
             }
             end();
         }
@@ -212,8 +212,8 @@ namespace RensaNix.CatRun.Procedure.Main
         /// </summary>
         private void PassGame(EndAction end)
         {
-            Save.Unlcok.PassInfoList.Add(PassInfo.Of(Save, equipUIM.Equips));
-            if (Save.Unlcok.Cmode == (int)Mode.Hard) Save.Unlcok.HardLevel++;
+            Save.Unlock.PassInfoList.Add(PassInfo.Of(Save, equipUIM.Equips));
+            if (Save.Unlock.Cmode == (int)Mode.Hard) Save.Unlock.HardLevel++;
             Save.SaveUnlockOnly();
             EndAction next = () =>
             {
@@ -225,7 +225,7 @@ namespace RensaNix.CatRun.Procedure.Main
             {
                 faithUIM.OpenNextRound(() =>
                 {
-                    Save.Unlcok.EndlessUpNewIns.KilledMonsterNow = 0;
+                    Save.Unlock.EndlessUpNewIns.KilledMonsterNow = 0;
                     next();
                 });
             }
