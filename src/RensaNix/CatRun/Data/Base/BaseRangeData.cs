@@ -17,11 +17,11 @@ namespace RensaNix.CatRun.Data.Base
 
         public BaseValueData CreateValueData()
         {
-            var data = new BaseValueData {Id = Id, Parameters = GetRamdomParameters()};
+            var data = new BaseValueData {Id = Id, Parameters = GetRandomParameters()};
             return data;
         }
 
-        public float[] GetRamdomParameters()
+        public float[] GetRandomParameters()
         {
             if (Parameters == null)
                 return null;

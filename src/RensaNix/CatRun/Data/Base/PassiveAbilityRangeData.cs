@@ -13,7 +13,7 @@ namespace RensaNix.CatRun.Data.Base
         [TableList]
         public RangeFloat[] Parameters;
 
-        public float[] GetRamdomParameters()
+        public float[] GetRandomParameters()
         {
             if (Parameters == null)
             {
@@ -32,7 +32,7 @@ namespace RensaNix.CatRun.Data.Base
             PassiveAbilityValueData result = new PassiveAbilityValueData
             {
                 Id = Id,
-                Parameters = GetRamdomParameters()
+                Parameters = GetRandomParameters()
             };
             return result;
         }
