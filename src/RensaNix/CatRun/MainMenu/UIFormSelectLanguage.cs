@@ -90,7 +90,7 @@ namespace RensaNix.CatRun.MainMenu
         private void EnterMainMenu ()
         {
             ShowStartTips ();
-            ShowWarnming ();
+            ShowWarning ();
         }
 
         private void ShowStartTips ()
@@ -98,7 +98,7 @@ namespace RensaNix.CatRun.MainMenu
             MainMenuUIFormManager.OpenUIForm (MainMenuConsts.UIFormName.StartTips, false);
         }
 
-        private void ShowWarnming ()
+        private void ShowWarning ()
         {
             MainMenuManager mainMenuManager = GameManagerEntry.GetManager<MainMenuManager> ();
             if (mainMenuManager.ShouldShowWarning)
