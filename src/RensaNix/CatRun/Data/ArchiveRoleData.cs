@@ -63,7 +63,7 @@ namespace RensaNix.CatRun.Data
 
         #region method
 
-        public PlayerRole CastToRoleState()
+        public PlayerRole ToPlayerRole()
         {
             var dataManager = GameManagerEntry.GetManager<DataManager>();
             var classData = dataManager.ClassCache[Class];

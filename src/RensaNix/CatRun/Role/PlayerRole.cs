@@ -21,7 +21,7 @@ namespace RensaNix.CatRun.Role
         /// </summary>
         public static PlayerRole Load(ArchiveRoleData data)
         {
-            return data.CastToRoleState();
+            return data.ToPlayerRole();
         }
     }
 }
