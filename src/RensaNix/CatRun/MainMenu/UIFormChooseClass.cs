@@ -59,8 +59,7 @@ namespace RensaNix.CatRun.MainMenu
         private UIWidgetButton _widgetButtonGo;
         private Transform _widgetPurchaseAllRoot;
 
-        private string name = MainMenuConsts.UIFormName.ChooseClass;
-        public override string FormName => name;
+        public override string FormName => MainMenuConsts.UIFormName.ChooseClass;
 
         /// <summary>
         /// Choice state for one class. ClassIndex is its position in the ClassCache value list, and

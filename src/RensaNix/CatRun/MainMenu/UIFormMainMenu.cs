@@ -54,11 +54,7 @@ namespace RensaNix.CatRun.MainMenu
         private Button[] _allButtons;
         private Image _imageLogo;
 
-        /// <summary>
-        /// Key under which the form manager knows this form; FormName returns it.
-        /// </summary>
-        private string name = MainMenuConsts.UIFormName.MainMenu;
-        public override string FormName => name;
+        public override string FormName => MainMenuConsts.UIFormName.MainMenu;
 
         /// <summary>
         /// The lookups depend on child objects named exactly "ButtonContinue", "Buttonmode" and

@@ -25,8 +25,7 @@ namespace RensaNix.CatRun.MainMenu
         [SerializeField]
         private Toggle _toggleHide;
 
-        private string name = MainMenuConsts.UIFormName.SelectLanguage;
-        public override string FormName => name;
+        public override string FormName => MainMenuConsts.UIFormName.SelectLanguage;
 
 
         /// <summary>
