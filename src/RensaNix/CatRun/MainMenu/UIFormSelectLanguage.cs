@@ -47,8 +47,7 @@ namespace RensaNix.CatRun.MainMenu
         protected override void OnEnter ()
         {
             // The MainMenu form must be a UIFormMainMenu for the ShowButtons call below.
-            MainMenuUIForm uiForm = MainMenuUIFormManager.GetUIForm (MainMenuConsts.UIFormName.MainMenu) as MainMenuUIForm;
-            UIFormMainMenu uiFormMainMenu = uiForm as UIFormMainMenu;
+            UIFormMainMenu uiFormMainMenu = MainMenuUIFormManager.GetUIForm (MainMenuConsts.UIFormName.MainMenu) as UIFormMainMenu;
             uiFormMainMenu.ShowButtons (false, false);
 
             // Setting isOn raises onValueChanged when the value actually changes. A toggle left on
@@ -59,8 +58,7 @@ namespace RensaNix.CatRun.MainMenu
         protected override void OnExit ()
         {
             Debug.Log ("UIFormSelectLanguage OnExit");
-            MainMenuUIForm uiForm = MainMenuUIFormManager.GetUIForm (MainMenuConsts.UIFormName.MainMenu) as MainMenuUIForm;
-            UIFormMainMenu uiFormMainMenu = uiForm as UIFormMainMenu;
+            UIFormMainMenu uiFormMainMenu = MainMenuUIFormManager.GetUIForm (MainMenuConsts.UIFormName.MainMenu) as UIFormMainMenu;
             uiFormMainMenu.ShowButtons (true, false);
         }
 
