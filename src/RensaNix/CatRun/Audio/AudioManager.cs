@@ -6,6 +6,7 @@
  */
 using DarkTonic.MasterAudio;
 using UnityEngine;
+using RensaNix.CatRun.Data.Base;
 using RensaNix.CatRun.GameFramework.Base;
 
 namespace RensaNix.CatRun.Audio
@@ -13,9 +14,9 @@ namespace RensaNix.CatRun.Audio
     public class AudioManager : GameManagerComponent
     {
         public float MasterVolume {
-            get { return PlayerPrefs.GetFloat("GameMasterVolume"); }
+            get { return PlayerPrefs.GetFloat(PlayerPrefsKey.MasterVolume); }
             set {
-                PlayerPrefs.SetFloat("GameMasterVolume", value);
+                PlayerPrefs.SetFloat(PlayerPrefsKey.MasterVolume, value);
                 AudioListener.volume = value;
             }
         }
@@ -46,7 +47,7 @@ namespace RensaNix.CatRun.Audio
                 MusicVolume = 1;
             if (!PersistentAudioSettings.MixerVolume.HasValue)
                 EffectsVolume = 1;
-            if (!PlayerPrefs.HasKey("GameMasterVolume"))
+            if (!PlayerPrefs.HasKey(PlayerPrefsKey.MasterVolume))
                 MasterVolume = 1;
         }
 

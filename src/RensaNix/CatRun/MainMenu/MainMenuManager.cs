@@ -1,4 +1,5 @@
 using UnityEngine;
+using RensaNix.CatRun.Data.Base;
 using RensaNix.CatRun.GameFramework.Base;
 
 namespace RensaNix.CatRun.MainMenu
@@ -18,7 +19,7 @@ namespace RensaNix.CatRun.MainMenu
         {
             var uiFormManager = GameManagerEntry.GetManager<MainMenuUIFormManager>();
             uiFormManager.OpenUIForm(MainMenuConsts.UIFormName.MainMenu, false);
-            if (PlayerPrefs.GetInt("SelectLanguageHide") != 1)
+            if (PlayerPrefs.GetInt(PlayerPrefsKey.SelectLanguageHide) != 1)
             {
                 uiFormManager.OpenUIForm(MainMenuConsts.UIFormName.SelectLanguage, false);
             }

@@ -15,6 +15,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using I2.Loc;
 using TMPro;
+using RensaNix.CatRun.Data.Base;
 using RensaNix.CatRun.GameFramework.Analysis;
 using RensaNix.CatRun.GameFramework.Base;
 using RensaNix.CatRun.GameFramework.IAP;
@@ -204,7 +205,7 @@ namespace RensaNix.CatRun.MainMenu
 
         public void RefreshUserName ()
         {
-            _textUserName.text = PlayerPrefs.GetString ("UserName");
+            _textUserName.text = PlayerPrefs.GetString (PlayerPrefsKey.UserName);
         }
 
         /// <summary>

@@ -10,6 +10,7 @@ using DG.Tweening;
 using UnityEngine;
 using UnityEngine.UI;
 using I2.Loc;
+using RensaNix.CatRun.Data.Base;
 using RensaNix.CatRun.GameFramework.Analysis;
 using RensaNix.CatRun.GameFramework.Base;
 using RensaNix.CatRun.GameFramework.IAP;
@@ -40,7 +41,7 @@ namespace RensaNix.CatRun.MainMenu
 
         private void HandleHideSetting (bool isHide)
         {
-            PlayerPrefs.SetInt ("SelectLanguageHide", isHide ? 1 : 0);
+            PlayerPrefs.SetInt (PlayerPrefsKey.SelectLanguageHide, isHide ? 1 : 0);
         }
 
 
