@@ -92,18 +92,14 @@ namespace RensaNix.CatRun.GameFramework.Christina
             }
             else
             {
-                PlayerRole archiveData;
-                archiveData = PlayerRole.Load(data);
-                LoadArchiveRoleData(archiveData);
+                LoadArchiveRoleData(PlayerRole.Load(data));
                 _faith.Clear();
                 ApplyFaith();
                 //角色当前生命
                 _playerRole.RoleState.InitState(data.CurrentHp);
             }
 
-            RoleAttribute attr;
-            attr = _playerRole.RoleState.GetAttribute(AttributeName.Hp);
-            attr.AddListener(UpdateHp, true);
+            _playerRole.RoleState.GetAttribute(AttributeName.Hp).AddListener(UpdateHp, true);
             GameDef.Get.Player.OnUpdateHp?.Invoke();
         }
 
