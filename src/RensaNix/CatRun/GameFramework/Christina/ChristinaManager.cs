@@ -75,7 +75,7 @@ namespace RensaNix.CatRun.GameFramework.Christina
 
         public void LoadArchive(ArchiveRoleData data)
         {
-            BattleManager bsManager = GameManagerEntry.GetManager<BattleManager>();
+            BattleManager battleManager = GameManagerEntry.GetManager<BattleManager>();
 
             bool isTestRole = true;
 
@@ -84,7 +84,7 @@ namespace RensaNix.CatRun.GameFramework.Christina
             var classData = dataManager.ClassCache[classId];
             GameDef.Get.PlayerUI.SetPlayerMesh(classData.Model);
 
-            if (false == isTestRole && bsManager.IsLoadCustomRole)
+            if (false == isTestRole && battleManager.IsLoadCustomRole)
             {
                 //如果是编辑器测试用，把RoleState注入进去
                 CreatePlayer();
