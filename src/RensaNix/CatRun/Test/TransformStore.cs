@@ -56,16 +56,16 @@ namespace RensaNix.CatRun.Test
                 {
                     continue;
                 }
-                List<List<string>> parmaList = allTranslations.Select(t=>DealTranslation(term, t)).ToList();
+                List<List<string>> parameterLists = allTranslations.Select(t=>DealTranslation(term, t)).ToList();
                 // Sorting makes the check ignore placeholder order, so "{0} {1}" and "{1} {0}"
                 // count as equal.
-                parmaList.ForEach(l=>l.Sort());
+                parameterLists.ForEach(l=>l.Sort());
                 // The first kept translation is the reference that every other language is
                 // compared with.
-                List<string> sample = parmaList[0];
-                for (int i = 1; i < parmaList.Count; i++)
+                List<string> sample = parameterLists[0];
+                for (int i = 1; i < parameterLists.Count; i++)
                 {
-                    List<string> cmp = parmaList[i];
+                    List<string> cmp = parameterLists[i];
                     if (cmp.Count != sample.Count)
                     {
                         Debug.LogError(String.Format("Term {0} Parma Count Error", term));
@@ -102,7 +102,7 @@ namespace RensaNix.CatRun.Test
                 Debug.LogError(String.Format("Term:{0}, left mark don't equal to right mark", term));
             }
 
-            List<string> parmas = new List<string>();
+            List<string> parameters = new List<string>();
             int pairCount = Math.Min(leftMarkIndex.Count, rightMarkIndex.Count);
             for (int i = 0; i < pairCount; i++)
             {
@@ -111,11 +111,11 @@ namespace RensaNix.CatRun.Test
                     Debug.LogError(String.Format("Term:{0}, right mark before left mark", term));
                     break;
                 }
-                string parma = translation.Substring(leftMarkIndex[i] + 1, rightMarkIndex[i] - leftMarkIndex[i] - 1);
-                parmas.Add(parma);
+                string parameter = translation.Substring(leftMarkIndex[i] + 1, rightMarkIndex[i] - leftMarkIndex[i] - 1);
+                parameters.Add(parameter);
             }
 
-            return parmas;
+            return parameters;
         }
 
         /// <summary>
