@@ -159,14 +159,13 @@ namespace RensaNix.CatRun.MainMenu
 
         public void QuitGame ()
         {
-            string animationName = "MainMenuQuit";
             if (onQuitGame == null)
             {
                 onQuitGame = new AnimationHelper.OnAnimationComplete (Application.Quit);
             }
             // Application.Quit is not called directly; it is handed to PlayAnimation as the
             // completion callback of "MainMenuQuit".
-            PlayAnimation (animationName, onQuitGame);
+            PlayAnimation ("MainMenuQuit", onQuitGame);
         }
 
         private void PlayAnimation (string animationName)
