@@ -21,47 +21,12 @@ namespace I2.Loc
 
         public static partial class Data_DiceAbility
         {
-            /// <summary>
-            /// Each getter is a computed property with no backing field, so every read of
-            /// DiceAbility_desc_5 runs the Get call below again. Two reads taken before and after a
-            /// language switch therefore return text in two different languages. Code that shows
-            /// this text must read the property again after the language changes; a string kept
-            /// from an earlier read stays in the old language.
-            /// </summary>
             public static string DiceAbility_desc_5 { get { return ScriptLocalization.Get("Data/DiceAbility/DiceAbility_desc_5", true, 0, true, false, null, null); } }
             public static string DiceAbility_desc_50 { get { return ScriptLocalization.Get("Data/DiceAbility/DiceAbility_desc_50", true, 0, true, false, null, null); } }
-            /// <summary>
-            /// The key string has three parts joined by slashes: the Data folder, the DiceAbility
-            /// category that matches the nested class name, and the entry name that matches the
-            /// property name. Keeping these in step is only a convention. The compiler checks none
-            /// of it, so a typo in the string still compiles and simply asks Get for a different
-            /// key.
-            /// </summary>
             public static string DiceAbility_desc_51 { get { return ScriptLocalization.Get("Data/DiceAbility/DiceAbility_desc_51", true, 0, true, false, null, null); } }
-            /// <summary>
-            /// All thirty getters in this class pass the same six trailing arguments to Get, so the
-            /// entries differ only in their key. If one property's arguments were changed, its text
-            /// would be processed differently from its neighbours while looking identical to
-            /// callers.
-            /// </summary>
             public static string DiceAbility_desc_52 { get { return ScriptLocalization.Get("Data/DiceAbility/DiceAbility_desc_52", true, 0, true, false, null, null); } }
-            /// <summary>
-            /// These getters fix their keys when the code is written. Code that picks an entry from
-            /// a number known only at run time cannot choose among these properties by that number.
-            /// The properties suit call sites where the wanted entry is known in advance.
-            /// </summary>
             public static string DiceAbility_desc_53 { get { return ScriptLocalization.Get("Data/DiceAbility/DiceAbility_desc_53", true, 0, true, false, null, null); } }
-            /// <summary>
-            /// The property is static and has no setter, so callers cannot assign a translation
-            /// through it. Changing the displayed text means editing the entry stored under this
-            /// key in the localization data, not this code.
-            /// </summary>
             public static string DiceAbility_desc_54 { get { return ScriptLocalization.Get("Data/DiceAbility/DiceAbility_desc_54", true, 0, true, false, null, null); } }
-            /// <summary>
-            /// The property returns a plain string. Any tags or placeholders inside the translated
-            /// entry pass through this getter untouched; whatever processing the text receives
-            /// happens inside Get, according to the arguments passed.
-            /// </summary>
             public static string DiceAbility_desc_55 { get { return ScriptLocalization.Get("Data/DiceAbility/DiceAbility_desc_55", true, 0, true, false, null, null); } }
             public static string DiceAbility_desc_57 { get { return ScriptLocalization.Get("Data/DiceAbility/DiceAbility_desc_57", true, 0, true, false, null, null); } }
             public static string DiceAbility_desc_58 { get { return ScriptLocalization.Get("Data/DiceAbility/DiceAbility_desc_58", true, 0, true, false, null, null); } }
@@ -71,20 +36,9 @@ namespace I2.Loc
             public static string DiceAbility_desc_61 { get { return ScriptLocalization.Get("Data/DiceAbility/DiceAbility_desc_61", true, 0, true, false, null, null); } }
             public static string DiceAbility_desc_62 { get { return ScriptLocalization.Get("Data/DiceAbility/DiceAbility_desc_62", true, 0, true, false, null, null); } }
             public static string DiceAbility_desc_63 { get { return ScriptLocalization.Get("Data/DiceAbility/DiceAbility_desc_63", true, 0, true, false, null, null); } }
-            /// <summary>
-            /// Removing or renaming one property breaks only the callers that use that exact name.
-            /// The key string inside is what ties the property to the translation data. Renaming
-            /// the property alone therefore leaves the lookup unchanged, while editing the string
-            /// alone changes which text comes back.
-            /// </summary>
             public static string DiceAbility_desc_64 { get { return ScriptLocalization.Get("Data/DiceAbility/DiceAbility_desc_64", true, 0, true, false, null, null); } }
             public static string DiceAbility_desc_65 { get { return ScriptLocalization.Get("Data/DiceAbility/DiceAbility_desc_65", true, 0, true, false, null, null); } }
             public static string DiceAbility_desc_66 { get { return ScriptLocalization.Get("Data/DiceAbility/DiceAbility_desc_66", true, 0, true, false, null, null); } }
-            /// <summary>
-            /// Because Get runs on every access, reading the same property several times while
-            /// building one piece of UI repeats the lookup each time. Reading it once into a local
-            /// string gives the same result, as long as the language does not change in between.
-            /// </summary>
             public static string DiceAbility_desc_67 { get { return ScriptLocalization.Get("Data/DiceAbility/DiceAbility_desc_67", true, 0, true, false, null, null); } }
             public static string DiceAbility_desc_68 { get { return ScriptLocalization.Get("Data/DiceAbility/DiceAbility_desc_68", true, 0, true, false, null, null); } }
             public static string DiceAbility_desc_69 { get { return ScriptLocalization.Get("Data/DiceAbility/DiceAbility_desc_69", true, 0, true, false, null, null); } }
@@ -92,21 +46,9 @@ namespace I2.Loc
             public static string DiceAbility_desc_70 { get { return ScriptLocalization.Get("Data/DiceAbility/DiceAbility_desc_70", true, 0, true, false, null, null); } }
             public static string DiceAbility_desc_71 { get { return ScriptLocalization.Get("Data/DiceAbility/DiceAbility_desc_71", true, 0, true, false, null, null); } }
             public static string DiceAbility_desc_72 { get { return ScriptLocalization.Get("Data/DiceAbility/DiceAbility_desc_72", true, 0, true, false, null, null); } }
-            /// <summary>
-            /// All keys in this class share the Data/DiceAbility/DiceAbility_ prefix and differ
-            /// only in the suffix after desc_. When adding a getter by copying a neighbour, the
-            /// suffix must change in both the property name and the key string, or the new property
-            /// will return its neighbour's text.
-            /// </summary>
             public static string DiceAbility_desc_73 { get { return ScriptLocalization.Get("Data/DiceAbility/DiceAbility_desc_73", true, 0, true, false, null, null); } }
             public static string DiceAbility_desc_74 { get { return ScriptLocalization.Get("Data/DiceAbility/DiceAbility_desc_74", true, 0, true, false, null, null); } }
             public static string DiceAbility_desc_75 { get { return ScriptLocalization.Get("Data/DiceAbility/DiceAbility_desc_75", true, 0, true, false, null, null); } }
-            /// <summary>
-            /// Calling code reaches these values through the full nested path, for example
-            /// ScriptLocalization.Data_DiceAbility.DiceAbility_desc_8. Data_DiceAbility is a class
-            /// nested inside ScriptLocalization, not a namespace, so a using directive cannot
-            /// shorten that path.
-            /// </summary>
             public static string DiceAbility_desc_8 { get { return ScriptLocalization.Get("Data/DiceAbility/DiceAbility_desc_8", true, 0, true, false, null, null); } }
             public static string DiceAbility_desc_9 { get { return ScriptLocalization.Get("Data/DiceAbility/DiceAbility_desc_9", true, 0, true, false, null, null); } }
         }
@@ -118,11 +60,6 @@ namespace I2.Loc
         public static partial class Data_Equipment
         {
             public static string Equipment_Desc1001 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Desc1001", true, 0, true, false, null, null); } }
-            /// <summary>
-            /// Each read performs a full lookup through Get. A list that shows many entries calls
-            /// one getter per entry each time it is drawn. A caller that caches these strings to
-            /// save those calls must refresh the cache when the language changes.
-            /// </summary>
             public static string Equipment_Desc1002 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Desc1002", true, 0, true, false, null, null); } }
             public static string Equipment_Desc1003 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Desc1003", true, 0, true, false, null, null); } }
             public static string Equipment_Desc1004 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Desc1004", true, 0, true, false, null, null); } }
@@ -135,11 +72,6 @@ namespace I2.Loc
             public static string Equipment_Desc1011 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Desc1011", true, 0, true, false, null, null); } }
             public static string Equipment_Desc1012 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Desc1012", true, 0, true, false, null, null); } }
             public static string Equipment_Desc1013 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Desc1013", true, 0, true, false, null, null); } }
-            /// <summary>
-            /// As in the dice class, all getters here pass the same trailing arguments to Get.
-            /// Copying a line keeps them consistent; only the suffix in the property name and in
-            /// the key string needs to change.
-            /// </summary>
             public static string Equipment_Desc1014 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Desc1014", true, 0, true, false, null, null); } }
             public static string Equipment_Desc1015 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Desc1015", true, 0, true, false, null, null); } }
             public static string Equipment_Desc1016 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Desc1016", true, 0, true, false, null, null); } }
@@ -149,11 +81,6 @@ namespace I2.Loc
             public static string Equipment_Desc1021 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Desc1021", true, 0, true, false, null, null); } }
             public static string Equipment_Desc1022 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Desc1022", true, 0, true, false, null, null); } }
             public static string Equipment_Desc1023 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Desc1023", true, 0, true, false, null, null); } }
-            /// <summary>
-            /// Every getter here lives under the Data/Equipment path. An entry moved to another
-            /// folder in the localization data would need its key string updated here, or Get would
-            /// be asked for a path that no longer holds it.
-            /// </summary>
             public static string Equipment_Desc1025 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Desc1025", true, 0, true, false, null, null); } }
             public static string Equipment_Desc1026 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Desc1026", true, 0, true, false, null, null); } }
             public static string Equipment_Desc1027 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Desc1027", true, 0, true, false, null, null); } }
@@ -161,11 +88,6 @@ namespace I2.Loc
             public static string Equipment_Desc1029 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Desc1029", true, 0, true, false, null, null); } }
             public static string Equipment_Desc1030 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Desc1030", true, 0, true, false, null, null); } }
             public static string Equipment_Desc1031 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Desc1031", true, 0, true, false, null, null); } }
-            /// <summary>
-            /// The getters have no dependence on one another or on any shared state in this class.
-            /// Each one's result depends only on its own key and on what Get returns at the moment
-            /// of the read.
-            /// </summary>
             public static string Equipment_Desc1032 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Desc1032", true, 0, true, false, null, null); } }
             public static string Equipment_Desc1033 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Desc1033", true, 0, true, false, null, null); } }
             public static string Equipment_Desc1034 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Desc1034", true, 0, true, false, null, null); } }
@@ -173,10 +95,6 @@ namespace I2.Loc
             public static string Equipment_Desc1036 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Desc1036", true, 0, true, false, null, null); } }
             public static string Equipment_Desc1037 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Desc1037", true, 0, true, false, null, null); } }
             public static string Equipment_Desc1038 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Desc1038", true, 0, true, false, null, null); } }
-            /// <summary>
-            /// Reading a property has no effect beyond calling Get. Nothing in this class records
-            /// which entries were read, so reading one entry has no influence on any later read.
-            /// </summary>
             public static string Equipment_Desc1039 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Desc1039", true, 0, true, false, null, null); } }
             public static string Equipment_Desc1040 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Desc1040", true, 0, true, false, null, null); } }
             public static string Equipment_Desc1041 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Desc1041", true, 0, true, false, null, null); } }
@@ -185,19 +103,9 @@ namespace I2.Loc
             public static string Equipment_Desc1044 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Desc1044", true, 0, true, false, null, null); } }
             public static string Equipment_Desc1045 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Desc1045", true, 0, true, false, null, null); } }
             public static string Equipment_Desc1046 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Desc1046", true, 0, true, false, null, null); } }
-            /// <summary>
-            /// Because the property names are compile-time members, a caller referring to an entry
-            /// that is later removed fails to build instead of failing at run time. Only the key
-            /// string inside stays unchecked until Get is actually called.
-            /// </summary>
             public static string Equipment_Desc1047 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Desc1047", true, 0, true, false, null, null); } }
             public static string Equipment_Desc1048 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Desc1048", true, 0, true, false, null, null); } }
             public static string Equipment_Desc1049 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Desc1049", true, 0, true, false, null, null); } }
-            /// <summary>
-            /// The Desc family continues here with suffixes starting at 1502. The step from 1049 to
-            /// 1502 exists only in the keys themselves. Nothing in this class attaches any meaning
-            /// or range check to a suffix.
-            /// </summary>
             public static string Equipment_Desc1502 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Desc1502", true, 0, true, false, null, null); } }
             public static string Equipment_Desc1503 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Desc1503", true, 0, true, false, null, null); } }
             public static string Equipment_Desc1504 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Desc1504", true, 0, true, false, null, null); } }
@@ -215,11 +123,6 @@ namespace I2.Loc
             public static string Equipment_Desc1519 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Desc1519", true, 0, true, false, null, null); } }
             public static string Equipment_Desc1521 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Desc1521", true, 0, true, false, null, null); } }
             public static string Equipment_Desc1522 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Desc1522", true, 0, true, false, null, null); } }
-            /// <summary>
-            /// Each key string repeats the property name in full after the Data/Equipment/ path.
-            /// Searching the code for the full key finds exactly one getter, which helps trace a
-            /// translation entry back to its call sites.
-            /// </summary>
             public static string Equipment_Desc1523 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Desc1523", true, 0, true, false, null, null); } }
             public static string Equipment_Desc1524 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Desc1524", true, 0, true, false, null, null); } }
             public static string Equipment_Desc1525 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Desc1525", true, 0, true, false, null, null); } }
@@ -230,11 +133,6 @@ namespace I2.Loc
             public static string Equipment_Desc1530 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Desc1530", true, 0, true, false, null, null); } }
             public static string Equipment_Desc1531 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Desc1531", true, 0, true, false, null, null); } }
             public static string Equipment_Desc1532 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Desc1532", true, 0, true, false, null, null); } }
-            /// <summary>
-            /// Like every getter here, this one returns only what Get yields for its key. What a
-            /// read produces when the key has no entry for the current language is decided inside
-            /// Get, not in this class.
-            /// </summary>
             public static string Equipment_Desc1533 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Desc1533", true, 0, true, false, null, null); } }
             public static string Equipment_Desc1534 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Desc1534", true, 0, true, false, null, null); } }
             public static string Equipment_Desc1535 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Desc1535", true, 0, true, false, null, null); } }
@@ -255,11 +153,6 @@ namespace I2.Loc
             public static string Equipment_Desc2504 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Desc2504", true, 0, true, false, null, null); } }
             public static string Equipment_Desc2505 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Desc2505", true, 0, true, false, null, null); } }
             public static string Equipment_Desc2506 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Desc2506", true, 0, true, false, null, null); } }
-            /// <summary>
-            /// Among these four-digit keys, only the final digit varies from one line to the next.
-            /// That makes a wrongly copied suffix easy to miss, and such a getter would quietly
-            /// return another entry's text.
-            /// </summary>
             public static string Equipment_Desc2507 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Desc2507", true, 0, true, false, null, null); } }
             public static string Equipment_Desc2508 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Desc2508", true, 0, true, false, null, null); } }
             public static string Equipment_Desc2509 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Desc2509", true, 0, true, false, null, null); } }
@@ -270,11 +163,6 @@ namespace I2.Loc
             public static string Equipment_Name1004 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Name1004", true, 0, true, false, null, null); } }
             public static string Equipment_Name1005 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Name1005", true, 0, true, false, null, null); } }
             public static string Equipment_Name1006 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Name1006", true, 0, true, false, null, null); } }
-            /// <summary>
-            /// Name getters are as independent as the Desc ones. A caller showing an entry's name
-            /// and description makes two separate Get calls, and each reflects the language current
-            /// at its own moment.
-            /// </summary>
             public static string Equipment_Name1007 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Name1007", true, 0, true, false, null, null); } }
             public static string Equipment_Name1008 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Name1008", true, 0, true, false, null, null); } }
             public static string Equipment_Name1009 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Name1009", true, 0, true, false, null, null); } }
@@ -295,11 +183,6 @@ namespace I2.Loc
             public static string Equipment_Name1026 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Name1026", true, 0, true, false, null, null); } }
             public static string Equipment_Name1027 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Name1027", true, 0, true, false, null, null); } }
             public static string Equipment_Name1028 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Name1028", true, 0, true, false, null, null); } }
-            /// <summary>
-            /// Because every name is looked up on each read, a label that displays one of these
-            /// values shows a stale language if it stores the string once and is never refreshed
-            /// after a language switch.
-            /// </summary>
             public static string Equipment_Name1029 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Name1029", true, 0, true, false, null, null); } }
             public static string Equipment_Name1030 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Name1030", true, 0, true, false, null, null); } }
             public static string Equipment_Name1031 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Name1031", true, 0, true, false, null, null); } }
@@ -310,10 +193,6 @@ namespace I2.Loc
             public static string Equipment_Name1036 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Name1036", true, 0, true, false, null, null); } }
             public static string Equipment_Name1037 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Name1037", true, 0, true, false, null, null); } }
             public static string Equipment_Name1038 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Name1038", true, 0, true, false, null, null); } }
-            /// <summary>
-            /// Adding an entry to this family means adding a getter with the matching suffix in
-            /// both the property name and the key, placed in numeric position within the Name run.
-            /// </summary>
             public static string Equipment_Name1039 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Name1039", true, 0, true, false, null, null); } }
             public static string Equipment_Name1040 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Name1040", true, 0, true, false, null, null); } }
             public static string Equipment_Name1041 { get { return ScriptLocalization.Get("Data/Equipment/Equipment_Name1041", true, 0, true, false, null, null); } }

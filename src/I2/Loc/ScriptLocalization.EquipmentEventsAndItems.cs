@@ -13,23 +13,11 @@ namespace I2.Loc
 
 		public static partial class Data_Equipment
 		{
-			/// <summary>
-			/// Equipment keys are "Data/Equipment/" plus the property name, so Equipment_Name1503
-			/// looks up "Data/Equipment/Equipment_Name1503". Only the literal decides the lookup.
-			/// Renaming the property leaves the key as it is, and a typo in the literal still
-			/// compiles and is noticed only at run time. Because this class is partial, more
-			/// equipment properties may be declared in another part of it. Any name added there
-			/// must not clash with the names here.
-			/// </summary>
 			public static string Equipment_Name1503 { get { return Get("Data/Equipment/Equipment_Name1503", true ); } }
 			public static string Equipment_Name1504 { get { return Get("Data/Equipment/Equipment_Name1504", true ); } }
 			public static string Equipment_Name1505 { get { return Get("Data/Equipment/Equipment_Name1505", true ); } }
 			public static string Equipment_Name1506 { get { return Get("Data/Equipment/Equipment_Name1506", true ); } }
 			public static string Equipment_Name1507 { get { return Get("Data/Equipment/Equipment_Name1507", true ); } }
-			/// <summary>
-			/// The 1500 series skips some numbers: 1508 just above this line, then 1514, 1517 and
-			/// 1520 further down. Those ids have no property in this part of the class.
-			/// </summary>
 			public static string Equipment_Name1509 { get { return Get("Data/Equipment/Equipment_Name1509", true ); } }
 			public static string Equipment_Name1510 { get { return Get("Data/Equipment/Equipment_Name1510", true ); } }
 			public static string Equipment_Name1511 { get { return Get("Data/Equipment/Equipment_Name1511", true ); } }
@@ -61,10 +49,6 @@ namespace I2.Loc
 			public static string Equipment_Name1540 { get { return Get("Data/Equipment/Equipment_Name1540", true ); } }
 			public static string Equipment_Name1541 { get { return Get("Data/Equipment/Equipment_Name1541", true ); } }
 			public static string Equipment_Name1542 { get { return Get("Data/Equipment/Equipment_Name1542", true ); } }
-			/// <summary>
-			/// The numbering jumps here from the 1500 series to the 2000 series, and then to the
-			/// 2500 series at the next group. Only the ids written out get a property.
-			/// </summary>
 			public static string Equipment_Name2001 { get { return Get("Data/Equipment/Equipment_Name2001", true ); } }
 			public static string Equipment_Name2002 { get { return Get("Data/Equipment/Equipment_Name2002", true ); } }
 			public static string Equipment_Name2003 { get { return Get("Data/Equipment/Equipment_Name2003", true ); } }
@@ -81,20 +65,8 @@ namespace I2.Loc
 			public static string Equipment_Name500 { get { return Get("Data/Equipment/Equipment_Name500", true ); } }
 		}
 
-		/// <summary>
-		/// Unlike Data_Equipment, this class is not partial, so this declaration holds every member
-		/// and new event description properties must be added here. Its Get call can only bind to
-		/// the static member of the enclosing ScriptLocalization, because a static nested class has
-		/// no base type and no other part that could supply one. The keys follow the shared
-		/// pattern, so Event_0_0 reads "Data/EventDesc/Event_0_0".
-		/// </summary>
 		public static class Data_EventDesc
 		{
-			/// <summary>
-			/// Each name carries two numbers joined by an underscore. The first group has second
-			/// numbers 0 to 3, the second group 0 to 3, the third 0 to 2 and the fourth only 0, so
-			/// names such as Event_2_3 or Event_3_1 have no property.
-			/// </summary>
 			public static string Event_0_0 { get { return Get("Data/EventDesc/Event_0_0", true ); } }
 			public static string Event_0_1 { get { return Get("Data/EventDesc/Event_0_1", true ); } }
 			public static string Event_0_2 { get { return Get("Data/EventDesc/Event_0_2", true ); } }
@@ -109,34 +81,16 @@ namespace I2.Loc
 			public static string Event_3_0 { get { return Get("Data/EventDesc/Event_3_0", true ); } }
 		}
 
-		/// <summary>
-		/// Holds a single property. Its key segment "EventDescRandomSen" is the class name without
-		/// the "Data_" prefix, the same naming the other groups use.
-		/// </summary>
 		public static class Data_EventDescRandomSen
 		{
-			/// <summary>
-			/// Looks up "Data/EventDescRandomSen/Event_113" on every read. The number is part of
-			/// the key, and nothing else in this code refers to it.
-			/// </summary>
 			public static string Event_113 { get { return Get("Data/EventDescRandomSen/Event_113", true ); } }
 		}
 
-		/// <summary>
-		/// Also not partial, so this is the complete set of description properties. Its ids do not
-		/// match Data_ItemName one to one. Item_Desc_999 has no name counterpart, and Item_Name_34
-		/// to Item_Name_37, Item_Name_39 and Item_Name_2011 have no description here. Code that
-		/// shows both a name and a description for one id cannot assume both properties exist.
-		/// </summary>
 		public static class Data_ItemDesc
 		{
 			public static string Item_Desc_0 { get { return Get("Data/ItemDesc/Item_Desc_0", true ); } }
 			public static string Item_Desc_1 { get { return Get("Data/ItemDesc/Item_Desc_1", true ); } }
 			public static string Item_Desc_10 { get { return Get("Data/ItemDesc/Item_Desc_10", true ); } }
-			/// <summary>
-			/// The ids 1000 to 1008 form an unbroken run here, and Data_ItemName has the same nine
-			/// ids, so these entries do pair up one for one.
-			/// </summary>
 			public static string Item_Desc_1000 { get { return Get("Data/ItemDesc/Item_Desc_1000", true ); } }
 			public static string Item_Desc_1001 { get { return Get("Data/ItemDesc/Item_Desc_1001", true ); } }
 			public static string Item_Desc_1002 { get { return Get("Data/ItemDesc/Item_Desc_1002", true ); } }
@@ -153,10 +107,6 @@ namespace I2.Loc
 			public static string Item_Desc_2001 { get { return Get("Data/ItemDesc/Item_Desc_2001", true ); } }
 			public static string Item_Desc_2002 { get { return Get("Data/ItemDesc/Item_Desc_2002", true ); } }
 			public static string Item_Desc_2003 { get { return Get("Data/ItemDesc/Item_Desc_2003", true ); } }
-			/// <summary>
-			/// Item_Desc_2004 has no property, because the list goes straight from 2003 to 2005.
-			/// The same gap appears in the item names.
-			/// </summary>
 			public static string Item_Desc_2005 { get { return Get("Data/ItemDesc/Item_Desc_2005", true ); } }
 			public static string Item_Desc_2006 { get { return Get("Data/ItemDesc/Item_Desc_2006", true ); } }
 			public static string Item_Desc_2007 { get { return Get("Data/ItemDesc/Item_Desc_2007", true ); } }
@@ -199,19 +149,9 @@ namespace I2.Loc
 
 		public static partial class Data_ItemName
 		{
-			/// <summary>
-			/// Follows the same pattern as the descriptions, with keys under "Data/ItemName/", so
-			/// Item_Name_0 reads "Data/ItemName/Item_Name_0". This class is partial, so more name
-			/// properties may live in another part. Any addition must keep both the property name
-			/// and the key distinct from these.
-			/// </summary>
 			public static string Item_Name_0 { get { return Get("Data/ItemName/Item_Name_0", true ); } }
 			public static string Item_Name_1 { get { return Get("Data/ItemName/Item_Name_1", true ); } }
 			public static string Item_Name_10 { get { return Get("Data/ItemName/Item_Name_10", true ); } }
-			/// <summary>
-			/// Item_Name_1000 to Item_Name_1008 match the description ids 1000 to 1008 exactly, so
-			/// both properties exist for each of these ids.
-			/// </summary>
 			public static string Item_Name_1000 { get { return Get("Data/ItemName/Item_Name_1000", true ); } }
 			public static string Item_Name_1001 { get { return Get("Data/ItemName/Item_Name_1001", true ); } }
 			public static string Item_Name_1002 { get { return Get("Data/ItemName/Item_Name_1002", true ); } }
@@ -234,10 +174,6 @@ namespace I2.Loc
 			public static string Item_Name_2008 { get { return Get("Data/ItemName/Item_Name_2008", true ); } }
 			public static string Item_Name_2009 { get { return Get("Data/ItemName/Item_Name_2009", true ); } }
 			public static string Item_Name_2010 { get { return Get("Data/ItemName/Item_Name_2010", true ); } }
-			/// <summary>
-			/// Item_Name_2011 exists only among the names, because Data_ItemDesc stops at
-			/// Item_Desc_2010.
-			/// </summary>
 			public static string Item_Name_2011 { get { return Get("Data/ItemName/Item_Name_2011", true ); } }
 			public static string Item_Name_3 { get { return Get("Data/ItemName/Item_Name_3", true ); } }
 			public static string Item_Name_30 { get { return Get("Data/ItemName/Item_Name_30", true ); } }
@@ -257,10 +193,6 @@ namespace I2.Loc
 			public static string Item_Name_3301 { get { return Get("Data/ItemName/Item_Name_3301", true ); } }
 			public static string Item_Name_3302 { get { return Get("Data/ItemName/Item_Name_3302", true ); } }
 			public static string Item_Name_3303 { get { return Get("Data/ItemName/Item_Name_3303", true ); } }
-			/// <summary>
-			/// Names 34 to 37 and 39 have properties only here, and Item_Name_38 has none in this
-			/// part. Lookups by id should therefore not assume a contiguous range.
-			/// </summary>
 			public static string Item_Name_34 { get { return Get("Data/ItemName/Item_Name_34", true ); } }
 			public static string Item_Name_3401 { get { return Get("Data/ItemName/Item_Name_3401", true ); } }
 			public static string Item_Name_3402 { get { return Get("Data/ItemName/Item_Name_3402", true ); } }
@@ -272,10 +204,6 @@ namespace I2.Loc
 			public static string Item_Name_3601 { get { return Get("Data/ItemName/Item_Name_3601", true ); } }
 			public static string Item_Name_3602 { get { return Get("Data/ItemName/Item_Name_3602", true ); } }
 			public static string Item_Name_37 { get { return Get("Data/ItemName/Item_Name_37", true ); } }
-			/// <summary>
-			/// Item_Name_39 directly follows Item_Name_37, so an id of 38 cannot be read through a
-			/// property of this class as declared here.
-			/// </summary>
 			public static string Item_Name_39 { get { return Get("Data/ItemName/Item_Name_39", true ); } }
 			public static string Item_Name_4 { get { return Get("Data/ItemName/Item_Name_4", true ); } }
 			public static string Item_Name_5 { get { return Get("Data/ItemName/Item_Name_5", true ); } }

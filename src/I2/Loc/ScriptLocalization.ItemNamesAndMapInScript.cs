@@ -12,45 +12,19 @@ namespace I2.Loc
 	{
 		public static partial class Data_ItemName
 		{
-			/// <summary>
-			/// Reads term Data/ItemName/Item_Name_999. The underscores here belong to the term name
-			/// and are copied into the property name unchanged, unlike the underscores in class
-			/// names, which stand for slashes in the path. Data_ItemName is partial, so C# merges
-			/// every declaration of it into one class at compile time.
-			/// </summary>
 			public static string Item_Name_999 { get { return ScriptLocalization.Get("Data/ItemName/Item_Name_999"); } } 
 		}
 
-		/// <summary>
-		/// Groups the terms whose path starts with Data/MapInScript/BuildUpUIManager. Each getter
-		/// runs the lookup on every read, so a UI text that stores the returned string keeps the
-		/// earlier language after a language change until the property is read again.
-		/// </summary>
 		public static class Data_MapInScript_BuildUpUIManager
 		{
-			/// <summary>
-			/// Each property holds its key as a string literal. Renaming the property with a
-			/// refactoring tool leaves the lookup untouched, but a typo in the literal still
-			/// compiles and only shows at run time, when the lookup finds no such term.
-			/// </summary>
 			public static string BuildBuy { get { return ScriptLocalization.Get("Data/MapInScript/BuildUpUIManager/BuildBuy"); } } 
 			public static string BuildChooseFull { get { return ScriptLocalization.Get("Data/MapInScript/BuildUpUIManager/BuildChooseFull"); } } 
 			public static string BuildDice { get { return ScriptLocalization.Get("Data/MapInScript/BuildUpUIManager/BuildDice"); } } 
 			public static string BuildDrop { get { return ScriptLocalization.Get("Data/MapInScript/BuildUpUIManager/BuildDrop"); } } 
 			public static string BuildExit { get { return ScriptLocalization.Get("Data/MapInScript/BuildUpUIManager/BuildExit"); } } 
 			public static string BuildIcon { get { return ScriptLocalization.Get("Data/MapInScript/BuildUpUIManager/BuildIcon"); } } 
-			/// <summary>
-			/// BuildLevel, like every property here, takes no arguments and returns the stored text
-			/// as it is, so any values the caller wants shown with it have to be inserted after the
-			/// call.
-			/// </summary>
 			public static string BuildLevel { get { return ScriptLocalization.Get("Data/MapInScript/BuildUpUIManager/BuildLevel"); } } 
 			public static string BuildNextPlayerInfo { get { return ScriptLocalization.Get("Data/MapInScript/BuildUpUIManager/BuildNextPlayerInfo"); } } 
-			/// <summary>
-			/// BuildNotEnough, BuildNotUnlock and BuildUnlock read three independent terms. Nothing
-			/// here checks game state, so choosing which one to show is left entirely to the
-			/// caller.
-			/// </summary>
 			public static string BuildNotEnough { get { return ScriptLocalization.Get("Data/MapInScript/BuildUpUIManager/BuildNotEnough"); } } 
 			public static string BuildNotSuitClassId { get { return ScriptLocalization.Get("Data/MapInScript/BuildUpUIManager/BuildNotSuitClassId"); } } 
 			public static string BuildNotUnlock { get { return ScriptLocalization.Get("Data/MapInScript/BuildUpUIManager/BuildNotUnlock"); } } 
@@ -60,31 +34,16 @@ namespace I2.Loc
 			public static string TakeARest { get { return ScriptLocalization.Get("Data/MapInScript/BuildUpUIManager/TakeARest"); } } 
 		}
 
-		/// <summary>
-		/// Single-term group for Data/MapInScript/Cook. The class name maps back to the path by
-		/// turning each underscore into a slash, so Data_MapInScript_Cook gives
-		/// Data/MapInScript/Cook, and CantCookHere then ends the key.
-		/// </summary>
 		public static class Data_MapInScript_Cook
 		{
 			public static string CantCookHere { get { return ScriptLocalization.Get("Data/MapInScript/Cook/CantCookHere"); } } 
 		}
 
-		/// <summary>
-		/// Single-term group for Data/MapInScript/DeadInfoUIManager. The getter does a fresh lookup
-		/// whenever the text is read, so it follows the current language without any refresh step
-		/// here.
-		/// </summary>
 		public static class Data_MapInScript_DeadInfoUIManager
 		{
 			public static string DeadInfo { get { return ScriptLocalization.Get("Data/MapInScript/DeadInfoUIManager/DeadInfo"); } } 
 		}
 
-		/// <summary>
-		/// Terms under Data/MapInScript/DragItem. Reading DragSell, for example, passes
-		/// Data/MapInScript/DragItem/DragSell to ScriptLocalization.Get and returns the text that
-		/// term holds for the active language.
-		/// </summary>
 		public static class Data_MapInScript_DragItem
 		{
 			public static string DragDrop { get { return ScriptLocalization.Get("Data/MapInScript/DragItem/DragDrop"); } } 
@@ -94,37 +53,18 @@ namespace I2.Loc
 			public static string DragItemSpecial { get { return ScriptLocalization.Get("Data/MapInScript/DragItem/DragItemSpecial"); } } 
 			public static string DragItemUse { get { return ScriptLocalization.Get("Data/MapInScript/DragItem/DragItemUse"); } } 
 			public static string DragSell { get { return ScriptLocalization.Get("Data/MapInScript/DragItem/DragSell"); } } 
-			/// <summary>
-			/// DragUpdateOrNot and DragUpdateSucc are two separate terms. Which of them is shown,
-			/// and in what order, is decided entirely by the calling code.
-			/// </summary>
 			public static string DragUpdateOrNot { get { return ScriptLocalization.Get("Data/MapInScript/DragItem/DragUpdateOrNot"); } } 
 			public static string DragUpdateSucc { get { return ScriptLocalization.Get("Data/MapInScript/DragItem/DragUpdateSucc"); } } 
 			public static string DragUseItem { get { return ScriptLocalization.Get("Data/MapInScript/DragItem/DragUseItem"); } } 
-			/// <summary>
-			/// ItemWithMaxHpCantUse lacks the Drag prefix of its neighbours but still sits under
-			/// the DragItem path. The literal key, not the property name, decides which term is
-			/// read.
-			/// </summary>
 			public static string ItemWithMaxHpCantUse { get { return ScriptLocalization.Get("Data/MapInScript/DragItem/ItemWithMaxHpCantUse"); } } 
 		}
 
-		/// <summary>
-		/// Terms under Data/MapInScript/EquipBarUIManager, looked up again each time a property is
-		/// accessed.
-		/// </summary>
 		public static class Data_MapInScript_EquipBarUIManager
 		{
 			public static string EquipBarCantEquip { get { return ScriptLocalization.Get("Data/MapInScript/EquipBarUIManager/EquipBarCantEquip"); } } 
 			public static string EquipBarUnlock { get { return ScriptLocalization.Get("Data/MapInScript/EquipBarUIManager/EquipBarUnlock"); } } 
 		}
 
-		/// <summary>
-		/// Terms under Data/MapInScript/EventDescript, whose last path segment carries an Event_
-		/// prefix that the property names copy. Most have a namesake without the prefix in
-		/// Data_MapInScript_EventDescriptInMainEvent. For example, Event_CoinToHp here and CoinToHp
-		/// there read two distinct terms, so each can hold its own translation.
-		/// </summary>
 		public static class Data_MapInScript_EventDescript
 		{
 			public static string Event_Armor { get { return ScriptLocalization.Get("Data/MapInScript/EventDescript/Event_Armor"); } } 
@@ -134,11 +74,6 @@ namespace I2.Loc
 			public static string Event_AttackOnce { get { return ScriptLocalization.Get("Data/MapInScript/EventDescript/Event_AttackOnce"); } } 
 			public static string Event_AvoidBattle { get { return ScriptLocalization.Get("Data/MapInScript/EventDescript/Event_AvoidBattle"); } } 
 			public static string Event_AvoidNegativeEvents { get { return ScriptLocalization.Get("Data/MapInScript/EventDescript/Event_AvoidNegativeEvents"); } } 
-			/// <summary>
-			/// The CoinTo family, and the HpTo and StarveTo families below, are spelled out with
-			/// one property per term. Nothing builds keys from parts at run time, so a new variant
-			/// needs both a new property and a matching term entry.
-			/// </summary>
 			public static string Event_CoinToChoose { get { return ScriptLocalization.Get("Data/MapInScript/EventDescript/Event_CoinToChoose"); } } 
 			public static string Event_CoinToCyanCard { get { return ScriptLocalization.Get("Data/MapInScript/EventDescript/Event_CoinToCyanCard"); } } 
 			public static string Event_CoinToHp { get { return ScriptLocalization.Get("Data/MapInScript/EventDescript/Event_CoinToHp"); } } 
@@ -146,13 +81,6 @@ namespace I2.Loc
 			public static string Event_CoinToPurpleCard { get { return ScriptLocalization.Get("Data/MapInScript/EventDescript/Event_CoinToPurpleCard"); } } 
 			public static string Event_CoinToRedCard { get { return ScriptLocalization.Get("Data/MapInScript/EventDescript/Event_CoinToRedCard"); } } 
 			public static string Event_CoinToStarve { get { return ScriptLocalization.Get("Data/MapInScript/EventDescript/Event_CoinToStarve"); } } 
-			/// <summary>
-			/// Event_ControlDice has no namesake in the main-event group. The same is true of
-			/// AvoidNegativeEvents, DropAnItem, EatAnItem, EventNowEnd, Gain, LoseAnItem,
-			/// LowerThanARecoverHp, MainEvent, SetATreasure, StartABattle and StartCook. Code that
-			/// moves between the two groups by adding or dropping Event_ therefore cannot assume a
-			/// match.
-			/// </summary>
 			public static string Event_ControlDice { get { return ScriptLocalization.Get("Data/MapInScript/EventDescript/Event_ControlDice"); } } 
 			public static string Event_Crit { get { return ScriptLocalization.Get("Data/MapInScript/EventDescript/Event_Crit"); } } 
 			public static string Event_CritOnce { get { return ScriptLocalization.Get("Data/MapInScript/EventDescript/Event_CritOnce"); } } 
@@ -176,11 +104,6 @@ namespace I2.Loc
 			public static string Event_HpToCritR { get { return ScriptLocalization.Get("Data/MapInScript/EventDescript/Event_HpToCritR"); } } 
 			public static string Event_HpToItem { get { return ScriptLocalization.Get("Data/MapInScript/EventDescript/Event_HpToItem"); } } 
 			public static string Event_HpToStarve { get { return ScriptLocalization.Get("Data/MapInScript/EventDescript/Event_HpToStarve"); } } 
-			/// <summary>
-			/// Its main-event namesake is ItemToCoin, without the final s. A mapping that only
-			/// strips the Event_ prefix turns Event_ItemToCoins into ItemToCoins, which names no
-			/// property in that group.
-			/// </summary>
 			public static string Event_ItemToCoins { get { return ScriptLocalization.Get("Data/MapInScript/EventDescript/Event_ItemToCoins"); } } 
 			public static string Event_ItemToHp { get { return ScriptLocalization.Get("Data/MapInScript/EventDescript/Event_ItemToHp"); } } 
 			public static string Event_ItemToItemOrEquip { get { return ScriptLocalization.Get("Data/MapInScript/EventDescript/Event_ItemToItemOrEquip"); } } 
@@ -191,11 +114,6 @@ namespace I2.Loc
 			public static string Event_SetATreasure { get { return ScriptLocalization.Get("Data/MapInScript/EventDescript/Event_SetATreasure"); } } 
 			public static string Event_StartABattle { get { return ScriptLocalization.Get("Data/MapInScript/EventDescript/Event_StartABattle"); } } 
 			public static string Event_StartCook { get { return ScriptLocalization.Get("Data/MapInScript/EventDescript/Event_StartCook"); } } 
-			/// <summary>
-			/// Event_Starve and Event_StarveProb, like Event_Hp and Event_HpProb, are separate
-			/// terms. The getters add nothing to them, so any amount or chance in the final text
-			/// comes from the caller.
-			/// </summary>
 			public static string Event_Starve { get { return ScriptLocalization.Get("Data/MapInScript/EventDescript/Event_Starve"); } } 
 			public static string Event_StarveProb { get { return ScriptLocalization.Get("Data/MapInScript/EventDescript/Event_StarveProb"); } } 
 			public static string Event_StarveToArmor { get { return ScriptLocalization.Get("Data/MapInScript/EventDescript/Event_StarveToArmor"); } } 
@@ -211,20 +129,10 @@ namespace I2.Loc
 			public static string Event_StarveToMonsters { get { return ScriptLocalization.Get("Data/MapInScript/EventDescript/Event_StarveToMonsters"); } } 
 		}
 
-		/// <summary>
-		/// Terms under Data/MapInScript/EventDescriptInMainEvent, with property names equal to the
-		/// last path segment and no prefix. Besides the names it shares with the Event_ group, this
-		/// group has four Percent terms that the Event_ group lacks: ArmorPercent, AttackPercent,
-		/// HpMaxPercent and HpPercent.
-		/// </summary>
 		public static class Data_MapInScript_EventDescriptInMainEvent
 		{
 			public static string Armor { get { return ScriptLocalization.Get("Data/MapInScript/EventDescriptInMainEvent/Armor"); } } 
 			public static string ArmorContinue { get { return ScriptLocalization.Get("Data/MapInScript/EventDescriptInMainEvent/ArmorContinue"); } } 
-			/// <summary>
-			/// ArmorPercent reads its own term rather than building on Armor, so each of the pair
-			/// has to be translated separately.
-			/// </summary>
 			public static string ArmorPercent { get { return ScriptLocalization.Get("Data/MapInScript/EventDescriptInMainEvent/ArmorPercent"); } } 
 			public static string ArmorToItem { get { return ScriptLocalization.Get("Data/MapInScript/EventDescriptInMainEvent/ArmorToItem"); } } 
 			public static string Attack { get { return ScriptLocalization.Get("Data/MapInScript/EventDescriptInMainEvent/Attack"); } } 
@@ -246,10 +154,6 @@ namespace I2.Loc
 			public static string GetItemOrEquip { get { return ScriptLocalization.Get("Data/MapInScript/EventDescriptInMainEvent/GetItemOrEquip"); } } 
 			public static string GetPurpleCard { get { return ScriptLocalization.Get("Data/MapInScript/EventDescriptInMainEvent/GetPurpleCard"); } } 
 			public static string GetRedCard { get { return ScriptLocalization.Get("Data/MapInScript/EventDescriptInMainEvent/GetRedCard"); } } 
-			/// <summary>
-			/// Hp, HpMax, HpMaxPercent and HpPercent are four independent lookups, and none of them
-			/// calls another.
-			/// </summary>
 			public static string Hp { get { return ScriptLocalization.Get("Data/MapInScript/EventDescriptInMainEvent/Hp"); } } 
 			public static string HpMax { get { return ScriptLocalization.Get("Data/MapInScript/EventDescriptInMainEvent/HpMax"); } } 
 			public static string HpMaxPercent { get { return ScriptLocalization.Get("Data/MapInScript/EventDescriptInMainEvent/HpMaxPercent"); } } 
@@ -262,10 +166,6 @@ namespace I2.Loc
 			public static string HpToCritR { get { return ScriptLocalization.Get("Data/MapInScript/EventDescriptInMainEvent/HpToCritR"); } } 
 			public static string HpToItem { get { return ScriptLocalization.Get("Data/MapInScript/EventDescriptInMainEvent/HpToItem"); } } 
 			public static string HpToStarve { get { return ScriptLocalization.Get("Data/MapInScript/EventDescriptInMainEvent/HpToStarve"); } } 
-			/// <summary>
-			/// ItemToCoin here pairs with Event_ItemToCoins in the other group. Each literal has to
-			/// match its own term exactly, so editing one key gives no reason to change the other.
-			/// </summary>
 			public static string ItemToCoin { get { return ScriptLocalization.Get("Data/MapInScript/EventDescriptInMainEvent/ItemToCoin"); } } 
 			public static string ItemToHp { get { return ScriptLocalization.Get("Data/MapInScript/EventDescriptInMainEvent/ItemToHp"); } } 
 			public static string ItemToItemOrEquip { get { return ScriptLocalization.Get("Data/MapInScript/EventDescriptInMainEvent/ItemToItemOrEquip"); } } 
@@ -285,44 +185,18 @@ namespace I2.Loc
 			public static string StarveToMonsters { get { return ScriptLocalization.Get("Data/MapInScript/EventDescriptInMainEvent/StarveToMonsters"); } } 
 		}
 
-		/// <summary>
-		/// Terms under Data/MapInScript/EventManager.
-		/// </summary>
 		public static class Data_MapInScript_EventManager
 		{
-			/// <summary>
-			/// EventControlDiceStart lives under the EventManager path, not the EventDescript path,
-			/// so it is a different term from Event_ControlDice even though both names contain
-			/// ControlDice.
-			/// </summary>
 			public static string EventControlDiceStart { get { return ScriptLocalization.Get("Data/MapInScript/EventManager/EventControlDiceStart"); } } 
-			/// <summary>
-			/// EventKeepFormat returns the stored text with no substitution. If the translated text
-			/// holds placeholders, the caller fills them after the call.
-			/// </summary>
 			public static string EventKeepFormat { get { return ScriptLocalization.Get("Data/MapInScript/EventManager/EventKeepFormat"); } } 
 		}
 
 		public static partial class Data_MapInScript_ItemTipUIManager
 		{
-			/// <summary>
-			/// First of the Data/MapInScript/ItemTipUIManager terms. Its class is partial, like
-			/// Data_ItemName, so every declaration of it merges into one class at compile time, and
-			/// a given property name may appear in only one of them.
-			/// </summary>
 			public static string ItemTipEquip { get { return ScriptLocalization.Get("Data/MapInScript/ItemTipUIManager/ItemTipEquip"); } } 
 			public static string ItemTipEquipDesc { get { return ScriptLocalization.Get("Data/MapInScript/ItemTipUIManager/ItemTipEquipDesc"); } } 
-			/// <summary>
-			/// The key and the property both spell Equiped in ItemTipFormatCompareEquiped. The
-			/// literal has to match the term entry character for character, while the property name
-			/// can change without affecting the lookup.
-			/// </summary>
 			public static string ItemTipFormatCompare { get { return ScriptLocalization.Get("Data/MapInScript/ItemTipUIManager/ItemTipFormatCompare"); } } 
 			public static string ItemTipFormatCompareEquiped { get { return ScriptLocalization.Get("Data/MapInScript/ItemTipUIManager/ItemTipFormatCompareEquiped"); } } 
-			/// <summary>
-			/// Each ItemTipFormat term is fetched on its own. If a tooltip combines several of
-			/// them, the caller joins the strings in its own order.
-			/// </summary>
 			public static string ItemTipFormatFood { get { return ScriptLocalization.Get("Data/MapInScript/ItemTipUIManager/ItemTipFormatFood"); } } 
 			public static string ItemTipFormatLegend { get { return ScriptLocalization.Get("Data/MapInScript/ItemTipUIManager/ItemTipFormatLegend"); } } 
 			public static string ItemTipFormatPassive { get { return ScriptLocalization.Get("Data/MapInScript/ItemTipUIManager/ItemTipFormatPassive"); } } 
@@ -331,10 +205,6 @@ namespace I2.Loc
 			public static string ItemTipGemDesc { get { return ScriptLocalization.Get("Data/MapInScript/ItemTipUIManager/ItemTipGemDesc"); } } 
 			public static string ItemTipLock { get { return ScriptLocalization.Get("Data/MapInScript/ItemTipUIManager/ItemTipLock"); } } 
 			public static string ItemTipNeedFood { get { return ScriptLocalization.Get("Data/MapInScript/ItemTipUIManager/ItemTipNeedFood"); } } 
-			/// <summary>
-			/// ItemTipNotId and ItemTipNotShow read separate terms. The getters only fetch text and
-			/// decide nothing about whether or how a tip is displayed.
-			/// </summary>
 			public static string ItemTipNotId { get { return ScriptLocalization.Get("Data/MapInScript/ItemTipUIManager/ItemTipNotId"); } } 
 			public static string ItemTipNotShow { get { return ScriptLocalization.Get("Data/MapInScript/ItemTipUIManager/ItemTipNotShow"); } } 
 			public static string ItemTipProp { get { return ScriptLocalization.Get("Data/MapInScript/ItemTipUIManager/ItemTipProp"); } } 

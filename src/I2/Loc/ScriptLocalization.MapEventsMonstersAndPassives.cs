@@ -13,13 +13,6 @@ namespace I2.Loc
     {
         public static partial class Data_MapMainEvent
         {
-            /// <summary>
-            /// Each access runs the getter, so there is no stored copy to keep in sync; the value
-            /// is whatever Get yields for the key at the moment of the call. The property name
-            /// matches the last segment of the key, but only the key string decides which text is
-            /// fetched. Renaming the property alone changes nothing players see, while editing the
-            /// key points the property at a different term.
-            /// </summary>
             public static string Event_5105_P0
             {
                 get
@@ -28,11 +21,6 @@ namespace I2.Loc
                 }
             }
 
-            /// <summary>
-            /// Same pattern as Event_5105_P0, with only the key changed. When adding a sibling,
-            /// copy a getter and change the property name and the term inside the key together.
-            /// Changing only one leaves a property whose name no longer says which term it reads.
-            /// </summary>
             public static string Event_5106_P0
             {
                 get
@@ -41,11 +29,6 @@ namespace I2.Loc
                 }
             }
 
-            /// <summary>
-            /// The numbers jump from 5106 to 5200 here. The getters are independent, so gaps do not
-            /// affect lookups, but callers cannot work out a property name by counting up from the
-            /// previous one; only the names that exist can be used.
-            /// </summary>
             public static string Event_5200_P0
             {
                 get
@@ -78,12 +61,6 @@ namespace I2.Loc
                 }
             }
 
-            /// <summary>
-            /// Example trace: reading Data_MapMainEvent.Event_5204_P0 calls Get with
-            /// "Data/MapMainEvent/Event_5204_P0" and returns that result directly. There is no
-            /// trimming, formatting or null check in between, so whatever Get yields, empty text
-            /// included, reaches the caller unchanged.
-            /// </summary>
             public static string Event_5204_P0
             {
                 get
@@ -116,10 +93,6 @@ namespace I2.Loc
                 }
             }
 
-            /// <summary>
-            /// Start of the 5300 run, which covers 5300 to 5305 with no gaps. Each entry still
-            /// carries its own full key literal, so a typo in one affects that property only.
-            /// </summary>
             public static string Event_5300_P0
             {
                 get
@@ -169,18 +142,8 @@ namespace I2.Loc
             }
         }
 
-        /// <summary>
-        /// Not partial, so every property this class has is declared in this body. Its names take
-        /// the same Event_N_P0 form as Data_MapMainEvent, but the MapRandomEvent segment in each
-        /// key keeps the two sets apart. A property named Event_0_P0 in each class would read two
-        /// different terms.
-        /// </summary>
         public static class Data_MapRandomEvent
         {
-            /// <summary>
-            /// Reads key "Data/MapRandomEvent/Event_0_P0". The number 0 is an ordinary part of the
-            /// term name; nothing in the getter treats it as a default or fallback entry.
-            /// </summary>
             public static string Event_0_P0
             {
                 get
@@ -341,11 +304,6 @@ namespace I2.Loc
                 }
             }
 
-            /// <summary>
-            /// Event_2_P0 and Event_200_P0 differ only in the digits after the underscore. A caller
-            /// that mistypes one for the other still compiles and silently shows a different
-            /// existing text, so check the number against the intended event.
-            /// </summary>
             public static string Event_2_P0
             {
                 get
@@ -354,11 +312,6 @@ namespace I2.Loc
                 }
             }
 
-            /// <summary>
-            /// Every getter in this class passes the same trailing arguments as the main event
-            /// group, so both groups treat their text alike. Giving one getter different arguments
-            /// would make that single term behave differently from its neighbors.
-            /// </summary>
             public static string Event_300_P0
             {
                 get
@@ -439,11 +392,6 @@ namespace I2.Loc
                 }
             }
 
-            /// <summary>
-            /// First of the 400 run. Like all entries here, it is a plain static property, so it
-            /// can be read before any scene object exists; whether Get has data loaded at that
-            /// point is decided inside Get, not here.
-            /// </summary>
             public static string Event_400_P0
             {
                 get
@@ -549,19 +497,8 @@ namespace I2.Loc
             }
         }
 
-        /// <summary>
-        /// Not partial. Each property name is the prefix shu2_ followed by a number, copied
-        /// verbatim from the last segment of its key. This mirroring works only because each term
-        /// is a valid C# identifier; a term with a space or slash in it could not be matched by a
-        /// property of the same name.
-        /// </summary>
         public static class Data_MapSightToItem
         {
-            /// <summary>
-            /// Reads key "Data/MapSightToItem/shu2_0". The result is returned unmodified, so a
-            /// caller that wants to combine this text with other text, such as an item name, must
-            /// do the combining itself.
-            /// </summary>
             public static string shu2_0
             {
                 get
@@ -618,11 +555,6 @@ namespace I2.Loc
                 }
             }
 
-            /// <summary>
-            /// The numbering skips 15 and 16 between shu2_14 and shu2_17, and later 19, 20 and 22.
-            /// A caller mapping a numeric index to one of these properties must handle numbers that
-            /// have no accessor.
-            /// </summary>
             public static string shu2_17
             {
                 get
@@ -770,11 +702,6 @@ namespace I2.Loc
 
         public static class Data_MapSwitchInfo
         {
-            /// <summary>
-            /// Reads key "Data/MapSwitchInfo/Info_0". The getter takes no arguments, so a message
-            /// that needs runtime values cannot receive them through this property; the text
-            /// reaches the caller exactly as Get yields it for the active language.
-            /// </summary>
             public static string Info_0
             {
                 get
@@ -807,10 +734,6 @@ namespace I2.Loc
                 }
             }
 
-            /// <summary>
-            /// The 2000 entries mostly step by ten, from 2000 through 2110, with 2011 and 2111 in
-            /// between. Each is a separate term, so nothing here derives 2011 from 2010.
-            /// </summary>
             public static string Info_2000
             {
                 get
@@ -948,17 +871,8 @@ namespace I2.Loc
             }
         }
 
-        /// <summary>
-        /// Not partial. Its names are BattleTips plus a three-digit number: 201, 204, 206, 208, and
-        /// 210 to 213. Only those eight tips have accessors in this class.
-        /// </summary>
         public static class Data_Monster
         {
-            /// <summary>
-            /// Reads key "Data/Monster/Monster_BattleTips201". The word Monster appears both as the
-            /// group segment and at the start of the term, and both must be kept when copying this
-            /// key to a new entry.
-            /// </summary>
             public static string Monster_BattleTips201
             {
                 get
@@ -1026,12 +940,6 @@ namespace I2.Loc
 
         public static partial class Data_PassiveAbility
         {
-            /// <summary>
-            /// The enclosing Data_PassiveAbility is declared partial, so it may have more
-            /// description properties in other declarations, and names must stay unique across all
-            /// of them. This getter reads "Data/PassiveAbility/Passive_desc_02". The zero-padded
-            /// number is part of the term text, so Passive_desc_2 would be a different key.
-            /// </summary>
             public static string Passive_desc_02
             {
                 get
@@ -1064,10 +972,6 @@ namespace I2.Loc
                 }
             }
 
-            /// <summary>
-            /// The sequence jumps from 05 to 08. The leading zero appears only on numbers below
-            /// ten, as Passive_desc_10 and the later entries show.
-            /// </summary>
             public static string Passive_desc_08
             {
                 get
@@ -1268,10 +1172,6 @@ namespace I2.Loc
                 }
             }
 
-            /// <summary>
-            /// Passive_desc_110 to 115 follow Passive_desc_11 and come before Passive_desc_12,
-            /// again by character comparison. The highest three-digit number in this class is 115.
-            /// </summary>
             public static string Passive_desc_110
             {
                 get
@@ -1440,10 +1340,6 @@ namespace I2.Loc
                 }
             }
 
-            /// <summary>
-            /// The list goes from 26 to 28, so no property reads a Passive_desc_27 term. Any term
-            /// without a property can still be read by calling Get with its full key.
-            /// </summary>
             public static string Passive_desc_28
             {
                 get

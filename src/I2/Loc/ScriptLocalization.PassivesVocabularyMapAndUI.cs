@@ -14,13 +14,6 @@ namespace I2.Loc
 	{
 		public static partial class Data_PassiveAbility
 		{
-			/// <summary>
-			/// Property number and key number match throughout this class: Passive_desc_45 reads
-			/// "Data/PassiveAbility/Passive_desc_45". The run continues without gaps through 99,
-			/// one property per number, so a new description needs a property whose name and key
-			/// end in the same new number; a mismatch still compiles but fetches a different
-			/// description.
-			/// </summary>
 			public static string Passive_desc_45
 			{
 				get
@@ -266,12 +259,6 @@ namespace I2.Loc
 					return ScriptLocalization.Get("Data/PassiveAbility/Passive_desc_79", true, 0, true, false, null, null);
 				}
 			}
-			/// <summary>
-			/// Because each description is its own property, code holding an ability number at run
-			/// time cannot pick among these accessors by that number; it would have to build the
-			/// same key itself, for example "Data/PassiveAbility/Passive_desc_" followed by 80, and
-			/// pass it to the lookup.
-			/// </summary>
 			public static string Passive_desc_80
 			{
 				get
@@ -414,18 +401,8 @@ namespace I2.Loc
 			}
 		}
 
-		/// <summary>
-		/// Twenty-two terms under "Data/Vocabulary/": eleven suffixes, from AfterCompare to
-		/// TurnEnd, each appearing once with a Vocabulary_Desc_ prefix and once with a
-		/// Vocabulary_Phrase_ prefix. Both groups list the suffixes in the same order, so the Desc
-		/// entry and the Phrase entry for one suffix sit eleven properties apart.
-		/// </summary>
 		public static class Data_Vocabulary
 		{
-			/// <summary>
-			/// Desc and Phrase keys differ only in that middle word, so adding a term to one group
-			/// without the other leaves that suffix with only one of its two texts available here.
-			/// </summary>
 			public static string Vocabulary_Desc_AfterCompare
 			{
 				get
@@ -503,10 +480,6 @@ namespace I2.Loc
 					return ScriptLocalization.Get("Data/Vocabulary/Vocabulary_Desc_TurnEnd", true, 0, true, false, null, null);
 				}
 			}
-			/// <summary>
-			/// First of the Phrase group; its key swaps "Desc" for "Phrase" in the matching
-			/// Vocabulary_Desc_AfterCompare key and keeps the rest of the path unchanged.
-			/// </summary>
 			public static string Vocabulary_Phrase_AfterCompare
 			{
 				get
@@ -586,18 +559,8 @@ namespace I2.Loc
 			}
 		}
 
-		/// <summary>
-		/// Eighteen terms directly under "Map/Curses/". Some leaf names recur in the nested classes
-		/// that follow: CantBuildUp also exists as "Map/Curses/BuildUp/CantBuildUp" and ShopClose
-		/// as "Map/Curses/Event/ShopClose". These are separate terms with separate translations, so
-		/// the enclosing class, not the property name, decides which text comes back.
-		/// </summary>
 		public static class Map_Curses
 		{
-			/// <summary>
-			/// Reads the key one level above Map_Curses_BuildUp.CantBuildUp; using one accessor in
-			/// place of the other compiles without complaint but shows the other term's text.
-			/// </summary>
 			public static string CantBuildUp
 			{
 				get
@@ -675,11 +638,6 @@ namespace I2.Loc
 					return ScriptLocalization.Get("Map/Curses/ConsumeStarveDiscount", true, 0, true, false, null, null);
 				}
 			}
-			/// <summary>
-			/// Distinct from Map_Curses_Player.DropEquip and Map_Mission.DropEquip, which read
-			/// "Map/Curses/Player/DropEquip" and "Map/Mission/DropEquip"; three different keys
-			/// share the DropEquip stem.
-			/// </summary>
 			public static string DropEquipWhenGo
 			{
 				get
@@ -722,10 +680,6 @@ namespace I2.Loc
 					return ScriptLocalization.Get("Map/Curses/NoMoreMoney", true, 0, true, false, null, null);
 				}
 			}
-			/// <summary>
-			/// Same property name as Map_Curses_Event.ShopClose, but this key has no "Event"
-			/// segment, so the two accessors return whatever separate texts those two terms hold.
-			/// </summary>
 			public static string ShopClose
 			{
 				get
@@ -735,10 +689,6 @@ namespace I2.Loc
 			}
 		}
 
-		/// <summary>
-		/// Single term under "Map/Curses/BuildUp/"; the class name gains the BuildUp segment joined
-		/// by an underscore, following the slash-to-underscore mapping used for every nested class.
-		/// </summary>
 		public static class Map_Curses_BuildUp
 		{
 			public static string CantBuildUp
@@ -750,10 +700,6 @@ namespace I2.Loc
 			}
 		}
 
-		/// <summary>
-		/// Title and Title2 under "Map/Curses/CursesSelectUI/" are independent keys; Title2 is its
-		/// own term and is not built from Title.
-		/// </summary>
 		public static class Map_Curses_CursesSelectUI
 		{
 			public static string Title
@@ -783,10 +729,6 @@ namespace I2.Loc
 			}
 		}
 
-		/// <summary>
-		/// NoCurses and Title under "Map/Curses/MovingUITip/"; Title here and Title in
-		/// Map_Curses_CursesSelectUI are different terms despite the shared property name.
-		/// </summary>
 		public static class Map_Curses_MovingUITip
 		{
 			public static string NoCurses
@@ -805,10 +747,6 @@ namespace I2.Loc
 			}
 		}
 
-		/// <summary>
-		/// Three terms under "Map/Curses/Player/": DropEquip, DropItem and DropMoney. Each accessor
-		/// returns the looked-up string as is, with no values inserted.
-		/// </summary>
 		public static class Map_Curses_Player
 		{
 			public static string DropEquip
@@ -834,11 +772,6 @@ namespace I2.Loc
 			}
 		}
 
-		/// <summary>
-		/// Returns only the translated unit words Hour, Minute and Second. None of these accessors
-		/// formats a number, so any elapsed-time display must join its own counts with these words,
-		/// for example a count of 3 placed beside the Minute text.
-		/// </summary>
 		public static class Map_DeadInfo_Time
 		{
 			public static string Hour
@@ -864,10 +797,6 @@ namespace I2.Loc
 			}
 		}
 
-		/// <summary>
-		/// Ten button labels under "Map/ItemTip/Button/". Last and Next, and YesBuy and NoBuy, are
-		/// separate keys, so each side of such a pair is translated and changed independently.
-		/// </summary>
 		public static class Map_ItemTip_Button
 		{
 			public static string Drop
@@ -942,11 +871,6 @@ namespace I2.Loc
 			}
 		}
 
-		/// <summary>
-		/// Eleven mission terms directly under "Map/Mission/". Terms under "Map/Mission/UI/" live
-		/// one level deeper in Map_Mission_UI and its Tip class, so ConsumeCoin here and Award
-		/// there come from different branches of the key tree.
-		/// </summary>
 		public static class Map_Mission
 		{
 			public static string ConsumeCoin
@@ -1028,10 +952,6 @@ namespace I2.Loc
 			}
 		}
 
-		/// <summary>
-		/// Award, Mission and Receive under "Map/Mission/UI/"; the property named Mission reads
-		/// "Map/Mission/UI/Mission", not its parent path.
-		/// </summary>
 		public static class Map_Mission_UI
 		{
 			public static string Award
@@ -1057,11 +977,6 @@ namespace I2.Loc
 			}
 		}
 
-		/// <summary>
-		/// Deeper nesting adds one underscore per level to the class name: "Map/Mission/UI/Tip/"
-		/// maps to Map_Mission_UI_Tip. MissionRefreshTitle and MissionRefreshDesc are fetched as
-		/// two separate keys.
-		/// </summary>
 		public static class Map_Mission_UI_Tip
 		{
 			public static string MissionRefreshDesc
@@ -1080,10 +995,6 @@ namespace I2.Loc
 			}
 		}
 
-		/// <summary>
-		/// Twenty-three terms under "UI/Faith/". Paired labels such as ArmorTitle and ArmorInfo, or
-		/// HpTitle and HpInfo, are separate keys, so translating one does not affect the other.
-		/// </summary>
 		public static class UI_Faith
 		{
 			public static string ArmorInfo
@@ -1142,10 +1053,6 @@ namespace I2.Loc
 					return ScriptLocalization.Get("UI/Faith/Endless", true, 0, true, false, null, null);
 				}
 			}
-			/// <summary>
-			/// The property Faith inside UI_Faith reads "UI/Faith/Faith"; the repeated segment is
-			/// part of the key and not a doubled prefix.
-			/// </summary>
 			public static string Faith
 			{
 				get
@@ -1195,11 +1102,6 @@ namespace I2.Loc
 					return ScriptLocalization.Get("UI/Faith/LongestLevel", true, 0, true, false, null, null);
 				}
 			}
-			/// <summary>
-			/// Here name and key differ: the key "UI/Faith/Lv Up" contains a space, which a C#
-			/// identifier cannot hold, so the property uses an underscore. Copying the property
-			/// name into a key string would give "UI/Faith/Lv_Up", a different term.
-			/// </summary>
 			public static string Lv_Up
 			{
 				get
@@ -1221,10 +1123,6 @@ namespace I2.Loc
 					return ScriptLocalization.Get("UI/Faith/SuccessRatio", true, 0, true, false, null, null);
 				}
 			}
-			/// <summary>
-			/// feng, huo, shui and tu take their lower-case names straight from their key segments.
-			/// A property can be renamed freely, because only the quoted key reaches the lookup.
-			/// </summary>
 			public static string feng
 			{
 				get
@@ -1262,11 +1160,6 @@ namespace I2.Loc
 			}
 		}
 
-		/// <summary>
-		/// Sixteen labels under "UI/Map/", mixing capitalised names such as Back and Quit, the
-		/// all-caps PICKUP and lower-case ones such as close and suicide; each property name copies
-		/// its key segment letter for letter, so a name's casing shows how its key is spelled.
-		/// </summary>
 		public static class UI_Map
 		{
 			public static string Achievement
@@ -1297,10 +1190,6 @@ namespace I2.Loc
 					return ScriptLocalization.Get("UI/Map/Loading", true, 0, true, false, null, null);
 				}
 			}
-			/// <summary>
-			/// Unlike Lv_Up, the underscore here is in the key itself, "UI/Map/New_skills", so name
-			/// and key segment match exactly.
-			/// </summary>
 			public static string New_skills
 			{
 				get
@@ -1389,12 +1278,6 @@ namespace I2.Loc
 
 		public static partial class UI_Map_Build
 		{
-			/// <summary>
-			/// Terms under "UI/Map/Build/" come in pairs: BuildAll, BuildGem, BuildJewelry and
-			/// BuildLegend each have a matching key with Des appended, while BuildChooseUnlock has
-			/// Title and Desc forms. The two spellings Des and Desc mean a key built by appending
-			/// one fixed suffix would fit only one kind of pair.
-			/// </summary>
 			public static string BuildAll
 			{
 				get
@@ -1402,10 +1285,6 @@ namespace I2.Loc
 					return ScriptLocalization.Get("UI/Map/Build/BuildAll", true, 0, true, false, null, null);
 				}
 			}
-			/// <summary>
-			/// Reads "UI/Map/Build/BuildAllDes"; the suffix is Des, so "UI/Map/Build/BuildAllDesc"
-			/// would be a different term.
-			/// </summary>
 			public static string BuildAllDes
 			{
 				get

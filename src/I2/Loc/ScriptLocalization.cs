@@ -20,23 +20,11 @@ namespace I2.Loc
     /// </summary>
     public static partial class ScriptLocalization
     {
-        /// <summary>
-        /// Every property below goes through this method and adds no logic of its own. These
-        /// defaults therefore decide how all of them behave: right-to-left fixing is on, RTL
-        /// numbers are ignored, parameters are not applied, there is no parameter root, and there
-        /// is no language override, so the current language is used. Code that needs different
-        /// behaviour for one string, such as a fixed language or applied parameters, can call Get
-        /// directly with the full term path instead of using a property.
-        /// </summary>
         public static string Get(string Term, bool FixForRTL = true, int maxLineLengthForRTL = 0, bool ignoreRTLnumbers = true, bool applyParameters = false, UnityEngine.GameObject localParametersRoot = null, string overrideLanguage = null)
         {
             return LocalizationManager.GetTranslation(Term, FixForRTL, maxLineLengthForRTL, ignoreRTLnumbers, applyParameters, localParametersRoot, overrideLanguage);
         }
 
-        /// <summary>
-        /// Reads a top-level term called Key that has no category path in front of it. This differs
-        /// from the nested classes below, whose terms all carry two or more path segments.
-        /// </summary>
         public static string Key
         {
             get
@@ -45,11 +33,6 @@ namespace I2.Loc
             }
         }
 
-        /// <summary>
-        /// The term contains a space, which a C# identifier cannot. The property name therefore
-        /// uses an underscore in its place. Only the literal "font2 SDF2", with its space, is
-        /// passed to the lookup.
-        /// </summary>
         public static string font2_SDF2
         {
             get
@@ -58,10 +41,6 @@ namespace I2.Loc
             }
         }
 
-        /// <summary>
-        /// Follows the same pattern as font2_SDF2 and differs only in the trailing digit of the
-        /// term. The two entries are separate lookups and neither is derived from the other.
-        /// </summary>
         public static string font2_SDF3
         {
             get
@@ -71,19 +50,8 @@ namespace I2.Loc
         }
 
 
-        /// <summary>
-        /// A nested class name is the term path prefix with slashes replaced by underscores. For
-        /// example, the term "CodeText/BattleTips/Attack_Desc" is read as
-        /// CodeText_BattleTips.Attack_Desc. Moving a term to another category in the source means
-        /// editing the literal here; moving the property alone changes nothing about what is looked
-        /// up.
-        /// </summary>
         public static class CodeText_BattleTips
         {
-            /// <summary>
-            /// The property name repeats the last path segment of its term letter for letter. This
-            /// makes it possible to go from a property to its source entry by reading the literal.
-            /// </summary>
             public static string ActiveAbility_LeveDesc
             {
                 get
@@ -132,10 +100,6 @@ namespace I2.Loc
                 }
             }
 
-            /// <summary>
-            /// Like the other _Desc entries in this class, this passes a fixed literal through Get.
-            /// The result is whatever text the current language holds for that term.
-            /// </summary>
             public static string Defense_Desc
             {
                 get
@@ -192,11 +156,6 @@ namespace I2.Loc
                 }
             }
         }
-        /// <summary>
-        /// Groups the three terms under the CodeText/Ability path. Ability_Equip_Compare and
-        /// Ability_Recorded_Compare share a suffix but are looked up separately, so one having a
-        /// translation says nothing about the other.
-        /// </summary>
         public static class CodeText_Ability
         {
             public static string Ability_Equip_Compare
@@ -215,11 +174,6 @@ namespace I2.Loc
                 }
             }
 
-            /// <summary>
-            /// Get is called with applyParameters false. If this translation contains parameter
-            /// tags, they come back unreplaced, and the caller has to substitute values itself or
-            /// call Get with applyParameters true.
-            /// </summary>
             public static string DiceAttachNum_Desc
             {
                 get
@@ -228,11 +182,6 @@ namespace I2.Loc
                 }
             }
         }
-        /// <summary>
-        /// The three terms here end in consecutive indices starting at 0. A caller holding an int
-        /// can build the same term itself: for i = 2, "Data/DiceLoader/DiceLoaderType_" + i gives
-        /// "Data/DiceLoader/DiceLoaderType_2", which is exactly what DiceLoaderType_2 reads.
-        /// </summary>
         public static class Data_DiceLoader
         {
             public static string DiceLoaderType_0
@@ -259,10 +208,6 @@ namespace I2.Loc
                 }
             }
         }
-        /// <summary>
-        /// The property names keep the same capitalization as their terms. The literal is what
-        /// reaches the lookup, so its spelling and case must stay as the source entry has them.
-        /// </summary>
         public static class UI_Map_RoleInfoUI
         {
             public static string PASSIVE
@@ -289,10 +234,6 @@ namespace I2.Loc
                 }
             }
 
-            /// <summary>
-            /// ValueInfo uses mixed case, unlike the three uppercase entries above. Each name
-            /// simply repeats its own term.
-            /// </summary>
             public static string ValueInfo
             {
                 get
@@ -301,12 +242,6 @@ namespace I2.Loc
                 }
             }
         }
-        /// <summary>
-        /// Shares the BattleTips segment with CodeText_BattleTips but sits under the UI root, so
-        /// the two classes read different terms. This class and CodeText_BattleLearn both declare a
-        /// member named Deck. Callers must qualify Deck with its class name, and importing both
-        /// classes with using static would make a bare Deck ambiguous.
-        /// </summary>
         public static class UI_BattleTips
         {
             public static string Again
@@ -317,10 +252,6 @@ namespace I2.Loc
                 }
             }
 
-            /// <summary>
-            /// Card_Max and Card_Min are separate terms from the plain Max entry further down. Each
-            /// of the three needs its own translation.
-            /// </summary>
             public static string Card_Max
             {
                 get
@@ -337,11 +268,6 @@ namespace I2.Loc
                 }
             }
 
-            /// <summary>
-            /// Reads "UI/BattleTips/Deck". CodeText_BattleLearn.Deck reads
-            /// "CodeText/BattleLearn/Deck", so the two can hold different text even though both
-            /// properties are named Deck.
-            /// </summary>
             public static string Deck
             {
                 get
@@ -350,10 +276,6 @@ namespace I2.Loc
                 }
             }
 
-            /// <summary>
-            /// END_TURN and ENEMY_TURN are uppercase in both name and term. Members in this class
-            /// keep each term's own case, so mixed styles appear side by side.
-            /// </summary>
             public static string END_TURN
             {
                 get
@@ -370,10 +292,6 @@ namespace I2.Loc
                 }
             }
 
-            /// <summary>
-            /// Reads only "UI/BattleTips/Max". It is not built from Card_Max, and changing one
-            /// translation leaves the other untouched.
-            /// </summary>
             public static string Max
             {
                 get
@@ -382,10 +300,6 @@ namespace I2.Loc
                 }
             }
 
-            /// <summary>
-            /// Reward_Close and Reward_Select are independent lookups. Each returns its own
-            /// translated text in the current language.
-            /// </summary>
             public static string Reward_Close
             {
                 get
@@ -426,10 +340,6 @@ namespace I2.Loc
                 }
             }
 
-            /// <summary>
-            /// The term keeps the lowercase d of its source entry. The property name copies it so
-            /// the two stay visibly matched.
-            /// </summary>
             public static string You_died
             {
                 get
@@ -438,11 +348,6 @@ namespace I2.Loc
                 }
             }
 
-            /// <summary>
-            /// The term is cirt exactly as written, and the property repeats it. Renaming the
-            /// property alone breaks its callers. Changing the literal alone points the lookup at a
-            /// different term.
-            /// </summary>
             public static string cirt
             {
                 get
@@ -509,10 +414,6 @@ namespace I2.Loc
                 }
             }
 
-            /// <summary>
-            /// ComparePoint is a separate term from BeforeComparePoint above and AfterComparePoint
-            /// at the top of this class. All three must exist in the source for every language.
-            /// </summary>
             public static string BattleStage_ComparePoint
             {
                 get
@@ -537,10 +438,6 @@ namespace I2.Loc
                 }
             }
 
-            /// <summary>
-            /// TakeAction, like the other stage entries, passes its literal to Get. It returns
-            /// whatever that term holds in the current language.
-            /// </summary>
             public static string BattleStage_TakeAction
             {
                 get
@@ -557,10 +454,6 @@ namespace I2.Loc
                 }
             }
         }
-        /// <summary>
-        /// Contains a single term. Get applies no parameters, so any placeholder in this text
-        /// reaches the caller unreplaced.
-        /// </summary>
         public static class UI_Battle
         {
             public static string Battle_RoundInfo
@@ -571,11 +464,6 @@ namespace I2.Loc
                 }
             }
         }
-        /// <summary>
-        /// The path has four segments. The class name joins the first three with underscores,
-        /// Data/MapInScript/LoadSave becoming Data_MapInScript_LoadSave, and the last segment
-        /// becomes the property name.
-        /// </summary>
         public static class Data_MapInScript_LoadSave
         {
             public static string LoadSaveS
@@ -586,10 +474,6 @@ namespace I2.Loc
                 }
             }
         }
-        /// <summary>
-        /// Member names such as hujia, shoupai and tianfu are used exactly as their terms spell
-        /// them. Searching the translation source for these literals finds the matching entries.
-        /// </summary>
         public static class CodeText_BattleLearn
         {
             public static string Attack
@@ -600,10 +484,6 @@ namespace I2.Loc
                 }
             }
 
-            /// <summary>
-            /// A different term from UI_BattleTips.Deck despite the same property name. The full
-            /// path in the literal is what tells them apart.
-            /// </summary>
             public static string Deck
             {
                 get
@@ -636,12 +516,6 @@ namespace I2.Loc
                 }
             }
         }
-        /// <summary>
-        /// Holds two series of eight, Description_n and LevelUpDesc_n, with n counting from 1
-        /// rather than 0 as in Data_DiceLoader. A caller building the term from an index must match
-        /// that: n = 8 gives "Data/ActiveAbility/ActiveAbility_Description_8", and n = 0 produces a
-        /// term no property here reads.
-        /// </summary>
         public static class Data_ActiveAbility
         {
             public static string ActiveAbility_Description_1
@@ -708,11 +582,6 @@ namespace I2.Loc
                 }
             }
 
-            /// <summary>
-            /// The LevelUpDesc series starts here and uses the same suffixes as Description above.
-            /// The same n therefore selects a matching pair, for example Description_1 and
-            /// LevelUpDesc_1.
-            /// </summary>
             public static string ActiveAbility_LevelUpDesc_1
             {
                 get
@@ -777,11 +646,6 @@ namespace I2.Loc
                 }
             }
         }
-        /// <summary>
-        /// Terms carry two indices, Battle{b}_Tips{t}. Battle 0 has tips 0 and 1, and battle 1 has
-        /// tips 0 through 2. Building "Data/BattleLearn/Battle1_Tips2" from b = 1 and t = 2 gives
-        /// the same term as Battle1_Tips2.
-        /// </summary>
         public static class Data_BattleLearn
         {
             public static string Battle0_Tips0
@@ -970,12 +834,6 @@ namespace I2.Loc
                 }
             }
         }
-        /// <summary>
-        /// Suffixes here are zero-padded to two digits, unlike Data_Buff. A caller building the
-        /// term from an int must format it with "D2": 1 becomes "01" and gives
-        /// "Data/Class/Class_Name01". Plain ToString would give "Class_Name1", which no property
-        /// here reads.
-        /// </summary>
         public static class Data_Class
         {
             public static string Class_Name01
@@ -1012,11 +870,6 @@ namespace I2.Loc
         }
         public static partial class Data_DiceAbility
         {
-            /// <summary>
-            /// Data_DiceAbility is declared partial, so its members may be split across several
-            /// declarations. Each property name must be unique across all of them, or the class
-            /// fails to compile.
-            /// </summary>
             public static string DiceAbility_desc_0
             {
                 get
@@ -1489,10 +1342,6 @@ namespace I2.Loc
                 }
             }
 
-            /// <summary>
-            /// From desc_40 onward, the suffixes increase one by one to the end of the class. Each
-            /// property still performs its own independent lookup.
-            /// </summary>
             public static string DiceAbility_desc_40
             {
                 get

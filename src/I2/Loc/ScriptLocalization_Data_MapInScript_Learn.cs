@@ -6,9 +6,6 @@ namespace I2.Loc
 {
 	public static partial class ScriptLocalization
 	{
-		/// <summary>
-		/// Declared without partial, so every Learn accessor has to live in this one block.
-		/// </summary>
 		public static class Data_MapInScript_Learn
 		{
 			public static string BuildUpInfo{ get { return ScriptLocalization.Get("Data/MapInScript/Learn/BuildUpInfo"); } }
@@ -18,10 +15,6 @@ namespace I2.Loc
 			public static string GoToUseProps{ get { return ScriptLocalization.Get("Data/MapInScript/Learn/GoToUseProps"); } }
 			public static string Known{ get { return ScriptLocalization.Get("Data/MapInScript/Learn/Known"); } }
 			public static string LearnInfo{ get { return ScriptLocalization.Get("Data/MapInScript/Learn/LearnInfo"); } }
-			/// <summary>
-			/// No and Yes are separate terms, Data/MapInScript/Learn/No and
-			/// Data/MapInScript/Learn/Yes, each translated on its own.
-			/// </summary>
 			public static string No{ get { return ScriptLocalization.Get("Data/MapInScript/Learn/No"); } }
 			public static string Yes{ get { return ScriptLocalization.Get("Data/MapInScript/Learn/Yes"); } }
 		}

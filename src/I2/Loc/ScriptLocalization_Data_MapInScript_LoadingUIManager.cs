@@ -11,11 +11,6 @@ namespace I2.Loc
 			public static string LoadingAdd{ get { return ScriptLocalization.Get("Data/MapInScript/LoadingUIManager/LoadingAdd"); } }
 			public static string LoadingFirstTime{ get { return ScriptLocalization.Get("Data/MapInScript/LoadingUIManager/LoadingFirstTime"); } }
 			public static string LoadingFormat{ get { return ScriptLocalization.Get("Data/MapInScript/LoadingUIManager/LoadingFormat"); } }
-			/// <summary>
-			/// LoadingStart_0 through LoadingStart_4 are five separate properties, not an array.
-			/// Choosing one by number needs a mapping in the caller, and a sixth text needs both a
-			/// new term and a new property here.
-			/// </summary>
 			public static string LoadingStart_0{ get { return ScriptLocalization.Get("Data/MapInScript/LoadingUIManager/LoadingStart_0"); } }
 			public static string LoadingStart_1{ get { return ScriptLocalization.Get("Data/MapInScript/LoadingUIManager/LoadingStart_1"); } }
 			public static string LoadingStart_2{ get { return ScriptLocalization.Get("Data/MapInScript/LoadingUIManager/LoadingStart_2"); } }

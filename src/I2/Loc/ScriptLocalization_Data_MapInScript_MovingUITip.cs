@@ -9,20 +9,10 @@ namespace I2.Loc
 	{
 		public static class Data_MapInScript_MovingUITip
 		{
-			/// <summary>
-			/// Tips come as Title and Desc pairs looked up separately. MovingTipCoinTitle reads
-			/// Data/MapInScript/MovingUITip/MovingTipCoinTitle and MovingTipCoinDesc reads
-			/// Data/MapInScript/MovingUITip/MovingTipCoinDesc, so each half can be changed or
-			/// translated alone.
-			/// </summary>
 			public static string MovingTipCoinDesc{ get { return ScriptLocalization.Get("Data/MapInScript/MovingUITip/MovingTipCoinDesc"); } }
 			public static string MovingTipCoinTitle{ get { return ScriptLocalization.Get("Data/MapInScript/MovingUITip/MovingTipCoinTitle"); } }
 			public static string MovingTipCookDesc{ get { return ScriptLocalization.Get("Data/MapInScript/MovingUITip/MovingTipCookDesc"); } }
 			public static string MovingTipCookTitle{ get { return ScriptLocalization.Get("Data/MapInScript/MovingUITip/MovingTipCookTitle"); } }
-			/// <summary>
-			/// MovingTipEventContinueTitle has no matching Desc property among these accessors,
-			/// unlike Coin, Cook, Ex, Pass, Pick, Progress, Reward and Role.
-			/// </summary>
 			public static string MovingTipEventContinueTitle{ get { return ScriptLocalization.Get("Data/MapInScript/MovingUITip/MovingTipEventContinueTitle"); } }
 			public static string MovingTipExDesc{ get { return ScriptLocalization.Get("Data/MapInScript/MovingUITip/MovingTipExDesc"); } }
 			public static string MovingTipExTitle{ get { return ScriptLocalization.Get("Data/MapInScript/MovingUITip/MovingTipExTitle"); } }

@@ -8,10 +8,6 @@ namespace I2.Loc
 	{
 		public static class Data_MapInScript_Player
 		{
-			/// <summary>
-			/// Boss lacks the Player prefix its neighbours have, but its key still follows the
-			/// group path, Data/MapInScript/Player/Boss, as every key here does.
-			/// </summary>
 			public static string Boss{ get { return ScriptLocalization.Get("Data/MapInScript/Player/Boss"); } }
 			public static string PlayerCantHold{ get { return ScriptLocalization.Get("Data/MapInScript/Player/PlayerCantHold"); } }
 			public static string PlayerCantPick{ get { return ScriptLocalization.Get("Data/MapInScript/Player/PlayerCantPick"); } }

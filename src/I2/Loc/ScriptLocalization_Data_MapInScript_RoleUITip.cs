@@ -8,10 +8,6 @@ namespace I2.Loc
 	{
 		public static class Data_MapInScript_RoleUITip
 		{
-			/// <summary>
-			/// RolePTipSet and RoleTipSet differ by one letter and name distinct terms, so choose
-			/// the accessor by its exact name.
-			/// </summary>
 			public static string RolePTipSet{ get { return ScriptLocalization.Get("Data/MapInScript/RoleUITip/RolePTipSet"); } }
 			public static string RoleTipClear{ get { return ScriptLocalization.Get("Data/MapInScript/RoleUITip/RoleTipClear"); } }
 			public static string RoleTipSet{ get { return ScriptLocalization.Get("Data/MapInScript/RoleUITip/RoleTipSet"); } }

@@ -12,10 +12,6 @@ namespace I2.Loc
 			public static string EquipExist{ get { return ScriptLocalization.Get("Data/MapInScript/ShopUITip/EquipExist"); } }
 			public static string EquipFull{ get { return ScriptLocalization.Get("Data/MapInScript/ShopUITip/EquipFull"); } }
 			public static string PropFull{ get { return ScriptLocalization.Get("Data/MapInScript/ShopUITip/PropFull"); } }
-			/// <summary>
-			/// The short name Tip still resolves to the full path Data/MapInScript/ShopUITip/Tip,
-			/// so it cannot clash with a term in another group.
-			/// </summary>
 			public static string Tip{ get { return ScriptLocalization.Get("Data/MapInScript/ShopUITip/Tip"); } }
 		}
 	}
