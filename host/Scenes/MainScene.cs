@@ -431,7 +431,7 @@ namespace RensaNix.CatRun.Host
                 label.gameObject.AddComponent<Localize>().Term = "UI/StoryCollect/Group" + group;
             }
             StoryCollectUIManager story = window.AddComponent<StoryCollectUIManager>();
-            Button(panel, "Close", "Close", story.SetWindowInactive);
+            Button(panel, "Close", "Close", story.SetWindowNative);
             return window;
         }
 

@@ -1,8 +1,8 @@
 /*
  * Shows the death summary and handles its two exits. SetWindowActive stores a callback, writes the
  * level, round and survival time, and fills a scroll list with pooled icons for newly unlocked
- * equipment. Go (SetWindowInactive) resets inherited progress and the player level, saves, clears
- * the unlocked list and sets HoldAfterDead false. Hold (SetWindowInactiveHold) clears the equipment
+ * equipment. Go (SetWindowNative) resets inherited progress and the player level, saves, clears
+ * the unlocked list and sets HoldAfterDead false. Hold (SetWindowNativeHold) clears the equipment
  * and pack bars and continuing events, sets HoldAfterDead true, and opens the loading window with
  * a rebirth animation. Both exits return the icons to their pool and run the callback once.
  */
@@ -48,9 +48,9 @@ namespace RensaNix.CatRun.Map
 			
 			_equipContainer = transform.Find("Panel/Bg/Bg/Scroll View/Viewport/Content");
 			_go=transform.Find("Panel/Bg/Go").GetComponent<Button>();
-            _go.onClick.AddListener(SetWindowInactive);
+            _go.onClick.AddListener(SetWindowNative);
 			_hold=transform.Find("Panel/Bg/Hold").GetComponent<Button>();
-            _hold.onClick.AddListener(SetWindowInactiveHold);
+            _hold.onClick.AddListener(SetWindowNativeHold);
 			
 			// The first child of the scene object named SimpleImagePool carries the
 			// SimpleObjectPool that supplies every equipment icon, so that object must exist when
@@ -126,7 +126,7 @@ namespace RensaNix.CatRun.Map
         }
 
 
-        public void SetWindowInactiveHold()
+        public void SetWindowNativeHold()
         {
             // Children are visited from the last index down, so when a returned icon leaves the
             // container the indices still to visit are unchanged.
@@ -154,7 +154,7 @@ namespace RensaNix.CatRun.Map
             GameDef.Get.PlayerUI.SetRebirthAnim();
         }
 
-        public void SetWindowInactive()
+        public void SetWindowNative()
         {
             // clear heritage
             GameDef.Get.InitHeritageIns(false);

@@ -4,7 +4,7 @@
  * saved levels and opens the panel; OpenNextRound reaches it after a fading round banner. Each
  * click on an ability spends one attempt and, if the roll passes, raises that ability's saved
  * level, saves and gives the role what the new level gives. ShowOnly opens the panel with zero
- * attempts. SetWindowInactive closes it, clears unlocked equipment, runs the stored callback and
+ * attempts. SetWindowNative closes it, clears unlocked equipment, runs the stored callback and
  * leaves ControlDayTime.
  */
 namespace RensaNix.CatRun.Map
@@ -68,7 +68,7 @@ namespace RensaNix.CatRun.Map
             _panel = transform.Find("Panel");
 
             _go = _panel.Find("Go/Button").GetComponent<Button>();
-            _go.onClick.AddListener(SetWindowInactive);
+            _go.onClick.AddListener(SetWindowNative);
             _longestLevel = _panel.Find("Bg0/LongestLevel/TextMeshPro Text").GetComponent<TextMeshProUGUI>();
             _cLevel = _panel.Find("Bg0/NowLevel/TextMeshPro Text").GetComponent<TextMeshProUGUI>();
             _killMonsterSum = _panel.Find("Bg0/KillMonsterSum/TextMeshPro Text").GetComponent<TextMeshProUGUI>();
@@ -237,7 +237,7 @@ namespace RensaNix.CatRun.Map
             }
         }
 
-        public void SetWindowInactive()
+        public void SetWindowNative()
         {
             playerM.ClearUnlockEquip();
             if (_cb != null)
@@ -266,7 +266,7 @@ namespace RensaNix.CatRun.Map
         {
             if (this.gameObject.activeSelf)
             {
-                SetWindowInactive();
+                SetWindowNative();
             }
             else
             {

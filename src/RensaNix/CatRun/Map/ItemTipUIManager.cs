@@ -69,7 +69,7 @@ namespace RensaNix.CatRun.Map
             Show(_equipTip, item.Name, text + "\n" + string.Format(ScriptLocalization.Get("Data/MapInScript/ItemTipUIManager/ItemTipSell"), item.Money), pos);
         }
 
-        public void SetWindowInactive()
+        public void SetWindowNative()
         {
             _equipTip.gameObject.SetActive(false);
         }

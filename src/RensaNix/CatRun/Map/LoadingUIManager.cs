@@ -26,10 +26,10 @@ namespace RensaNix.CatRun.Map
         {
             _text.text = ScriptLocalization.Get("Data/MapInScript/LoadingUIManager/" + Hints[ZzRandom.Range(0, Hints.Length)]);
             _panel.SetActive(true);
-            Invoke(nameof(SetWindowInactive), ShowSeconds);
+            Invoke(nameof(SetWindowNative), ShowSeconds);
         }
 
-        private void SetWindowInactive()
+        private void SetWindowNative()
         {
             _panel.SetActive(false);
         }

@@ -42,7 +42,7 @@ namespace RensaNix.CatRun.Map
             base.Awake();
             _itemContainer = transform.Find("Panel/Scroll View/Viewport/Content");
             _go = transform.Find("Panel/Go/Button").GetComponent<Button>();
-            _go.onClick.AddListener(SetWindowInactive);
+            _go.onClick.AddListener(SetWindowNative);
         }
 
         private void Start()
@@ -50,10 +50,10 @@ namespace RensaNix.CatRun.Map
             dataM = GameManagerEntry.GetManager<DataManager>();
             controlM = GameManagerEntry.GetManager<ControlDayTime>();
 
-            GameDef.Get.Player.OnSendIdleEvtAction += (_) => { SetWindowInactive(); };
+            GameDef.Get.Player.OnSendIdleEvtAction += (_) => { SetWindowNative(); };
 
-            GameDef.Get.Player.OnDeadAction += SetWindowInactive;
-            GameDef.Get.Player.ShowCellAction += SetWindowInactive;
+            GameDef.Get.Player.OnDeadAction += SetWindowNative;
+            GameDef.Get.Player.ShowCellAction += SetWindowNative;
         }
 
 
@@ -144,7 +144,7 @@ namespace RensaNix.CatRun.Map
         {
             if (gameObject.activeSelf)
             {
-                SetWindowInactive();
+                SetWindowNative();
             }
             else
             {
@@ -163,7 +163,7 @@ namespace RensaNix.CatRun.Map
             }
         }
 
-        public void SetWindowInactive()
+        public void SetWindowNative()
         {
             for (var i = _itemContainer.childCount - 1; i >= 0; i--)
             {
@@ -219,7 +219,7 @@ namespace RensaNix.CatRun.Map
             }
             else if (gesture.State is GestureRecognizerState.Ended)
             {
-                itemTipUIM.SetWindowInactive();
+                itemTipUIM.SetWindowNative();
             }
         }
     }

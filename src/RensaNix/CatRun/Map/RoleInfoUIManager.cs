@@ -29,7 +29,7 @@ namespace RensaNix.CatRun.Map
 
         public void Toggle()
         {
-            if (_panel.activeSelf) SetWindowInactive();
+            if (_panel.activeSelf) SetWindowNative();
             else SetWindowActive();
         }
 
@@ -48,7 +48,7 @@ namespace RensaNix.CatRun.Map
             _panel.SetActive(true);
         }
 
-        public void SetWindowInactive()
+        public void SetWindowNative()
         {
             _panel.SetActive(false);
         }

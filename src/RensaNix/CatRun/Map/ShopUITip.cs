@@ -142,7 +142,7 @@ namespace RensaNix.CatRun.Map
             else if (gesture.State is GestureRecognizerState.Ended)
             {
                 itemTipUIM.HideToolTip();
-                itemTipUIM.SetWindowInactive();
+                itemTipUIM.SetWindowNative();
             }
         }
     }

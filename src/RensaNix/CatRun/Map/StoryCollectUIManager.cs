@@ -129,7 +129,7 @@ namespace RensaNix.CatRun.Map
             Init();
         }
 
-        public void SetWindowInactive()
+        public void SetWindowNative()
         {
             if (gameObject.activeSelf)
             {

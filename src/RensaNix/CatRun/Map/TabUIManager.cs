@@ -7,8 +7,8 @@ namespace RensaNix.CatRun.Map
     {
         public void CloseTab()
         {
-            GameManagerEntry.GetManager<RoleInfoUIManager>().SetWindowInactive();
-            GameManagerEntry.GetManager<StoryCollectUIManager>().SetWindowInactive();
+            GameManagerEntry.GetManager<RoleInfoUIManager>().SetWindowNative();
+            GameManagerEntry.GetManager<StoryCollectUIManager>().SetWindowNative();
         }
     }
 }

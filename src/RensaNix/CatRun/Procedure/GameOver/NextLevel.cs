@@ -53,7 +53,7 @@ namespace RensaNix.CatRun.Procedure.GameOver
         protected override void OnExecute()
         {
             tabUIM.CloseTab();
-            passUIM.SetWindowInactive();
+            passUIM.SetWindowNative();
             itemTipUIM.HideToolTip();
             SingletonBehaviour<LoadSave>.Instance.Unlock.PlayerPassCountPlus();
             // Level is read before NextStep increments it, so 0 here means the first level was
